@@ -1,0 +1,32 @@
+using UnityEngine;
+using System.Collections;
+using Rect = UnityEngine.Rect;
+
+[System.Serializable]
+public class ActiveCameraNewPlace : MonoBehaviour
+{
+	public GameObject CamToActive;
+	public GameObject MainCam;
+	private bool once;
+
+	public ActiveCameraNewPlace ()
+	{
+		once = true;
+	}
+
+	public virtual IEnumerator OnMouseDown ()
+	{
+		bool z = true;
+		
+		while (once == z) {
+			if (((FadeControl)(object)MainCam.GetComponent(typeof(FadeControl))).enabled == z) {
+				if (((FadeControl)(object)MainCam.GetComponent(typeof(FadeControl))).alpha == 1) {
+					CamToActive.SetActive(true);
+					once = false;
+				}
+			}
+				
+			yield return new WaitForSeconds(0.05f);
+		}
+	}
+}

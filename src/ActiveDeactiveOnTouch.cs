@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class ActiveDeactiveOnTouch : MonoBehaviour
+{
+    public GameObject ObjToActive1;
+    public GameObject ObjToActive2;
+    public GameObject ObjToActive3;
+    public GameObject ObjToDeactive1;
+    public GameObject ObjToDeactive2;
+    public GameObject ObjToDeactive3;
+    private bool once;
+
+    public ActiveDeactiveOnTouch() { }
+
+    public virtual void OnMouseDown()
+    {
+        if (!once)
+        {
+            if ((bool)ObjToActive1) ObjToActive1.SetActive(true);
+            if ((bool)ObjToActive2) ObjToActive2.SetActive(true);
+            if ((bool)ObjToActive3) ObjToActive3.SetActive(true);
+            if ((bool)ObjToDeactive1) ObjToDeactive1.SetActive(false);
+            if ((bool)ObjToDeactive2) ObjToDeactive2.SetActive(false);
+            if ((bool)ObjToDeactive3) ObjToDeactive3.SetActive(false);
+            once = true;
+        }
+    }
+
+    public virtual void Main() { }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class AmadoEscape : MonoBehaviour
+{
+	void Start()
+	{
+	}
+	
+	void Update()
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class BulletMaker : MonoBehaviour
+{
+	void Start()
+	{
+	}
+	
+	void Update ()
+	{
+	}
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class BuyExtra : MonoBehaviour {
+
+	int coin;
+	public UnityEngine.UI.Text coinTxt;
+	void Awake()
+	{
+		if (coin < 0) {
+			coin = PlayerPrefs.GetInt ("coin", 0);
+			PlayerPrefs.SetInt ("coin",0);
+			coinTxt.text = "" + coin;
+			PlayerPrefs.Save ();
+		}
+			coin = PlayerPrefs.GetInt ("coin", 0);
+			coinTxt.text = "" + coin;
+
+	}
+
+
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ChangeGameSpeed : MonoBehaviour 
+{
+	public float GameSpeed;
+	
+	public bool ChangeSpeed;
+	 public void Update ()
+	 {
+	 	bool check = true;	
+	 	// Audio pitch follows the time scale so sound matches game speed.
+	 	if (Input.GetKeyDown("space") || ChangeSpeed == check)
+	 	{
+	 		if (GetComponent<AudioSource>())
+	 			GetComponent<AudioSource>().pitch =this.GameSpeed;
+	 		Time.timeScale = this.GameSpeed;
+	 	}
+	 	// Each press raises the speed used on the next space press by 1.
+	 	if (Input.GetKeyDown(KeyCode.RightArrow))
+	 		this.GameSpeed +=1;
+	 	// Releasing space, or ChangeSpeed being false, resets to normal speed.
+	 	if (Input.GetKeyUp("space") || !ChangeSpeed)
+	 	{
+	 		if (GetComponent<AudioSource>())
+	 			GetComponent<AudioSource>().pitch = 1;
+	 		Time.timeScale = 1;		
+	 	}
+
+	 }
+}

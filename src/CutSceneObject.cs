@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+[Serializable]
+public class objectClass
+{
+    public int StartTime;
+
+    public int EndTime;
+
+    public float XPosition;
+
+    public float YPosition;
+
+    public float XScale;
+
+    public float YScale;
+
+    public float MoveSpeed;
+
+    public objectClass()
+    {
+    }
+}
+
+[Serializable]
+public class CutSceneObject : MonoBehaviour
+{
+    public List<objectClass> Cinematic;
+
+    public int Timer;
+
+    private float speed;
+
+    private float startTime;
+
+    private bool once;
+
+    private int i;
+
+    private Vector3 target;
+
+    private Vector3 targetScale;
+
+    private bool bul;
+
+    public CutSceneObject()
+    {
+        Cinematic = new List<objectClass>();
+        once = true;
+    }
+
+    public virtual void Start()
+    {
+        this.startTime = Time.time;
+    }
+
+    public virtual void Update()
+    {
+        bool on = default(bool);
+        on = true;
+        this.Timer = (int)((Time.time - this.startTime) * 2);
+        Vector3 a = this.transform.position;
+        Vector3 b = this.transform.localScale;
+        for (i = 0; i < Cinematic.Count; i++)
+        {
+            if (Cinematic[i].StartTime <= Timer && Cinematic[i].EndTime > Timer)
+            {
+                target = new Vector3(Cinematic[i].XPosition, Cinematic[i].YPosition, this.transform.position.z);
+                targetScale = new Vector3(Cinematic[i].XScale, Cinematic[i].YScale, (float)0);
+                speed = Cinematic[i].MoveSpeed * Time.deltaTime;
+                if (once == on)
+                {
+                    once = false;
+                }
+            }
+            if (Cinematic[i].EndTime == Timer)
+            {
+                once = true;
+            }
+        }
+        this.transform.position = Vector3.MoveTowards(a, target, speed);
+        this.transform.localScale = Vector3.MoveTowards(b, targetScale, speed);
+        if (!(target.x - a.x >= 0.1f))
+        {
+            bul = true;
+        }
+        else
+        {
+            bul = false;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

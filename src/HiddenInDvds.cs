@@ -1,0 +1,18 @@
+[System.Serializable]
+public class HiddenInDvds : UnityEngine.MonoBehaviour
+{
+    public string PrefName;
+    public string PrefValue;
+    public UnityEngine.GameObject PicObj;
+    public void Start()
+    {
+        // The picture stays hidden when the key is missing or holds any other value.
+        if (UnityEngine.PlayerPrefs.HasKey(PrefName))
+        {
+            if (UnityEngine.PlayerPrefs.GetString(PrefName) == PrefValue)
+            {
+                PicObj.SetActive(true);
+            }
+        }
+    }
+} 

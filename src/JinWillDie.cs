@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class JinWillDie : MonoBehaviour {
+	public virtual void Start() {
+		GetComponent<Animation>().PlayQueued("JinRun", QueueMode.PlayNow);
+		GetComponent<Animation>().PlayQueued("JinInTrap", QueueMode.PlayNow);
+	}
+	
+	public virtual void Update() {
+	}
+    public virtual void Main() {
+    }
+}

@@ -1,0 +1,118 @@
+using System;
+using System.Collections;
+using UnityEngine;
+[Serializable]
+public class LongTouch : MonoBehaviour
+{
+    public GameObject Player;
+    public Camera MainCam;
+    public GameObject ObjeToActive;
+    public GameObject Scanner;
+    private bool check;
+    public float Second;
+    public int MaxSecond;
+    private bool once;
+    private bool once2;
+    public string[] ComponentToActive;
+    public string[] ComponentToDeactive;
+    private bool Succeful;
+    public LongTouch()
+    {
+        MaxSecond = 3;
+    }
+    public virtual void Update()
+    {
+        bool z = true;
+        if (Second == 0)
+        {
+            Scanner.SetActive(false);
+            if ((bool)((AudioSource)GetComponent(typeof(AudioSource))))
+            {
+                ((AudioSource)GetComponent(typeof(AudioSource))).enabled = false;
+            }
+        }
+        if (Mathf.Abs(MainCam.ScreenToWorldPoint(Input.mousePosition).x - transform.position.x) < 0.4f)
+        {
+            if (Input.GetMouseButton(0) && check == z && ((PointGo2)Player.GetComponent(typeof(PointGo2))).MidAnimation == z)
+            {
+                StartCoroutine(Scan());
+                if (!once && Second == 0)
+                {
+                    ((Animator)Player.GetComponent(typeof(Animator))).SetInteger("Position", 110);
+                    StartCoroutine(Timer());
+                    once = true;
+                }
+            }
+        }
+        else
+        {
+            Second = 0;
+            check = false;
+            Scanner.SetActive(false);
+            if ((bool)((AudioSource)GetComponent(typeof(AudioSource))))
+            {
+                ((AudioSource)GetComponent(typeof(AudioSource))).enabled = false;
+            }
+        }
+        int i;
+        int k;
+        if (Second > MaxSecond && !once2)
+        {
+            Succeful = true;
+            ((Animator)Player.GetComponent(typeof(Animator))).SetInteger("Position", 108);
+            ObjeToActive.SetActive(true);
+            for (i = 0; i < ComponentToActive.Length; i++)
+            {
+                (GetComponent(ComponentToActive[i]) as Behaviour).enabled = true;
+            }
+            for (k = 0; k < ComponentToDeactive.Length; k++)
+            {
+                (GetComponent(ComponentToDeactive[k]) as Behaviour).enabled = false;
+            }
+            once2 = true;
+        }
+    }
+    public virtual void OnMouseDown()
+    {
+        check = true;
+    }
+    public virtual IEnumerator OnMouseUp()
+    {
+        if (!Succeful)
+        {
+            ((Animator)Player.GetComponent(typeof(Animator))).SetInteger("Position", 0);
+        }
+        check = false;
+        Second = 0;
+        Scanner.SetActive(false);
+        if ((bool)((AudioSource)GetComponent(typeof(AudioSource))))
+        {
+            ((AudioSource)GetComponent(typeof(AudioSource))).enabled = false;
+        }
+        yield return new WaitForSeconds(0.5f);
+        once = false;
+    }
+    public virtual IEnumerator Timer()
+    {
+        bool z = true;
+        Second = 0;
+        while (check == z)
+        {
+            Second = Second + 1;
+            yield return new WaitForSeconds(1);
+        }
+    }
+    public virtual IEnumerator Scan()
+    {
+        Scanner.SetActive(false);
+        yield return new WaitForSeconds(1);
+        Scanner.SetActive(true);
+        if ((bool)((AudioSource)GetComponent(typeof(AudioSource))))
+        {
+            ((AudioSource)GetComponent(typeof(AudioSource))).enabled = true;
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}

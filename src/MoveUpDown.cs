@@ -1,0 +1,60 @@
+using System;
+using System.Collections;
+using UnityEngine;
+[Serializable]
+public class MoveUpDown : MonoBehaviour
+{
+    private bool Ok;
+    public float UpLimit;
+    public float DownLimit;
+    public float UpSpeed;
+    public float DownSpeed;
+    private bool GoUp;
+    private bool GoDown;
+    public MoveUpDown()
+    {
+        Ok = true;
+        GoDown = true;
+    }
+    public virtual IEnumerator OnBecameVisible()
+    {
+        bool z = true;
+        while (true)
+        {
+            if (GoUp == z)
+            {
+                if (!(transform.position.y >= UpLimit))
+                {
+                    float a = transform.position.y + (UpSpeed / 100);
+                    Vector3 position = transform.position;
+                    position.y = a;
+                    transform.position = position;
+                }
+                else
+                {
+                    GoUp = false;
+                    GoDown = true;
+                }
+            }
+            if (GoDown == z)
+            {
+                if (!(transform.position.y <= DownLimit))
+                {
+                    float a = transform.position.y - (DownSpeed / 100);
+                    Vector3 position = transform.position;
+                    position.y = a;
+                    transform.position = position;
+                }
+                else
+                {
+                    GoDown = false;
+                    GoUp = true;
+                }
+            }
+            yield return new WaitForSeconds(0.01f);
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class PasswordPAnelEnabler : MonoBehaviour
+{
+	public GameObject PassPanelObj;
+
+	public GameObject PassScreen;
+
+	public GameObject Player;
+
+	public GameObject MainCam;
+
+	public GameObject ObjToActive;
+
+	private bool once;
+
+	private bool once2;
+
+	private bool PanelEnabled;
+
+	public PasswordPAnelEnabler()
+	{
+		this.PanelEnabled = true;
+	}
+
+	public virtual IEnumerator OnMouseDown()
+	{
+		var isTrue = true;
+		if (this.PanelEnabled == isTrue)
+		{
+			this.once = false;
+			while (!this.once)
+			{
+				if (!(Mathf.Abs(this.Player.transform.position.x - this.transform.position.x) >= ((float) 0.5)))
+				{
+					PointGo2 walker = this.Player.GetComponent(typeof(PointGo2)) as PointGo2;
+					if (walker.MidAnimation == isTrue)
+					{
+						PointGo2 mover = this.Player.GetComponent(typeof(PointGo2)) as PointGo2;
+						mover.DisableWalking = true;
+						Type textDisplay = this.MainCam.GetComponent(typeof(Type)) as Type;
+						textDisplay.ShowText = false;
+						Inventory inventory = this.MainCam.GetComponent(typeof(Inventory)) as Inventory;
+						inventory.Showing = false;
+						TouchPauseMenu pauseMenu = this.MainCam.GetComponent(typeof(TouchPauseMenu)) as TouchPauseMenu;
+						pauseMenu.enabled = false;
+						Camera camera = this.MainCam.GetComponent(typeof(Camera)) as Camera;
+						camera.enabled = false;
+						this.PassPanelObj.SetActive(true);
+						this.once = true;
+					}
+				}
+				yield return new WaitForSeconds(0.05f);
+			}
+		}
+	}
+}

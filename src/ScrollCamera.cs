@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class ScrollCamera : MonoBehaviour {
+	public float destinition;
+	public float MoveSpeed;
+	public float RotSpeed;
+	public float IncreaseSpeed;
+	
+	
+	public virtual void Update() {
+		if (transform.position.x >= destinition) {
+
+		}
+		else {
+			transform.position = ((Vector3)new Vector3(transform.position.x + MoveSpeed * Time.deltaTime, transform.position.y, transform.position.z));
+			MoveSpeed += IncreaseSpeed / 8 * Time.deltaTime;
+			transform.Rotate(((Vector3)Vector3.back) * RotSpeed * Time.deltaTime);
+			RotSpeed += IncreaseSpeed * Time.deltaTime;
+		}
+	}
+    public virtual void Main() {
+    }
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class Seed : MonoBehaviour  {
+
+public bool Eatable;
+
+private bool once = false;
+
+public virtual IEnumerator  Start (){
+var bool1 =	true;
+
+while(once == false){
+
+if (Eatable == bool1){
+if (GetComponent<Animation>() != null)
+GetComponent<Animation>().Play("SeedEatable");
+once = true;
+}
+yield return new WaitForSeconds (0.2f);
+}
+}
+
+public virtual void  Main (){
+}
+
+}

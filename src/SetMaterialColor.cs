@@ -1,0 +1,18 @@
+using UnityEngine;
+
+[System.Serializable]
+public class SetMaterialColor : MonoBehaviour
+{
+	public	GameObject ColorObject;
+	
+	public	virtual  void  Start (){
+		
+	}
+	
+	/// <summary>
+	/// Copies the sprite colour every frame; .material gives this renderer its own material copy.
+	/// </summary>
+	public	virtual  void  Update (){
+		((Renderer)GetComponent<Renderer>()).material.color = ((SpriteRenderer)ColorObject.GetComponent(typeof(SpriteRenderer))).color;
+	}
+}

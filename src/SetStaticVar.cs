@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class SetStaticVar : MonoBehaviour {
+
+	public bool SetBool;
+	public void SetStaticVariable(){
+		GunRange.Unlimited = SetBool;
+	}
+}

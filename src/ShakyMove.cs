@@ -1,0 +1,28 @@
+using UnityEngine;
+using System.Collections;
+
+public class ShakyMove : MonoBehaviour
+{
+	public float ShakyAmount = 1;
+	private float FirstPos;
+	public float speed = 0.5f;
+	void OnEnable() {
+		StartCoroutine(Shake());
+	}
+	void Start()
+	{
+		StartCoroutine(Shake());
+	}
+	IEnumerator Shake()
+	{
+		// Each run takes the current y as its centre, and both Start and OnEnable begin a run.
+		FirstPos = transform.position.y;
+		while (true)
+		{
+			var pos = transform.position;
+			pos.y = Random.Range(FirstPos-ShakyAmount, FirstPos+ShakyAmount);
+			transform.position = pos;
+			yield return new WaitForSeconds(Random.Range(0.001f,speed));
+		}
+	}
+}

@@ -1,0 +1,43 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class SinaAfterFall : MonoBehaviour  {
+
+public GameObject Player;
+public GameObject Kh;
+public GameObject SeedDialog;
+public GameObject LastDialog;
+public GameObject Tutorial;
+
+private bool once = false;
+
+public virtual IEnumerator  Start (){
+var bool1 = true;
+
+Player.GetComponent<PointGo2>().DisableRun = true;
+
+while(once == false){
+if (LastDialog.GetComponent<Dialogue>().Finished == bool1){
+Kh.GetComponent<KhMove>().ChangeAbility = true;
+SeedDialog.SetActive(true);
+Tutorial.SetActive(true);
+yield return new WaitForSeconds (8);
+Tutorial.SetActive(false);
+once = true;
+}
+yield return new WaitForSeconds (0.5f);
+}
+
+while(once == bool1){
+if (Player.transform.position.x < 155)
+Player.GetComponent<PointGo2>().DisableRun = false;
+yield return new WaitForSeconds (2);
+}
+
+}
+
+public virtual void  Main (){
+}
+
+}

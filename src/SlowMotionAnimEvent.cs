@@ -1,0 +1,19 @@
+using UnityEngine;
+
+[System.Serializable]
+public class SlowMotionAnimEvent : MonoBehaviour
+{
+
+	/// <summary>
+	/// Meant for animation events; pitch follows timeScale so the audio slows with the game.
+	/// </summary>
+	public	virtual  void  SlowMotion (float TimeScale){
+		Time.timeScale = TimeScale;
+		if ((bool) GetComponent<AudioSource>()) ((AudioSource)GetComponent<AudioSource>()).pitch = TimeScale;
+	}
+	
+	public	virtual  void  SlowMotionEND (){
+		Time.timeScale = 1;
+		if ((bool) GetComponent<AudioSource>()) ((AudioSource)GetComponent<AudioSource>()).pitch = 1;
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class TypeDisable : MonoBehaviour {
+	public virtual void Start() {
+		if ((bool)Camera.main) {
+			((Type)Camera.main.GetComponent(typeof(Type))).ShowText = false;
+		}
+	}
+    public virtual void Main() {
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+[System.Serializable]
+public class bilboardSprite : MonoBehaviour {
+	
+	public void LateUpdate (){
+		// Runs in LateUpdate so the sprite matches the camera after the camera has moved this
+		// frame.
+		transform.forward = (Camera.main as Camera).transform.forward;
+	}
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+[System.Serializable]
+public class objClass {
+	public GameObject Obj2Disable;
+}
