@@ -11,6 +11,8 @@ public class FadeOut : MonoBehaviour
 	public float Green;
 	public float Blue;
 	public bool faded;
+	// The scene Start leads to; Resume goes to the saved "GameLevel" and the third button to the extras.
+	public string LevelToGo;
 	private float FadeOpacity;
 
 	public FadeOut()
@@ -44,6 +46,11 @@ public class FadeOut : MonoBehaviour
 				{
 					faded = true;
 				}
+			}
+			if (faded)
+			{
+				float dokme = ((touchMenu)GetComponent(typeof(touchMenu))).dokme;
+				Application.LoadLevel(dokme == 1 ? PlayerPrefs.GetString("GameLevel") : dokme == 2 ? LevelToGo : "04.Extra");
 			}
 		}
 	}

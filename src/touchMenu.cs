@@ -291,6 +291,17 @@ public class touchMenu : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// The back key (Escape) asks whether to exit.
+    /// </summary>
+    public void Update()
+    {
+        if (Input.GetKeyDown(KeyCode.Escape))
+        {
+            showexit = true;
+        }
+    }
+
     public void OnGUI()
     {
         // A lower depth draws on top of OnGUI scripts with higher depth.

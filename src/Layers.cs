@@ -1,0 +1,6 @@
+/// <summary>Sorting layer for GetColor: GetIt takes ColorController's layer; any other value is used by name.</summary>
+public enum Layers
+{
+    GetIt,
+    Default
+}
