@@ -129,7 +129,7 @@ namespace UnityEngine
         void Update()
         {
             if (!isPlaying) return;
-            time += Time.deltaTime * System.Math.Abs(pitch);
+            time += Time.unscaledDeltaTime * System.Math.Abs(pitch);
             if (time >= clip.length) { if (loop) time = 0; else isPlaying = false; }
         }
     }
