@@ -63,7 +63,7 @@ public class StartTalking : MonoBehaviour
 				((Dialogue)GetComponent(typeof(Dialogue))).enabled = false;
 				((PointGo2)Player.GetComponent(typeof(PointGo2))).DisableWalking = false;
 				// Only "eng" picks English; any other value, or no key, uses InMyHead.
-				if (PlayerPrefs.GetString("lang") == "eng") ((ObjectSimple)GetComponent(typeof(ObjectSimple))).objectDescription[0].itemDesc = InMyHeadEng;
+				if (PlayerPrefs.GetString("lang") == "eng") ((ObjectSimple)GetComponent(typeof(ObjectSimple))).objectDescription[0].itemDescEng = InMyHeadEng;
 				else ((ObjectSimple)GetComponent(typeof(ObjectSimple))).objectDescription[0].itemDesc = InMyHead;
 				((ObjectSimple)GetComponent(typeof(ObjectSimple))).enabled = true;
 				// Destroy takes effect at frame end; clearing once ends the loop now.
