@@ -38,7 +38,7 @@ public class TextTypeAutoFade : MonoBehaviour {
 			textAlpha += 0.1f *Time.deltaTime;
 			if(PlayerPrefs.GetString("lang") == "fa"){
 				if(currentWord == string.Empty && AutoText[i].TextTime == Timer){
-					if(j < AutoText[i].Text.Length - 1) j += 1;
+					if(j < AutoText.Count - 1) j += 1;
 					word = AutoText[j].Text;
 					StartCoroutine(TypeText(word));
 					StartCoroutine(Timerr());
@@ -50,7 +50,7 @@ public class TextTypeAutoFade : MonoBehaviour {
 			if(PlayerPrefs.GetString("lang") == "eng"){
 				
 				if(currentWord == string.Empty && AutoText[i].TextTime == Timer){
-					if(j < AutoText[i].TextEng.Length - 1) j += 1;
+					if(j < AutoText.Count - 1) j += 1;
 					word = AutoText[j].TextEng;
 					StartCoroutine(TypeText(word));
 					StartCoroutine(Timerr());
