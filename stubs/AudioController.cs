@@ -39,6 +39,6 @@ public static class AudioController
 
     public static bool IsPlaying(string audioID)
     {
-        return playing.TryGetValue(audioID, out Sound s) && Time.time >= s.started && Time.time < s.stopAt && (s.parent == null || s.parent);
+        return playing.TryGetValue(audioID, out Sound s) && Time.time >= s.started && Time.time < s.stopAt && ((object)s.parent == null || s.parent);
     }
 }
