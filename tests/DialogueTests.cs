@@ -16,7 +16,7 @@ public class DialogueTests : GameTest
     {
         MakeCamera();
         cam = Make("CinemaCam", null, typeof(Animator));
-        player = Make("Player", g => g.transform.position = new Vector3(1f, 0, 0), typeof(PointGo2), typeof(Animator));
+        player = Make("Player", g => g.transform.position = new Vector3(3f, 0, 0), typeof(PointGo2), typeof(Animator));
         npc = Make("Fonos", g =>
         {
             var d = g.GetComponent<Dialogue>();
@@ -41,13 +41,14 @@ public class DialogueTests : GameTest
         Build(typeof(StartTalking));
         var talk = npc.GetComponent<StartTalking>();
         talk.Player = player; talk.PosNumberStart = 2; talk.PosNumberEnd = 3; talk.InMyHead = "دوست";
-        // PointGo2's walking is not joined yet: the player stands where it would stop, right of
-        // the character with FacingRight set, as StartTalking asks when PlayerOnLeft is off.
-        player.GetComponent<PointGo2>().FacingRight = true;
         var d = npc.GetComponent<Dialogue>();
         Assert.Empty(Lines());
 
+        // The player walks up from the right and faces the character, as StartTalking asks when PlayerOnLeft is off.
         Host.TapWorld(npc.transform.position);
+        Host.Run(1f);
+        Assert.Empty(Lines());
+        Host.Run(3f);
         Assert.True(player.GetComponent<PointGo2>().DisableWalking);
         Assert.Equal(2, npc.GetComponent<Animator>().GetInteger("Position"));
         Assert.Equal(new[] { PersianFix.Persian.Fix("سلام", 99) }, Lines());
@@ -83,12 +84,14 @@ public class DialogueTests : GameTest
     public void PreventChangeHoldsALineOnlyAgainstTapsAndTheLevelGoesOnAfterTheEnd()
     {
         PlayerPrefs.SetString("lang", "eng");
-        Build(typeof(GoLeveLAfterDialogue));
+        Build(typeof(GoLeveLAfterDialogue), typeof(StartTalking));
         npc.GetComponent<GoLeveLAfterDialogue>().LevelToGo = "Episode02";
+        npc.GetComponent<StartTalking>().Player = player;
+        npc.GetComponent<StartTalking>().InMyHeadEng = "A friend";
         var stopper = Make("Anim", g => g.GetComponent<DialogueStopper>().DialogueObj = npc, typeof(DialogueStopper)).GetComponent<DialogueStopper>();
         var d = npc.GetComponent<Dialogue>();
-        d.enabled = true;
-        Host.Step();
+        Host.TapWorld(npc.transform.position);
+        Host.Run(4f);
         Assert.Equal(new[] { "Hello" }, Lines());
 
         stopper.PreventChangeDialogue();
@@ -106,6 +109,9 @@ public class DialogueTests : GameTest
         d.GoNextByAnim();
         Assert.True(d.Finished);
         Assert.Equal(2, d.DialogueNumber);
+        ObjectSimple simple = npc.GetComponent<ObjectSimple>();
+        Host.Step();
+        Assert.Equal("A friend", simple.objectDescription[0].itemDescEng);
         Host.Run(0.5f);
         Assert.Equal("Episode02", Application.loadedLevelName);
         Assert.Empty(Host.Errors);

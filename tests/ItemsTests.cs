@@ -40,13 +40,12 @@ public class ItemsTests : GameTest
     }
 
     // What PointGo2 does for a tap on the object: names it in hit, walks there, MidAnimation on arrival.
+    // The player walks up to the tapped object (1 unit a second) and arrives with MidAnimation.
     void TapAndArrive(GameObject target)
     {
+        float way = Mathf.Abs(target.transform.position.x - player.transform.position.x);
         Host.TapWorld(target.transform.position);
-        PointGo2.hit = Physics2D.Raycast(target.transform.position, Vector2.zero);
-        player.transform.position = target.transform.position;
-        player.GetComponent<PointGo2>().MidAnimation = true;
-        Host.Run(2f);
+        Host.Run(way + 2f);
     }
 
     [Fact]
