@@ -15,7 +15,7 @@ public class PlayerFoot : MonoBehaviour
     {
         PointGo2 walker = GetComponent<PointGo2>();
         string step = walker && walker.AnimBool ? (Run ? AudioRun : AudioWalk) : null;
-        if (step == playing && (step == null || AudioController.IsPlaying(step))) return;
+        if (step == playing) return;
         if (playing != null) AudioController.Stop(playing);
         if (step != null) AudioController.Play(step, transform, 1, 0, 0);
         playing = step;
