@@ -142,6 +142,8 @@ public class CinematicControlFull : MonoBehaviour
 	public IEnumerator FadeAudio()
 	{
 		bool b = true;
+		// The screen darkens while the sound fades; the level loads once both are done.
+		fadeDir = 1;
 		
 		for(;;)
 		{
