@@ -5,7 +5,7 @@ public class SaveSystem : MonoBehaviour
 {
 
 	public	virtual  void  Start (){
-		// Sets "SavedLevel" only; it reaches disk at the next PlayerPrefs save.
-		PlayerPrefs.SetString("SavedLevel", Application.loadedLevelName);
+		// Names this scene under "GameLevel", the key the main menu resumes from; it reaches disk at the next PlayerPrefs save.
+		PlayerPrefs.SetString("GameLevel", Application.loadedLevelName);
 	}
 }
