@@ -6,10 +6,11 @@ public class HiddenInDvds : UnityEngine.MonoBehaviour
     public UnityEngine.GameObject PicObj;
     public void Start()
     {
-        // The picture stays hidden when the key is missing or holds any other value.
+        // The picture stays hidden when the key is missing or holds any other value; a key kept as
+        // a number (ifTouchSetPref's "item" keys) is compared by its digits.
         if (UnityEngine.PlayerPrefs.HasKey(PrefName))
         {
-            if (UnityEngine.PlayerPrefs.GetString(PrefName) == PrefValue)
+            if (UnityEngine.PlayerPrefs.GetString(PrefName, UnityEngine.PlayerPrefs.GetInt(PrefName) + "") == PrefValue)
             {
                 PicObj.SetActive(true);
             }
