@@ -52,7 +52,8 @@ public class XmlSaver : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		if (ClearSave == true) {
+		// A first run has no SaveData.xml yet: it is written empty, as ClearSave writes it.
+		if (ClearSave == true || !File.Exists(_FileLocation+"/"+_FileName)) {
 			item1 = 0;
 			item2 = 0;
 			item3 = 0;
