@@ -12,8 +12,9 @@ public class BuyExtra : MonoBehaviour {
 			coinTxt.text = "" + coin;
 			PlayerPrefs.Save ();
 		}
-			coin = PlayerPrefs.GetInt ("coin", 0);
-			coinTxt.text = "" + coin;
+			// Stored with the shop's -128 offset (XmlSaver, BuyCubeButton, CubeBuyer).
+			coin = PlayerPrefs.GetInt ("coin", -128);
+			coinTxt.text = "" + (coin + 128);
 
 	}
 

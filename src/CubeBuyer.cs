@@ -73,13 +73,13 @@ public class CubeBuyer : MonoBehaviour
 
     public virtual void UseOneCube()
     {
-        if (this.coin > 0)
+        if (this.coin + 128 > 0)
         {
             this.coin--;
         }
         PlayerPrefs.SetInt("coin", this.coin);
         PlayerPrefs.Save();
-        this.coinTxt.text = RuntimeServices.op_Addition(this.coin, string.Empty);
+        this.coinTxt.text = RuntimeServices.op_Addition(this.coin + 128, string.Empty);
     }
 
     public virtual void GoLevel()

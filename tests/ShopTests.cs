@@ -52,4 +52,21 @@ public class ShopTests : GameTest
         Assert.False(shop.GoBtn2.activeSelf);
         Assert.Empty(Host.Errors);
     }
+
+    [Fact]
+    public void ExtrasAndCubeCountShowTheStoredCoins()
+    {
+        PlayerPrefs.SetInt("coin", 1 - 128);
+        Text shown = Coins();
+        Make("Buy", g => g.GetComponent<BuyExtra>().coinTxt = shown, typeof(BuyExtra));
+        Assert.Equal("1", shown.text);
+
+        Text cubes = Coins();
+        var buyer = Make("Cube", g => g.GetComponent<CubeBuyer>().coinTxt = cubes, typeof(CubeBuyer)).GetComponent<CubeBuyer>();
+        buyer.UseOneCube();
+        Assert.Equal("0", cubes.text);
+        Assert.Equal(-128, PlayerPrefs.GetInt("coin"));
+        buyer.UseOneCube();
+        Assert.Equal("0", cubes.text);
+    }
 }
