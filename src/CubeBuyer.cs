@@ -94,7 +94,7 @@ public class CubeBuyer : MonoBehaviour
             AudioController.Play("uibtn");
             yield return new WaitForSeconds((float)1);
             this.once = true;
-            if (this.LevelName != String.Empty)
+            if (this.LevelShop != String.Empty)
             {
                 Application.LoadLevel(this.LevelShop);
             }

@@ -69,4 +69,14 @@ public class ShopTests : GameTest
         buyer.UseOneCube();
         Assert.Equal("0", cubes.text);
     }
+
+    [Fact]
+    public void TooFewCoinsGoesToTheShop()
+    {
+        Text coins = Coins();
+        var buyer = Make("Cube", g => { var c = g.GetComponent<CubeBuyer>(); c.coinTxt = coins; c.LevelName = ""; c.LevelShop = "Shop"; }, typeof(CubeBuyer)).GetComponent<CubeBuyer>();
+        buyer.GoLevel();
+        Host.Run(1.5f);
+        Assert.Equal("Shop", Application.loadedLevelName);
+    }
 }
