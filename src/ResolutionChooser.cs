@@ -28,6 +28,8 @@ public class ResolutionChooser : MonoBehaviour {
 		finalFPS = -1;
 		yield return new WaitForSeconds (2);
 		finalFPS = FPS;
+		// Nothing else starts Button, which goes on to LevelToLoad.
+		StartCoroutine (Button ());
 	}
 
 	void Update()

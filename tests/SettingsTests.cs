@@ -1,0 +1,14 @@
+using UnityEngine;
+using Xunit;
+
+public class SettingsTests : GameTest
+{
+    [Fact]
+    public void ResolutionChooserStoresTheSettingsThenLoadsTheNextScene()
+    {
+        Make("Res", g => g.GetComponent<ResolutionChooser>().LevelToLoad = "01.Menu", typeof(ResolutionChooser));
+        Host.Run(5f);
+        Assert.Equal("High", PlayerPrefs.GetString("Graphic"));
+        Assert.Equal("01.Menu", Application.loadedLevelName);
+    }
+}
