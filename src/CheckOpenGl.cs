@@ -24,7 +24,8 @@ Screen.SetResolution(resolutions[0].width, resolutions[0].height, true);
  
      public void OnGUI ()
      {
-        
+        // deltaTime eases toward the frame time, as in ResolutionChooser.
+		deltaTime += (Time.deltaTime - deltaTime) * 0.1f;
 		FPS = 1.0f / deltaTime;
         GUI.Button (new Rect (5, yy, 400, 20), "Res:"+ Resolutionn +"  GraphicRam:" + SystemInfo.graphicsMemorySize + "  FPS:"+FPS );
      }

@@ -11,4 +11,12 @@ public class SettingsTests : GameTest
         Assert.Equal("High", PlayerPrefs.GetString("Graphic"));
         Assert.Equal("01.Menu", Application.loadedLevelName);
     }
+
+    [Fact]
+    public void DiagnosticsShowTheFrameRate()
+    {
+        var gl = Make("Gl", null, typeof(CheckOpenGl)).GetComponent<CheckOpenGl>();
+        Host.Run(3f);
+        Assert.InRange(gl.FPS, 29f, 31f);
+    }
 }
