@@ -19,8 +19,8 @@ public class ChangeGameSpeed : MonoBehaviour
 	 	// Each press raises the speed used on the next space press by 1.
 	 	if (Input.GetKeyDown(KeyCode.RightArrow))
 	 		this.GameSpeed +=1;
-	 	// Releasing space, or ChangeSpeed being false, resets to normal speed.
-	 	if (Input.GetKeyUp("space") || !ChangeSpeed)
+	 	// Releasing space, or ChangeSpeed being false while space is up, resets to normal speed.
+	 	if (Input.GetKeyUp("space") || !ChangeSpeed && !Input.GetKey("space"))
 	 	{
 	 		if (GetComponent<AudioSource>())
 	 			GetComponent<AudioSource>().pitch = 1;

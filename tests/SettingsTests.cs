@@ -19,4 +19,16 @@ public class SettingsTests : GameTest
         Host.Run(3f);
         Assert.InRange(gl.FPS, 29f, 31f);
     }
+
+    [Fact]
+    public void HoldingSpaceChangesTheGameSpeed()
+    {
+        Make("Speed", g => g.GetComponent<ChangeGameSpeed>().GameSpeed = 3, typeof(ChangeGameSpeed));
+        Input.SetKey(KeyCode.Space, true);
+        Host.Run(0.2f);
+        Assert.Equal(3f, Time.timeScale);
+        Input.SetKey(KeyCode.Space, false);
+        Host.Step();
+        Assert.Equal(1f, Time.timeScale);
+    }
 }
