@@ -17,7 +17,7 @@ public class TextTypeClick : MonoBehaviour {
 		
 		for(i = 0; i < Text.Length; i++){
 			if(currentWord == string.Empty && Input.GetMouseButtonDown(0)){
-				if(j < Text.Length - 1) j = (int)(j + 0.00001f * Time.deltaTime);
+				if(j < Text.Length - 1) j++;
 				
 				word = Text[j];
 				StartCoroutine(TypeText(word));
