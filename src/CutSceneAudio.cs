@@ -64,9 +64,9 @@ public class CutSceneAudio : MonoBehaviour
             }
             if (Cinematic[i].EndTime == Timer && once == on)
             {
-                once = false;
                 if (Cinematic[i].Stop == on)
                 {
+                    once = false;
                     AudioController.Stop(Cinematic[i].SoundName, Cinematic[i].FadeTime);
                     StartCoroutine(Timerend());
                 }
