@@ -12,8 +12,8 @@ public class ifTouchHomeDoor : MonoBehaviour {
 		// The click does nothing unless FoundKey is already true.
 		if (FoundKey == true){
 			while(true){
-				// Signed distance, so any player x below the door x + 0.5 passes.
-				if ( (Player.transform.position.x - this.transform.position.x) < 0.5f ){
+				// The player must stand within 0.5 of the door on either side.
+				if ( Mathf.Abs(Player.transform.position.x - this.transform.position.x) < 0.5f ){
 
 					((Type)Camera.main.GetComponent(typeof(Type))).ShowText = false;
 					

@@ -1,0 +1,23 @@
+using UnityEngine;
+using Xunit;
+
+public class StoryTests : GameTest
+{
+    [Fact]
+    public void HomeDoorOpensOnlyWhenThePlayerStandsAtIt()
+    {
+        MakeCamera(typeof(Type));
+        GameObject player = Make("Player", g => g.transform.position = new Vector3(-5, 0, 0));
+        GameObject open = Make("Open", null);
+        open.SetActive(false);
+        Make("Door", g => { var d = g.GetComponent<ifTouchHomeDoor>(); d.FoundKey = true; d.Player = player; d.HomeDoorOpen = open; },
+            typeof(ifTouchHomeDoor), typeof(ObjectSimple), typeof(BoxCollider2D));
+        Host.TapWorld(Vector2.zero);
+        Host.Run(0.5f);
+        Assert.False(open.activeSelf);
+        player.transform.position = new Vector3(-0.3f, 0, 0);
+        Host.Run(1f);
+        Assert.True(open.activeSelf);
+        Assert.Null(GameObject.Find("Door"));
+    }
+}
