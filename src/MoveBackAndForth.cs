@@ -18,6 +18,9 @@ public class MoveBackAndForth : MonoBehaviour
     public virtual IEnumerator OnBecameVisible()
     {
         bool z = true;
+        // Only the first sight starts the endless loop; later ones would add another.
+        if (!Ok) yield break;
+        Ok = false;
         while (true)
         {
             if (GoRight == z)

@@ -19,6 +19,9 @@ public class MoveUpDown : MonoBehaviour
     public virtual IEnumerator OnBecameVisible()
     {
         bool z = true;
+        // Only the first sight starts the endless loop; later ones would add another.
+        if (!Ok) yield break;
+        Ok = false;
         while (true)
         {
             if (GoUp == z)

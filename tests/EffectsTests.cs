@@ -1,0 +1,22 @@
+using UnityEngine;
+using Xunit;
+
+public class EffectsTests : GameTest
+{
+    [Fact]
+    public void MoversKeepTheirSpeedEachTimeTheyComeIntoView()
+    {
+        MakeCamera();
+        var across = Make("Across", g => { var m = g.GetComponent<MoveBackAndForth>(); m.LeftLimit = -3; m.RightLimit = 3; m.Speed = 1; }, typeof(MoveBackAndForth), typeof(SpriteRenderer));
+        var down = Make("Down", g => { var m = g.GetComponent<MoveUpDown>(); m.DownLimit = -3; m.UpLimit = 3; m.DownSpeed = 1; }, typeof(MoveUpDown), typeof(SpriteRenderer));
+        Host.Run(0.5f);
+        foreach (var g in new[] { across, down }) g.GetComponent<SpriteRenderer>().enabled = false;
+        Host.Step();
+        foreach (var g in new[] { across, down }) g.GetComponent<SpriteRenderer>().enabled = true;
+        Host.Step();
+        Vector3 a = across.transform.position, d = down.transform.position;
+        Host.Run(1f);
+        Assert.InRange(across.transform.position.x - a.x, -1.1f, -0.9f);
+        Assert.InRange(down.transform.position.y - d.y, -0.32f, -0.28f);
+    }
+}
