@@ -4,13 +4,7 @@ using UnityEngine;
 
 public class RotateSimple : MonoBehaviour {
 	public float RotateSpeed=90;
-	// Use this for initialization
-	IEnumerator Start () {
-		while (true) {
-			transform.Rotate (Vector3.back * RotateSpeed);
-			yield return new WaitForSeconds (0.01f);
-		}
-	}
+	// OnEnable starts the loop, also on the first enable, before Start would.
 	void OnEnable(){
 		StartCoroutine (Again ());
 	}

@@ -6,16 +6,13 @@ public class ShakyMove : MonoBehaviour
 	public float ShakyAmount = 1;
 	private float FirstPos;
 	public float speed = 0.5f;
+	// OnEnable starts the one run, also on the first enable, before Start would.
 	void OnEnable() {
-		StartCoroutine(Shake());
-	}
-	void Start()
-	{
 		StartCoroutine(Shake());
 	}
 	IEnumerator Shake()
 	{
-		// Each run takes the current y as its centre, and both Start and OnEnable begin a run.
+		// Each run takes the current y as its centre.
 		FirstPos = transform.position.y;
 		while (true)
 		{

@@ -10,11 +10,8 @@ public class ShakyRotate : MonoBehaviour
 	
 	private float RotateSpeed;
 	
+	// OnEnable starts the one loop, also on the first enable, before Start would.
 	public	virtual  void  OnEnable (){
-		StartCoroutine(Shake());
-	}
-	
-	public	virtual  void  Start (){
 		StartCoroutine(Shake());
 	}
 	

@@ -19,4 +19,19 @@ public class EffectsTests : GameTest
         Assert.InRange(across.transform.position.x - a.x, -1.1f, -0.9f);
         Assert.InRange(down.transform.position.y - d.y, -0.32f, -0.28f);
     }
+
+    [Fact]
+    public void ShakersRunOneLoopFromTheStart()
+    {
+        Random.InitState(7);
+        var spin = Make("Spin", g => g.GetComponent<RotateSimple>().RotateSpeed = 1, typeof(RotateSimple));
+        var shake = Make("Shake", null, typeof(ShakyMove));
+        Host.Run(0.5f);
+        Assert.InRange(spin.transform.eulerAngles.z, 343f, 346f);
+        for (int i = 0; i < 90; i++)
+        {
+            Host.Step();
+            Assert.InRange(shake.transform.position.y, -1f, 1f);
+        }
+    }
 }
