@@ -28,7 +28,8 @@ public class GetColor : MonoBehaviour
 			{
 				tempArray1[i].sortingLayerName = ((SpriteRenderer)GameObject.Find("ColorController").GetComponent(typeof(SpriteRenderer))).sortingLayerName;
 			}
-			else
+			// Sprites at order -20 or 20 keep their own layer; "GetIt" names no layer.
+			else if (Layer != Layers.GetIt)
 			{
 				tempArray1[i].sortingLayerName = Layer.ToString();
 			}

@@ -34,4 +34,17 @@ public class EffectsTests : GameTest
             Assert.InRange(shake.transform.position.y, -1f, 1f);
         }
     }
+
+    [Fact]
+    public void GetColorTakesTheRoomLayerButLeavesTheFrontAndBackSprites()
+    {
+        Make("ColorController", g => g.GetComponent<SpriteRenderer>().sortingLayerName = "Room", typeof(SpriteRenderer));
+        GameObject body = Make("Body", null);
+        SpriteRenderer Part(int order) { return Make("Part", g => { g.transform.SetParent(body.transform, false); g.GetComponent<SpriteRenderer>().sortingOrder = order; }, typeof(SpriteRenderer)).GetComponent<SpriteRenderer>(); }
+        SpriteRenderer part = Part(0), front = Part(20);
+        body.AddComponent<GetColor>();
+        Host.Step();
+        Assert.Equal("Room", part.sortingLayerName);
+        Assert.Equal("Default", front.sortingLayerName);
+    }
 }
