@@ -14,7 +14,8 @@ public GameObject[] ObjToDeactive;
 private float fadeSpeed = 1;
 private int drawDepth = -1000;
 /// <summary>
-/// Alpha starts at 1 and fadeDir at 0, so the screen stays black until fadeOut changes direction.
+/// Alpha starts at 1 and fadeDir at 0, so the screen stays black until FadeIn (at Start) or
+/// fadeOut changes direction.
 /// </summary>
 private float alpha = 1.0f;
 private int fadeDir;
@@ -23,6 +24,7 @@ private bool once1;
 public bool FadeIn;
 public IEnumerator Start () 
 {
+if (FadeIn) fadeDir = -1;
 yield return new WaitForSeconds (WaitTime);
 StartCoroutine(fadeOut());
 }

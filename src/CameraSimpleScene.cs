@@ -22,6 +22,7 @@ public class CameraSimpleScene : MonoBehaviour
 	
 	IEnumerator Start()
 	{
+		if (FadeIn) fadeDir = -1;
 		yield return new WaitForSeconds(WaitTime);
 	}
 	

@@ -29,6 +29,7 @@ public class CinematicCtrlSimple : MonoBehaviour {
 	/// after that delay.
 	/// </summary>
 	public virtual IEnumerator Start () {
+		if (FadeIn) fadeDir = -1;
 		yield return new WaitForSeconds (WaitTime);
 		this.gameObject.GetComponent<Dialogue>().enabled = true; 
 	}
@@ -45,7 +46,7 @@ public class CinematicCtrlSimple : MonoBehaviour {
 
 	public virtual void OnGUI () {
 		// alpha moves by fadeDir each frame. With the constructor values (alpha 1, fadeDir 0) the
-		// overlay stays fully black until fadeOut sets a direction.
+		// overlay stays fully black until FadeIn (at Start) or fadeOut sets a direction.
 		alpha += fadeDir * fadeSpeed * Time.deltaTime;
 		alpha = Mathf.Clamp01(alpha);
 		GUI.color = new Color(0f, 0f, 0f, alpha);
