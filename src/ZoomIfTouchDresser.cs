@@ -45,7 +45,7 @@ public class ZoomIfTouchDresser : MonoBehaviour
 				Camera.main.transform.position = Vector3.Lerp(Camera.main.transform.position,PosBeforeCross,MoveSpeed*Time.deltaTime);
 				yield return new WaitForSeconds(0.01f);
 			}
-			while (Cam.fieldOfView!=ZoomBefore){
+			while (Cam.fieldOfView<ZoomBefore){
 				Cam.fieldOfView+=ZoomOutSpeed;
 				Camera.main.fieldOfView+=ZoomOutSpeed;
 				yield return new WaitForSeconds(0.01f);

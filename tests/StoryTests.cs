@@ -20,4 +20,20 @@ public class StoryTests : GameTest
         Assert.True(open.activeSelf);
         Assert.Null(GameObject.Find("Door"));
     }
+
+    [Fact]
+    public void DresserZoomReturnsToItsStartingView()
+    {
+        MakeCamera();
+        Camera cam = Make("Cam", null, typeof(Camera)).GetComponent<Camera>();
+        GameObject key = Make("Key", g => g.transform.position = new Vector3(1, 0, 0));
+        Make("Dresser", g =>
+        {
+            var z = g.GetComponent<ZoomIfTouchDresser>();
+            z.Cam = cam; z.Key = key; z.TargetZoom = 40; z.ZoomInSpeed = 7; z.ZoomOutSpeed = 5; z.MoveSpeed = 10; z.WaitTime = 0.1f;
+        }, typeof(ZoomIfTouchDresser), typeof(BoxCollider2D));
+        Host.TapWorld(Vector2.zero);
+        Host.Run(5f);
+        Assert.InRange(cam.fieldOfView, 39f, 64f);
+    }
 }
