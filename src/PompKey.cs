@@ -66,6 +66,9 @@ public class PompKey : MonoBehaviour
 	public virtual IEnumerator OnMouseDown()
 	{
 		var isTrue = true;
+		// Each tap allows one press; kelid clears it, and a press before the pump is ready must not
+		// leave the key dead.
+		this.PushKeyAbility = true;
 		while (this.once == isTrue)
 		{
 			float Distance = Mathf.Abs(this.Player.transform.position.x - this.transform.position.x);
