@@ -23,7 +23,7 @@ public class BombCounter : MonoBehaviour {
 			}
 			var time = (int)(endTime - Time.time);
 			if (time < 0) time = 0;
-			TimeShow = time.ToString();
+			TimeShow = time.ToString("00");
 			((Text)this.GetComponent(typeof(Text))).text = "04:" + TimeShow;
 		}
 	}
