@@ -34,10 +34,35 @@ public abstract class GameTest : IDisposable
         return g;
     }
 
+    /// <summary>A prefab for scripts to Instantiate: kept out of the running scene under an inactive holder.</summary>
+    protected static GameObject Prefab(string name, Action<GameObject> setup, params System.Type[] components)
+    {
+        var holder = new GameObject("Prefabs");
+        holder.SetActive(false);
+        var g = new GameObject(name);
+        g.transform.parent = holder.transform;
+        foreach (System.Type t in components) g.AddComponent(t);
+        setup?.Invoke(g);
+        return g;
+    }
+
     protected static Camera MakeCamera(params System.Type[] components)
     {
         GameObject g = Make("Main Camera", c => c.tag = "MainCamera", components);
         return g.AddComponent<Camera>();
+    }
+
+    /// <summary>A press at a screen point, moved to another over the given frames, then released.</summary>
+    protected static void Drag(float x0, float y0, float x1, float y1, int frames)
+    {
+        Input.SetMouseButton(0, true);
+        for (int i = 0; i <= frames; i++)
+        {
+            Input.mousePosition = new Vector3(x0 + (x1 - x0) * i / frames, y0 + (y1 - y0) * i / frames, 0);
+            Host.Step();
+        }
+        Input.SetMouseButton(0, false);
+        Host.Step();
     }
 
     protected static Texture2D Tex(string name) { return new Texture2D(64, 64) { name = name }; }

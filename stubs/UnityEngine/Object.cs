@@ -53,7 +53,7 @@ namespace UnityEngine
             GameObject copy = CopyTree(source, map);
             foreach (var pair in map.ToList())
                 if (pair.Value is Component c) Remap(c, map);
-            copy.transform.SetParent(parent ?? source.transform.parent);
+            copy.transform.SetParent(parent);
             copy.name = source.name + "(Clone)";
             Host.Activate(copy);
             return (Object)map[original];
