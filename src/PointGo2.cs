@@ -2,6 +2,7 @@ using UnityEngine;
 
 /// <summary>Walking by tap, on the Player.</summary>
 [System.Serializable]
+[RequireComponent(typeof(Animator))]
 public class PointGo2 : MonoBehaviour
 {
     /// <summary>What the last tap that moved the player landed on (Objects and IfTouchCouch read it).</summary>
