@@ -46,6 +46,11 @@ public class PauseMenu : MonoBehaviour {
         return selectedItem;
     }
 
+    // Main names the menu items the keys move between; nothing else calls it.
+    public void Awake() {
+        Main();
+    }
+
     public void Update() {
        if (Input.GetKeyDown("escape") && isPaused== false) {
 

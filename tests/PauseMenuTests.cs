@@ -82,9 +82,15 @@ public class PauseMenuTests : GameTest
     }
 
     [Fact]
-    public void KeyboardPauseMenuPausesAndResumesWithEscape()
+    public void KeyboardPauseMenuPausesAndResumesWithEscapeOrItsPlayItem()
     {
         var m = Make("Menu", g => g.GetComponent<PauseMenu>().Dokme2 = "Play", typeof(PauseMenu)).GetComponent<PauseMenu>();
+        Host.Press(KeyCode.Escape);
+        Host.Press(KeyCode.DownArrow);
+        Host.Press(KeyCode.Return);
+        Assert.False(m.isPaused);
+        Assert.Equal(1f, Time.timeScale);
+        Host.Press(KeyCode.UpArrow);
         Host.Press(KeyCode.Escape);
         Assert.True(m.isPaused);
         Assert.Equal(0f, Time.timeScale);
