@@ -29,7 +29,6 @@ namespace UnityEngine
         public bool GetBool(string name) { return parameters.TryGetValue(name, out object v) && v is bool b && b; }
         public void SetFloat(string name, float value) { parameters[name] = value; }
         public float GetFloat(string name) { return parameters.TryGetValue(name, out object v) && v is float f ? f : 0f; }
-        public void SetTrigger(string name) { parameters[name] = true; }
         public void Play(string stateName) { Play(stateName, -1, 0f); }
         public void Play(string stateName, int layer) { Play(stateName, layer, 0f); }
         public void Play(string stateName, int layer, float normalizedTime) { State = stateName; stateTime = normalizedTime * Length; }
@@ -45,7 +44,6 @@ namespace UnityEngine
     }
 
     public enum QueueMode { CompleteOthers, PlayNow }
-    public enum WrapMode { Default, Once, Loop, PingPong, ClampForever }
 
     public class AnimationClip : Object
     {
@@ -67,8 +65,6 @@ namespace UnityEngine
         readonly Queue<string> queued = new Queue<string>();
         AnimationState current;
         public AnimationClip clip;
-        public WrapMode wrapMode;
-        public bool playAutomatically = true;
 
         /// <summary>The named clip's state; a clip the host never added gets one of 1 s.</summary>
         public AnimationState this[string name]
@@ -80,7 +76,6 @@ namespace UnityEngine
                 return s;
             }
         }
-        public void AddClip(AnimationClip c, string name) { this[name].clip = c; }
         public bool isPlaying { get { return current != null; } }
         public bool IsPlaying(string name) { return current != null && current.name == name; }
         public string Playing { get { return current?.name; } }
@@ -93,12 +88,11 @@ namespace UnityEngine
             if (mode == QueueMode.PlayNow || current == null) Play(name); else queued.Enqueue(name);
             return this[name];
         }
-        public void Stop() { current = null; queued.Clear(); }
         void Update()
         {
             if (current == null) return;
             current.time += Time.deltaTime * current.speed;
-            if (current.time < current.length || wrapMode == WrapMode.Loop) return;
+            if (current.time < current.length) return;
             current = null;
             if (queued.Count > 0) Play(queued.Dequeue());
         }
@@ -119,11 +113,10 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public float volume = 1f, pitch = 1f, time;
-        public bool loop, mute, playOnAwake = true;
+        public bool loop;
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = clip != null; time = 0; }
         public void Play(ulong delay) { Play(); }
-        public void PlayOneShot(AudioClip c) { if (clip == null) clip = c; Play(); }
         public void Stop() { isPlaying = false; }
         public void Pause() { isPlaying = false; }
         void Update()

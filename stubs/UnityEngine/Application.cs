@@ -21,21 +21,16 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get; private set; }
         public static float time { get; private set; }
         public static float realtimeSinceStartup { get; private set; }
-        public static int frameCount { get; private set; }
         public static float timeScale = 1f;
-        public static float fixedDeltaTime = 0.02f;
-        internal static void Reset() { deltaTime = unscaledDeltaTime = time = realtimeSinceStartup = 0; frameCount = 0; timeScale = 1f; }
+        internal static void Reset() { deltaTime = unscaledDeltaTime = time = realtimeSinceStartup = 0; timeScale = 1f; }
         internal static void Advance(float dt)
         {
             unscaledDeltaTime = dt;
             deltaTime = dt * timeScale;
             time += deltaTime;
             realtimeSinceStartup += dt;
-            frameCount++;
         }
     }
-
-    public enum RuntimePlatform { Android, WindowsPlayer, LinuxPlayer }
 
     public static class Application
     {
@@ -43,7 +38,6 @@ namespace UnityEngine
         public static int loadedLevel { get { return Host.BuildScenes.IndexOf(loadedLevelName); } }
         public static bool isEditor { get { return false; } }
         public static bool isPlaying { get { return true; } }
-        public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
         /// <summary>The folder PlayerPrefs and saved files live in; the host may point it elsewhere.</summary>
         public static string persistentDataPath = Path.Combine(Path.GetTempPath(), "unity-standin");
         /// <summary>Scenes loaded, in order; the URLs opened; whether Quit was called.</summary>
@@ -62,8 +56,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Console.WriteLine(message); }
-        public static void LogWarning(object message) { Console.WriteLine(message); }
-        public static void LogError(object message) { Console.Error.WriteLine(message); }
     }
 
     /// <summary>Kept in a file under Application.persistentDataPath, one key a line.</summary>
@@ -93,7 +85,6 @@ namespace UnityEngine
         }
 
         public static bool HasKey(string key) { return prefs.ContainsKey(key); }
-        public static void DeleteKey(string key) { prefs.Remove(key); }
         public static void DeleteAll() { prefs.Clear(); }
         public static void SetInt(string key, int value) { prefs[key] = value; }
         public static void SetFloat(string key, float value) { prefs[key] = value; }
@@ -105,7 +96,7 @@ namespace UnityEngine
 
     public struct Resolution
     {
-        public int width, height, refreshRate;
+        public int width, height;
     }
     public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation }
 
@@ -113,7 +104,7 @@ namespace UnityEngine
     {
         public static int width = 800, height = 480;
         public static ScreenOrientation orientation = ScreenOrientation.LandscapeLeft;
-        public static Resolution[] resolutions = { new Resolution { width = 800, height = 480, refreshRate = 60 }, new Resolution { width = 1280, height = 720, refreshRate = 60 } };
+        public static Resolution[] resolutions = { new Resolution { width = 800, height = 480 }, new Resolution { width = 1280, height = 720 } };
         public static void SetResolution(int w, int h, bool fullscreen) { width = w; height = h; }
     }
 

@@ -93,7 +93,6 @@ namespace UnityEngine
         public static void Label(Rect position, string text) { Label(position, text, GUIStyle.none); }
         public static void Label(Rect position, string text, GUIStyle style) { Record("Label", position, text, null, style); }
         public static void Label(Rect position, Texture image) { Record("Label", position, null, image, null); }
-        public static void Box(Rect position, string text) { Record("Box", position, text, null, null); }
         public static bool Button(Rect position, string text) { return Clicked(Record("Button", position, text, null, null)); }
         public static bool Button(Rect position, string text, GUIStyle style) { return Clicked(Record("Button", position, text, null, style)); }
         public static bool Button(Rect position, Texture image) { return Clicked(Record("Button", position, null, image, null)); }

@@ -19,11 +19,8 @@ namespace UnityEngine
 
     public struct Touch
     {
-        public int fingerId { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 deltaPosition { get; set; }
         public TouchPhase phase { get; set; }
-        public int tapCount { get; set; }
     }
 
     public class Gyroscope
@@ -44,7 +41,6 @@ namespace UnityEngine
         public static bool isGyroAvailable = true;
         public static readonly Gyroscope gyro = new Gyroscope();
         public static int touchCount { get { return touches.Length; } }
-        public static Touch GetTouch(int index) { return touches[index]; }
 
         /// <summary>Host side: hold or release a key, or a pointer button, from the next frame on.</summary>
         public static void SetKey(KeyCode key, bool down) { if (down) set.Add(key); else set.Remove(key); }
@@ -67,7 +63,7 @@ namespace UnityEngine
             if (buttons[0] || buttonsWas[0])
             {
                 TouchPhase phase = !buttonsWas[0] ? TouchPhase.Began : !buttons[0] ? TouchPhase.Ended : mousePosition != lastMouse ? TouchPhase.Moved : TouchPhase.Stationary;
-                touches = new[] { new Touch { position = mousePosition, deltaPosition = mousePosition - lastMouse, phase = phase, tapCount = 1 } };
+                touches = new[] { new Touch { position = mousePosition, phase = phase } };
             }
             else touches = new Touch[0];
         }

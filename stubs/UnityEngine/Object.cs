@@ -119,7 +119,6 @@ namespace UnityEngine
                 Host.Send(this, value ? "OnEnable" : "OnDisable");
             }
         }
-        public bool isActiveAndEnabled { get { return Running; } }
         internal override bool Running { get { return _enabled && gameObject.activeInHierarchy; } }
     }
 
@@ -132,7 +131,6 @@ namespace UnityEngine
             object r = Host.Invoke(this, methodName, value);
             return r is IEnumerator e ? StartCoroutine(e) : null;
         }
-        public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
         public void StopAllCoroutines() { Host.StopCoroutines(this); }
         public void InvokeRepeating(string methodName, float time, float repeatRate) { StartCoroutine(Host.Repeat(this, methodName, time, repeatRate)); }
         public void Invoke(string methodName, float time) { StartCoroutine(Host.Repeat(this, methodName, time, -1f)); }
@@ -181,8 +179,6 @@ namespace UnityEngine
             if (!was && activeInHierarchy) Host.Activate(this);
             else if (was && !activeInHierarchy) Host.Deactivate(this);
         }
-
-        public bool CompareTag(string t) { return tag == t; }
 
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
         public Component AddComponent(System.Type type)
@@ -256,7 +252,4 @@ namespace UnityEngine
         public RequireComponent(System.Type requiredComponent, System.Type requiredComponent2) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; }
     }
     public sealed class HideInInspector : Attribute { }
-    public sealed class SerializeField : Attribute { }
-    public sealed class ExecuteInEditMode : Attribute { }
-    public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }
 }

@@ -29,19 +29,8 @@ namespace UnityEngine
         internal override Vector2 Half { get { return Vector2.Scale(size / 2, transform.lossyScale); } }
     }
 
-    public class CircleCollider2D : Collider2D
-    {
-        public float radius = 0.5f;
-        internal override Vector2 Half { get { return Vector2.Scale(new Vector2(radius, radius), transform.lossyScale); } }
-    }
-
-    public class PolygonCollider2D : Collider2D { }
-
     public class Rigidbody2D : Component
     {
-        public Vector2 velocity;
-        public float gravityScale = 1f;
-        public bool isKinematic;
     }
 
     public class Collision2D
@@ -67,7 +56,6 @@ namespace UnityEngine
         {
             return new RaycastHit2D { collider = Host.ColliderAt(origin), point = origin };
         }
-        public static Collider2D OverlapPoint(Vector2 point) { return Host.ColliderAt(point); }
     }
 
     public class Collider : Behaviour

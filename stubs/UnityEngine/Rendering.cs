@@ -23,17 +23,13 @@ namespace UnityEngine
         public string sortingLayerName = "Default";
         public int sortingOrder;
         public Material material { get { return _material ?? (_material = new Material()); } set { _material = value; } }
-        public Material sharedMaterial { get { return material; } set { material = value; } }
         internal override bool Running { get { return enabled && base.Running; } }
     }
-
-    public class MeshRenderer : Renderer { }
 
     public class SpriteRenderer : Renderer
     {
         public Color color = Color.white;
         public Sprite sprite;
-        public bool flipX, flipY;
     }
 
     public class LineRenderer : Renderer
@@ -61,7 +57,6 @@ namespace UnityEngine
         public float orthographicSize = 5f;
         public float fieldOfView = 60f;
         public bool orthographic = true;
-        public Color backgroundColor = Color.black;
         public float depth;
 
         /// <summary>The first enabled camera tagged MainCamera.</summary>

@@ -17,8 +17,6 @@ namespace UnityEngine
 
         public Transform parent { get { return _parent; } set { SetParent(value); } }
         public Transform root { get { return _parent == null ? this : _parent.root; } }
-        public int childCount { get { return children.Count; } }
-        public Transform GetChild(int index) { return children[index]; }
         public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
         public Transform Find(string n)
         {

@@ -10,7 +10,7 @@ namespace UnityEngine.UI
 
     public class Slider : Behaviour
     {
-        public float value, minValue, maxValue = 1f;
+        public float value;
     }
 }
 
