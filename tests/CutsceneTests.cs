@@ -11,8 +11,6 @@ public class CutsceneTests : GameTest
 
     void Build()
     {
-        PointGo2.hit = default(RaycastHit2D);
-        PointGo2.typekon = false;
         PlayerPrefs.SetString("lang", "eng");
         player = Make("Player", null, typeof(Animator), typeof(PointGo2));
         walker = player.GetComponent<PointGo2>();
@@ -27,15 +25,6 @@ public class CutsceneTests : GameTest
     {
         d.enabled = false;
         foreach (string l in lines) d.Texts.Add(new TextsClass { Text = l, TextEng = l });
-    }
-
-    // An object the scene holds inactive until something shows it.
-    static GameObject Off(string name, params System.Type[] types)
-    {
-        var g = new GameObject(name);
-        g.SetActive(false);
-        foreach (System.Type t in types) g.AddComponent(t);
-        return g;
     }
 
     void TapAway() { Host.Tap(5, 5); }

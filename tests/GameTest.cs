@@ -16,6 +16,8 @@ public abstract class GameTest : IDisposable
         Application.persistentDataPath = data;
         Host.Reset();
         AudioController.Reset();
+        PointGo2.hit = default(RaycastHit2D);
+        PointGo2.typekon = false;
     }
 
     public void Dispose()
@@ -31,6 +33,15 @@ public abstract class GameTest : IDisposable
         foreach (System.Type t in components) g.AddComponent(t);
         setup?.Invoke(g);
         g.SetActive(true);
+        return g;
+    }
+
+    /// <summary>An object the scene holds inactive until something shows it.</summary>
+    protected static GameObject Off(string name, params System.Type[] components)
+    {
+        var g = new GameObject(name);
+        g.SetActive(false);
+        foreach (System.Type t in components) g.AddComponent(t);
         return g;
     }
 

@@ -11,7 +11,6 @@ public class ItemsTests : GameTest
     void Build(string lang)
     {
         PlayerPrefs.SetString("lang", lang);
-        PointGo2.hit = default(RaycastHit2D);
         Camera cam = MakeCamera(typeof(Inventory), typeof(Type), typeof(TouchPauseMenu));
         inv = cam.GetComponent<Inventory>();
         inv.Showing = true;

@@ -3,13 +3,6 @@ using Xunit;
 
 public class PowerTests : GameTest
 {
-    static GameObject Off(string name)
-    {
-        GameObject g = Make(name, null);
-        g.SetActive(false);
-        return g;
-    }
-
     [Fact]
     public void TakingTheFuseCutsThePowerAndTheTorchLightsTheWayUntilItIsBack()
     {

@@ -9,8 +9,6 @@ public class StoryTests : GameTest
 
     void Build()
     {
-        PointGo2.hit = default(RaycastHit2D);
-        PointGo2.typekon = false;
         player = Make("Player", null, typeof(Animator), typeof(PointGo2), typeof(PlayerFoot));
         walker = player.GetComponent<PointGo2>();
         cam = MakeCamera(typeof(CameraFollow), typeof(Inventory), typeof(Type), typeof(TouchPauseMenu));
@@ -19,14 +17,6 @@ public class StoryTests : GameTest
         cam.GetComponent<Inventory>().Showing = cam.GetComponent<Type>().ShowText = true;
         walker.MainCamera = cam.transform;
         Host.Step();
-    }
-
-    static GameObject Off(string name, params System.Type[] types)
-    {
-        var g = new GameObject(name);
-        g.SetActive(false);
-        foreach (System.Type t in types) g.AddComponent(t);
-        return g;
     }
 
     static GameObject At(float x, float y, System.Action<GameObject> setup, params System.Type[] types)

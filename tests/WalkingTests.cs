@@ -9,8 +9,6 @@ public class WalkingTests : GameTest
 
     void Build(params System.Type[] camExtra)
     {
-        PointGo2.hit = default(RaycastHit2D);
-        PointGo2.typekon = false;
         player = Make("Player", g => g.transform.localScale = new Vector3(0.0953f, 0.0953f, 1),
             typeof(Animator), typeof(PointGo2), typeof(PlayerFoot), typeof(BoxCollider2D), typeof(GetColorRoom));
         walker = player.GetComponent<PointGo2>();
