@@ -6,7 +6,7 @@ public class SettingsTests : GameTest
     [Fact]
     public void SettingsAreStoredTheFrameRateMeasuredAndSpaceSpeedsTheGame()
     {
-        GameObject s = Make("Settings", null, typeof(AudioSource), typeof(ResolutionChooser), typeof(GameSpeed));
+        GameObject s = Make("Settings", g => g.GetComponent<ResolutionChooser>().LevelToLoad = "01.Menu", typeof(AudioSource), typeof(ResolutionChooser), typeof(GameSpeed));
         var chooser = s.GetComponent<ResolutionChooser>();
         Host.Step();
         Assert.Equal("High", PlayerPrefs.GetString("Graphic"));
@@ -22,6 +22,8 @@ public class SettingsTests : GameTest
         Input.SetKey(KeyCode.Space, false);
         Host.Step();
         Assert.Equal(1f, Time.timeScale);
+        Host.Run(3f);
+        Assert.Equal("01.Menu", Application.loadedLevelName);
         Assert.Empty(Host.Errors);
     }
 
@@ -39,15 +41,6 @@ public class SettingsTests : GameTest
         Assert.False(bg.activeSelf);
         Host.Run(0.2f);
         Assert.True(bg.activeSelf);
-    }
-
-    [Fact]
-    public void ResolutionChooserStoresTheSettingsThenLoadsTheNextScene()
-    {
-        Make("Res", g => g.GetComponent<ResolutionChooser>().LevelToLoad = "01.Menu", typeof(ResolutionChooser));
-        Host.Run(5f);
-        Assert.Equal("High", PlayerPrefs.GetString("Graphic"));
-        Assert.Equal("01.Menu", Application.loadedLevelName);
     }
 
     [Fact]
