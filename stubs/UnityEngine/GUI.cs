@@ -61,7 +61,7 @@ namespace UnityEngine
 
         static readonly GUISkin defaultSkin = new GUISkin { name = "default" };
         static GUISkin _skin;
-        static string nextName, focused;
+        static string focused;
         internal static Vector2 scale = Vector2.one, offset;
         public static int depth;
         public static Color color = Color.white;
@@ -85,7 +85,6 @@ namespace UnityEngine
 
         static bool Clicked(Drawn d)
         {
-            nextName = null;
             var p = new Vector2(Input.mousePosition.x, UnityEngine.Screen.height - Input.mousePosition.y);
             return Input.GetMouseButtonUp(0) && d.Screen.Contains(p);
         }
@@ -101,7 +100,8 @@ namespace UnityEngine
         public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode) { DrawTexture(position, image); }
         public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode, bool alphaBlend, float imageAspect) { DrawTexture(position, image); }
 
-        public static void SetNextControlName(string name) { nextName = name; }
+        /// <summary>Control names matter only to keyboard focus, which FocusControl sets by name.</summary>
+        public static void SetNextControlName(string name) { }
         public static string GetNameOfFocusedControl() { return focused ?? ""; }
         public static void FocusControl(string name) { focused = name; }
     }

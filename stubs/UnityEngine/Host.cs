@@ -298,7 +298,7 @@ namespace UnityEngine
             if (Input.GetMouseButtonDown(0) && cam != null)
             {
                 pressed = ColliderAt(cam.ScreenToWorldPoint(Input.mousePosition));
-                if (pressed != null) { Broadcast(pressed.gameObject, "OnMouseDown"); Handlers<EventSystems.IPointerDownHandler>(pressed, h => h.OnPointerDown(Pointer(cam))); }
+                if (pressed != null) { Broadcast(pressed.gameObject, "OnMouseDown"); Handlers<EventSystems.IPointerDownHandler>(pressed, h => h.OnPointerDown(PointerData())); }
             }
             else if (Input.GetMouseButton(0) && pressed)
                 Broadcast(pressed.gameObject, "OnMouseDrag");
@@ -307,16 +307,16 @@ namespace UnityEngine
                 Collider2D was = pressed;
                 pressed = null;
                 Broadcast(was.gameObject, "OnMouseUp");
-                Handlers<EventSystems.IPointerUpHandler>(was, h => h.OnPointerUp(Pointer(cam)));
+                Handlers<EventSystems.IPointerUpHandler>(was, h => h.OnPointerUp(PointerData()));
                 if (cam != null && ColliderAt(cam.ScreenToWorldPoint(Input.mousePosition)) == was)
                 {
                     Broadcast(was.gameObject, "OnMouseUpAsButton");
-                    Handlers<EventSystems.IPointerClickHandler>(was, h => h.OnPointerClick(Pointer(cam)));
+                    Handlers<EventSystems.IPointerClickHandler>(was, h => h.OnPointerClick(PointerData()));
                 }
             }
         }
 
-        static EventSystems.PointerEventData Pointer(Camera cam)
+        static EventSystems.PointerEventData PointerData()
         {
             return new EventSystems.PointerEventData(null) { position = Input.mousePosition };
         }
