@@ -51,6 +51,24 @@ public class GunRange : UnityEngine.MonoBehaviour
         StartGame = true;
         GetComponent<UnityEngine.Animator>().speed = 1;
     }
+    /// <summary>
+    /// After StartIt and until the end, a tap fires one bullet from the gun toward the tapped point;
+    /// the round ends when no bullet is left. BulletObj shows the bullets left, ScoreObj the score.
+    /// </summary>
+    public void Update()
+    {
+        if (StartGame && !TheEnd && UnityEngine.Input.GetMouseButtonDown(0) && Bullet > 0)
+        {
+            UnityEngine.Vector3 aim = UnityEngine.Camera.main.ScreenToWorldPoint(UnityEngine.Input.mousePosition) - Gun.position;
+            UnityEngine.Rigidbody2D shot = UnityEngine.Object.Instantiate(Unlimited ? BulletUnlimited : BulletPrefab, Gun.position, Gun.rotation);
+            shot.velocity = ((UnityEngine.Vector2)aim).normalized * BulletSpeed;
+            Bullet -= 1;
+        }
+        if (StartGame && Bullet <= 0) TheEnd = true;
+        BulletObj.GetComponent<UnityEngine.TextMesh>().text = "" + Bullet;
+        ScoreObj.GetComponent<UnityEngine.TextMesh>().text = "" + Score;
+        ScoreObj.SetActive(TheEnd);
+    }
     public void ResetScene() { StartCoroutine(ResetScene2()); }
     public void Exit() { StartCoroutine(Exit2()); }
     public void ExitNoSave() { StartCoroutine(ExitNoSave2()); }

@@ -8,49 +8,69 @@ public class ShootingTests : GameTest
         return Make("Target", g => { g.tag = tag; g.transform.position = at; g.GetComponent<BoxCollider2D>().isTrigger = true; }, typeof(BoxCollider2D), typeof(Animation), kind);
     }
 
-    static void Fire(Vector3 at)
-    {
-        Make("Bullet", g => { g.tag = "Bullet"; g.transform.position = at; g.GetComponent<Bullet>().DistanceLimit = 99; }, typeof(BoxCollider2D), typeof(Bullet));
-        Host.Step();
-    }
-
-    static void Range(bool unlimited)
+    /// <summary>A range scene: the mode set as its menu sets it, a camera on the range, the gun with its bullet prefabs, counter and score.</summary>
+    static GameObject Range(bool unlimited)
     {
         GunRange.Unlimited = !unlimited;
         Make("Mode", g => g.GetComponent<SetStaticVar>().SetBool = unlimited, typeof(SetStaticVar)).SendMessage("SetStaticVariable");
         GameObject title = Make("Title", null);
         title.SetActive(false);
-        Make("Gun", g => { g.transform.position = new Vector3(75, -3, 0); g.GetComponent<GunRange>().UnlimiTitle = title; }, typeof(Animator), typeof(BoxCollider2D), typeof(GunRange));
+        MakeCamera().transform.position = new Vector3(75, 0, -10);
+        Rigidbody2D bullet = Prefab("Bullet", g => { g.tag = "Bullet"; g.GetComponent<Bullet>().DistanceLimit = 99; }, typeof(Rigidbody2D), typeof(BoxCollider2D), typeof(Bullet)).GetComponent<Rigidbody2D>();
+        GameObject count = Make("Count", null, typeof(TextMesh)), score = Make("Score", null, typeof(TextMesh));
+        return Make("Gun", g =>
+        {
+            g.transform.position = new Vector3(75, -3, 0);
+            var r = g.GetComponent<GunRange>();
+            r.UnlimiTitle = title; r.Gun = g.transform; r.BulletPrefab = r.BulletUnlimited = bullet; r.BulletSpeed = 30; r.BulletObj = count; r.ScoreObj = score;
+        }, typeof(Animator), typeof(BoxCollider2D), typeof(GunRange));
     }
 
     [Fact]
-    public void MagazinesComeAtTheGunAndTwoHitsBreakOne()
+    public void TapsFireFromTheGunUntilTheLastBulletIsGone()
     {
         GunRange.Score = 5;
-        Range(true);
+        GameObject gun = Range(true);
         Assert.Equal(14, GunRange.Bullet);
         Assert.Equal(0, GunRange.Score);
         Assert.True(GameObject.Find("Title"));
-        GameObject mag = Target("Magazine", Vector3.zero, typeof(TargetMove));
-        mag.transform.parent = Make("Prefabs", null).transform;
-        mag.transform.parent.gameObject.SetActive(false);
-        mag.GetComponent<TargetMove>().speed = 0.1f;
-        Make("Maker", g => { var m = g.GetComponent<TargetMaker>(); m.Prefab = mag.transform; m.MinTime = m.MaxTime = 5; }, typeof(TargetMaker));
-        Host.Run(1f);
-        GameObject target = GameObject.Find("Target(Clone)");
-        Assert.True(target.transform.position.x > 1f);
-        Fire(target.transform.position);
-        Assert.Equal("TargetGetHit", target.GetComponent<Animation>().Playing);
-        Fire(target.transform.position);
-        Host.Run(1.1f);
-        Assert.Equal(24, GunRange.Bullet);
-        Assert.False(target);
-        GameObject kh = Target("Target", Vector3.zero, typeof(KhTarget));
+        Transform coming = Prefab("Target", g => { g.tag = "Magazine"; g.GetComponent<TargetMove>().speed = 0.1f; }, typeof(BoxCollider2D), typeof(Animation), typeof(TargetMove)).transform;
+        Make("Maker", g => { g.transform.position = new Vector3(60, 0, 0); var m = g.GetComponent<TargetMaker>(); m.Prefab = coming; m.MinTime = m.MaxTime = 99; }, typeof(TargetMaker));
+        GameObject mag = Target("Magazine", new Vector3(75, 3, 0), typeof(TargetMove));
+        Host.TapWorld(mag.transform.position);
+        Host.Run(0.5f);
+        Assert.Null(GameObject.Find("Bullet(Clone)"));
+        Assert.Null(mag.GetComponent<Animation>().Playing);
+        gun.SendMessage("StartIt");
+        Host.TapWorld(mag.transform.position);
+        Assert.Equal(13, GunRange.Bullet);
+        Host.Run(0.5f);
+        Assert.Equal("TargetGetHit", mag.GetComponent<Animation>().Playing);
+        Host.TapWorld(mag.transform.position);
+        Host.Run(1.5f);
+        Assert.Equal(22, GunRange.Bullet);
+        Assert.False(mag);
+        GameObject kh = Target("Target", new Vector3(78, 3, 0), typeof(KhTarget));
         kh.AddComponent<Animator>();
-        Fire(Vector3.zero);
+        Host.TapWorld(kh.transform.position);
+        Host.Run(0.5f);
         Assert.Equal(997, kh.GetComponent<Animator>().GetInteger("Position"));
         Assert.Equal(14, GunRange.Score);
-        Assert.DoesNotContain(Host.Objects, o => o.name == "Bullet");
+        Assert.Equal("21", GameObject.Find("Count").GetComponent<TextMesh>().text);
+        Assert.False(GameObject.Find("Score"));
+        for (int left = 20; left >= 0; left--)
+        {
+            Host.Tap(800, 400);
+            Assert.Equal(left, GunRange.Bullet);
+        }
+        Assert.True(GunRange.TheEnd);
+        Assert.True(GameObject.Find("Target(Clone)").transform.position.x > 61);
+        Assert.Equal("14", GameObject.Find("Score").GetComponent<TextMesh>().text);
+        Host.Run(2f);
+        Host.Tap(800, 400);
+        Assert.Equal(0, GunRange.Bullet);
+        Assert.DoesNotContain(Host.Objects, o => o.name == "Bullet(Clone)");
+        Assert.Empty(Host.Errors);
     }
 
     [Fact]

@@ -57,6 +57,8 @@ namespace UnityEngine
             Pointer();
             ForEach(b => b.started, b => Send(b, "Update"));
             Resume(c => c.wait == null || c.wait is WaitForSeconds && Time.time >= c.until || c.wait is Coroutine w && w.done);
+            foreach (Rigidbody2D r in objects.SelectMany(g => g.components.OfType<Rigidbody2D>()).Where(r => r.Running).ToList())
+                r.transform.position += (Vector3)(r.velocity * Time.deltaTime);
             Triggers();
             ForEach(b => b.started, b => Send(b, "LateUpdate"));
             Visibility();

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's physics: 2D colliders as boxes or circles around their transform,
-// a raycast at a point, and overlap tests for trigger messages. No forces are simulated.
+// a raycast at a point, overlap tests for trigger messages, and bodies moved by their velocity. No forces are simulated.
 using System.Linq;
 
 namespace UnityEngine
@@ -29,8 +29,10 @@ namespace UnityEngine
         internal override Vector2 Half { get { return Vector2.Scale(size / 2, transform.lossyScale); } }
     }
 
+    /// <summary>Only velocity: Host moves the object by it each frame.</summary>
     public class Rigidbody2D : Component
     {
+        public Vector2 velocity;
     }
 
     public class Collision2D
