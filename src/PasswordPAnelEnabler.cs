@@ -26,6 +26,19 @@ public class PasswordPAnelEnabler : MonoBehaviour
 		this.PanelEnabled = true;
 	}
 
+	// Once the checker the screen shows has the right code, ObjToActive comes on and the PC no longer opens the keypad.
+	public virtual void Update()
+	{
+		ScreenPanel screen = this.PassScreen.GetComponent(typeof(ScreenPanel)) as ScreenPanel;
+		Password checker = screen.PassChecker.GetComponent(typeof(Password)) as Password;
+		if (checker.PassIsOk && !this.once2)
+		{
+			this.ObjToActive.SetActive(true);
+			this.PanelEnabled = false;
+			this.once2 = true;
+		}
+	}
+
 	public virtual IEnumerator OnMouseDown()
 	{
 		var isTrue = true;

@@ -4,7 +4,7 @@ using Xunit;
 
 public class PasswordTests : GameTest
 {
-    GameObject player, panel, enter;
+    GameObject player, panel, enter, safe;
     Password checker;
     Camera cam;
 
@@ -20,14 +20,22 @@ public class PasswordTests : GameTest
         enter = GameObject.Find("Key0");
         enter.GetComponent<Password>().Player = player;
         enter.GetComponent<Password>().MainCam = cam.gameObject;
-        Make("Screen", g => { g.transform.parent = panel.transform; g.GetComponent<ScreenPanel>().PassChecker = panel; }, typeof(Text), typeof(ScreenPanel));
+        GameObject screen = Make("Screen", g => { g.transform.parent = panel.transform; g.GetComponent<ScreenPanel>().PassChecker = panel; }, typeof(Text), typeof(ScreenPanel));
         panel.SetActive(false);
+        safe = Off("Safe");
         Make("Pc", g =>
         {
             var e = g.GetComponent<PasswordPAnelEnabler>();
-            e.PassPanelObj = panel; e.Player = player; e.MainCam = cam.gameObject;
+            e.PassPanelObj = panel; e.Player = player; e.MainCam = cam.gameObject; e.PassScreen = screen; e.ObjToActive = safe;
         }, typeof(BoxCollider2D), typeof(PasswordPAnelEnabler));
         Host.Step();
+    }
+
+    /// <summary>A tap on the PC; the player walks up to it.</summary>
+    void TapPc()
+    {
+        Host.TapWorld(Vector2.zero);
+        Host.Run(3f);
     }
 
     void Type(string keys)
@@ -43,9 +51,7 @@ public class PasswordTests : GameTest
         Host.TapWorld(Vector2.zero);
         Host.Run(0.5f);
         Assert.False(panel.activeSelf);
-        player.transform.position = new Vector3(0.3f, 0, 0);
-        player.GetComponent<PointGo2>().MidAnimation = true;
-        Host.Run(0.5f);
+        Host.Run(2.5f);
         Assert.True(panel.activeSelf);
         Assert.True(player.GetComponent<PointGo2>().DisableWalking);
         Assert.False(cam.enabled);
@@ -62,18 +68,25 @@ public class PasswordTests : GameTest
         Assert.True(cam.enabled);
         Assert.True(cam.GetComponent<Type>().ShowText);
         Assert.False(player.GetComponent<PointGo2>().DisableWalking);
+        Assert.True(safe.activeSelf);
+        TapPc();
+        Assert.False(panel.activeSelf);
     }
 
     [Fact]
     public void AWrongCodeIsRefusedAndTheEntryHoldsNineDigits()
     {
         Build();
-        panel.SetActive(true);
+        TapPc();
         Type("421");
         enter.SendMessage("Enter");
         Assert.Equal("INCORRECT", checker.PassHolder);
         Assert.Contains("error", AudioController.Played);
         Assert.False(checker.PassIsOk);
+        enter.SendMessage("Back");
+        TapPc();
+        Assert.True(panel.activeSelf);
+        Assert.False(safe.activeSelf);
         Type("1234567890");
         Assert.Equal("123456789", checker.PassHolder);
         Assert.Equal(1.5f, GameObject.Find("Key0").GetComponent<AudioSource>().pitch);
