@@ -13,32 +13,37 @@ public class PointGo2 : MonoBehaviour
     public bool AnimBool;
     public bool DisableRun;
     public bool DisableWalking;
-    /// <summary>False: looking toward +x (localScale.x above 0); true: toward -x.</summary>
+    /// <summary>False: looking toward +x (localScale.x above 0); true: toward -x. Set by another script, it turns the player.</summary>
     public bool FacingRight;
     /// <summary>True once the player has arrived at the tapped object; the next tap clears it.</summary>
     public bool MidAnimation;
-    /// <summary>The cutscene animation, sent to the Animator's "Position" when it changes; 0 = none. While set, no walking.</summary>
+    /// <summary>The cutscene animation, sent to the Animator's "Position" when it changes; 0 or below = none. While above 0, no walking.</summary>
     public int cutanim;
     public Transform MainCamera;
 
     // A tapped object is reached this far in front of it; a second tap this soon after the first runs.
     const float WalkSpeed = 1f, RunSpeed = 2.5f, Reach = 0.15f, DoubleTap = 0.4f;
     const int Idle = 0, WalkPosition = 1, RunPosition = 8;
-    float goX, lookX, lastTap = -1f;
-    bool toObject, running;
+    float goX, lookX, lastTap = -1f, placedX;
+    bool toObject, running, faced, moved;
     int lastCut;
 
     public void Update()
     {
         Animator anim = GetComponent<Animator>();
-        if (AnimBool && (DisableWalking || cutanim != 0)) Halt(anim);
+        // Another script moved the player (a door, a new place): the walk ends, and the tap pressed meanwhile is dropped.
+        if (Input.GetMouseButtonDown(0)) moved = false;
+        if (transform.position.x != placedX) moved = true;
+        if (AnimBool && (DisableWalking || cutanim > 0 || moved)) Halt(anim);
+        if (FacingRight != faced) Turn();
         if (cutanim != lastCut)
         {
             anim.SetInteger("Position", cutanim);
             lastCut = cutanim;
         }
-        if (Input.GetMouseButtonUp(0) && !DisableWalking && cutanim == 0 && !typekon && Camera.main && !Paused()) Tap();
+        if (Input.GetMouseButtonUp(0) && !DisableWalking && cutanim <= 0 && !moved && !typekon && Camera.main && !Paused()) Tap();
         if (AnimBool) Walk(anim);
+        placedX = transform.position.x;
         PlayerFoot foot = GetComponent<PlayerFoot>();
         if (foot) foot.Run = AnimBool && running;
     }
@@ -93,6 +98,12 @@ public class PointGo2 : MonoBehaviour
         float dx = x - transform.position.x;
         if (dx == 0) return;
         FacingRight = dx < 0;
+        Turn();
+    }
+
+    void Turn()
+    {
+        faced = FacingRight;
         Vector3 scale = transform.localScale;
         scale.x = (FacingRight ? -1 : 1) * Mathf.Abs(scale.x);
         transform.localScale = scale;

@@ -46,6 +46,7 @@ public class StoryTests : GameTest
 
         cam.GetComponent<Inventory>().selected = false;
         player.transform.position = Vector3.zero;
+        Host.Step();
         Host.TapWorld(plug.transform.position);
         Host.Run(2f);
         Assert.False(walker.DisableWalking);
@@ -132,6 +133,7 @@ public class StoryTests : GameTest
 
         // The tapped figure waits until the player faces it from its right.
         player.transform.position = new Vector3(5, 0, 0);
+        Host.Step();
         Host.TapWorld(new Vector2(2.7f, 0));
         Host.Run(2.5f);
         Assert.True(cinema.activeSelf && walker.DisableWalking);
@@ -172,6 +174,7 @@ public class StoryTests : GameTest
         end.ObjToActive = end.ObjToDeactive = new GameObject[0];
         GameObject fall = Make("Fall", g => { var f = g.GetComponent<CloseToFall>(); f.Player = player; f.MainCamera = cam.gameObject; f.SecondCam = second; }, typeof(CloseToFall));
         player.transform.position = new Vector3(7, 0, 0);
+        Host.Step();
         Host.TapWorld(new Vector2(9, 0));
         Host.Run(0.8f);
         Assert.False(second.activeSelf);

@@ -52,6 +52,7 @@ public class WalkingTests : GameTest
         Assert.True(cam.transform.position.x > 0.3f);
 
         player.transform.position = new Vector3(3.05f, 0, 0);
+        Host.Step();
         Host.TapWorld(new Vector2(2.7f, 0.2f));
         Host.Run(0.5f);
         Assert.True(X == 3.05f && walker.FacingRight && walker.MidAnimation);
@@ -160,6 +161,76 @@ public class WalkingTests : GameTest
         Host.Run(0.5f);
         Assert.False(player.GetComponent<PlayerFoot>().Run);
         Assert.True(AudioController.IsPlaying("walk"));
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void DoorsTappedFromAfarOrBesideLeaveThePlayerAtTheOtherDoor()
+    {
+        Build();
+        GameObject a = Thing("DoorA", 3, typeof(BoxCollider2D), typeof(Doors)), b = Thing("DoorB", 10, typeof(BoxCollider2D), typeof(Doors));
+        a.GetComponent<Doors>().Player = b.GetComponent<Doors>().Player = player;
+        a.GetComponent<Doors>().OtherDoor = b;
+        b.GetComponent<Doors>().OtherDoor = a;
+        Host.TapWorld(new Vector2(3, 0));
+        Host.Run(6f);
+        Assert.Equal(10f, X);
+        Assert.False(walker.AnimBool);
+        cam.transform.position = new Vector3(10, 0, -10);
+        Host.TapWorld(new Vector2(10, 0.3f));
+        Host.Run(3f);
+        Assert.Equal(3f, X);
+        Assert.Equal(0, Position);
+    }
+
+    [Fact]
+    public void AnotherScriptsTurnTurnsThePlayer()
+    {
+        Build();
+        GameObject wait = Off("Wait"), scar = Make("Scar", null), store = Make("Store", g =>
+        {
+            g.transform.position = new Vector3(1, 0, 0);
+            g.GetComponent<Dialogue>().Texts.Add(new TextsClass { TextEng = "Hello" });
+            g.GetComponent<Dialogue>().enabled = false;
+            var s = g.GetComponent<AmadoGunStore>(); s.Player = player; s.Scar = scar; s.wait = wait; s.Doors = Make("GunDoors", null, typeof(Animation));
+        }, typeof(Dialogue), typeof(AmadoGunStore));
+        Host.TapWorld(new Vector2(3, 0));
+        Host.Run(3f);
+        Assert.True(wait.activeSelf && walker.DisableWalking);
+        Assert.Equal(0.0953f, player.transform.localScale.x, 4);
+        Host.Run(31f);
+        Assert.False(scar.activeSelf);
+        Assert.Equal(-0.0953f, player.transform.localScale.x, 4);
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void TheGateFreesWalkingOnceItsDialogueIsFinished()
+    {
+        Build();
+        GameObject fonos = Make("Fonos", g =>
+        {
+            g.transform.position = new Vector3(5, 0, 0);
+            g.GetComponent<Dialogue>().Texts.Add(new TextsClass { TextEng = "Open" });
+            g.GetComponent<Dialogue>().enabled = false;
+        }, typeof(Animator), typeof(CutSceneObject), typeof(Dialogue));
+        Make("Gate", g =>
+        {
+            g.transform.position = new Vector3(2, 0, 0);
+            var w = g.GetComponent<WaitForGate>(); w.Player = player; w.Fonos = fonos; w.MainCamera = cam.gameObject; w.Animer = Make("Animer", null, typeof(Animation));
+        }, typeof(WaitForGate));
+        Host.TapWorld(new Vector2(4, 0));
+        Host.Run(4f);
+        Assert.True(walker.DisableWalking && fonos.GetComponent<Dialogue>().enabled);
+        Assert.Equal(-1, walker.cutanim);
+        Host.TapWorld(new Vector2(4, 0));
+        Host.Run(0.5f);
+        Assert.True(fonos.GetComponent<Dialogue>().Finished);
+        Assert.False(walker.DisableWalking);
+        float x = X;
+        Host.TapWorld(new Vector2(5, 0));
+        Host.Run(1f);
+        Assert.True(X > x + 0.5f);
         Assert.Empty(Host.Errors);
     }
 }
