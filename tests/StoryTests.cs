@@ -251,4 +251,38 @@ public class StoryTests : GameTest
         Host.Run(5f);
         Assert.InRange(cam.fieldOfView, 39f, 64f);
     }
+
+    [Fact]
+    public void TheTalkAfterTheSwordComesOnlyAfterGalusTalk()
+    {
+        Build();
+        PlayerPrefs.SetString("lang", "eng");
+        player.AddComponent<BoxCollider2D>();
+        Dialogue Talk(GameObject g, string line) { var d = g.GetComponent<Dialogue>(); d.Texts.Add(new TextsClass { TextEng = line }); d.enabled = false; return d; }
+        Dialogue galu = Talk(Make("Galu", null, typeof(Dialogue)), "Take the sword");
+        GameObject after = At(4, -0.5f, g => { Talk(g, "After the sword"); var a = g.GetComponent<ActiveDialogIfPass>(); a.ComeFromLeft = true; a.Player = player; a.enabled = false; },
+            typeof(Dialogue), typeof(ActiveDialogIfPass));
+        GameObject sword = At(2, 0, g =>
+        {
+            Talk(g, "The sword");
+            g.GetComponent<BoxCollider2D>().isTrigger = true;
+            g.GetComponent<ObjectSimple>().objectDescription.Add(new objectDescriptClass { itemDesc = "شمشیر" });
+            var s = g.GetComponent<SwordSceneStarter>(); s.GaluDialog = galu.gameObject; s.Player = player; s.DialogAfter = after;
+        }, typeof(BoxCollider2D), typeof(ObjectSimple), typeof(Dialogue), typeof(SwordSceneStarter));
+        Host.TapWorld(new Vector2(5, 0));
+        Host.Run(6f);
+        Assert.True(player.transform.position.x > 4.5f);
+        Assert.False(sword.GetComponent<Dialogue>().enabled || after.GetComponent<Dialogue>().enabled);
+
+        galu.enabled = true;
+        Host.TapWorld(new Vector2(-1, 0));
+        Host.Run(7f);
+        Assert.True(galu.Finished && sword.GetComponent<Dialogue>().enabled && after.GetComponent<ActiveDialogIfPass>().enabled);
+        Assert.False(after.GetComponent<Dialogue>().enabled);
+        Host.TapWorld(new Vector2(5, 0));
+        Host.Run(6f);
+        Assert.Contains("After the sword", Screen());
+        Assert.True(player.transform.position.x > 4.5f);
+        Assert.Empty(Host.Errors);
+    }
 }
