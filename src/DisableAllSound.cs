@@ -59,7 +59,7 @@ public class DisableAllSound : MonoBehaviour
 			ButtonUp -= 3;
 			// Waits the clip's full length so it finishes before the scene changes.
 			yield return new WaitForSeconds(SoundSource.clip.length);
-			AudioListener.volume = 100;
+			AudioListener.volume = 1;
 			Application.LoadLevel("01.Present");
 		}
 		if (GUI.Button(new Rect(ButtonLeft, ButtonUp2, ButtonWidth, ButtonHeight), PersianFix.Persian.Fix("خاموش", 99)))

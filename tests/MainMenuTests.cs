@@ -77,4 +77,18 @@ public class MainMenuTests : GameTest
         Host.Run(1f);
         Assert.True(Application.QuitCalled);
     }
+
+    [Fact]
+    public void AfterAQuitResumeGoesToTheSceneLastSaved()
+    {
+        Host.OpenScene("Episode02-01");
+        Make("Save", null, typeof(SaveSystem));
+        Make("Exit", null, typeof(EscToExit));
+        Host.Press(KeyCode.Escape);
+        Host.Reset();
+        BuildMenu();
+        Host.Click("resume");
+        Host.Run(2f);
+        Assert.Equal("Episode02-01", Application.loadedLevelName);
+    }
 }

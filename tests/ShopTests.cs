@@ -79,4 +79,13 @@ public class ShopTests : GameTest
         Host.Run(1.5f);
         Assert.Equal("Shop", Application.loadedLevelName);
     }
+
+    [Fact]
+    public void TheShopsFirstStartOnANewDeviceWritesItsSave()
+    {
+        BuildShop(Coins());
+        Host.Step();
+        Assert.Empty(Host.Errors);
+        Assert.True(System.IO.File.Exists(System.IO.Path.Combine(Application.persistentDataPath, "SaveData.xml")));
+    }
 }

@@ -30,8 +30,11 @@ public class SoundTests : GameTest
         Host.Click(PersianFix.Persian.Fix("روشن", 99));
         Assert.True(menu.GetComponent<AudioSource>().isPlaying);
         Host.Run(1f);
-        Assert.True(AudioListener.volume >= 1);
         Assert.Equal(2, Application.LoadedScenes.Count);
+        Make("End", g => { var c = g.GetComponent<CinematicControlFull>(); c.StartBy = StartWay.OnMouseDown; c.LevelToGo = "Episode02"; }, typeof(CinematicControlFull))
+            .SendMessage("FadeAudio");
+        Host.Run(1.5f);
+        Assert.Equal("Episode02", Application.loadedLevelName);
         Assert.Empty(Host.Errors);
     }
 

@@ -285,4 +285,21 @@ public class StoryTests : GameTest
         Assert.True(player.transform.position.x > 4.5f);
         Assert.Empty(Host.Errors);
     }
+
+    [Fact]
+    public void AWayIsChosenByATapOnItsBoxAndContinueGoesOn()
+    {
+        Build();
+        GameObject chooser = Make("Chooser", null);
+        GameObject way = At(2, 0, g => { var c = g.GetComponent<ChooseWay>(); c.Player = player; c.UiChoser = chooser; }, typeof(BoxCollider), typeof(ChooseWay));
+        Host.TapWorld(new Vector2(2, 0));
+        Host.Run(0.3f);
+        Assert.Equal(391, player.GetComponent<Animator>().GetInteger("Position"));
+        Assert.True(walker.DisableWalking);
+        way.SendMessage("Continue");
+        Host.Run(1.2f);
+        Assert.Equal(393, player.GetComponent<Animator>().GetInteger("Position"));
+        Assert.False(way.GetComponent<Collider>().enabled || chooser.activeSelf);
+        Assert.Empty(Host.Errors);
+    }
 }

@@ -76,4 +76,20 @@ public class TapPuzzleTests : GameTest
         Assert.True(door.activeSelf);
         Assert.False(hand.GetComponent<IfTouchBoolean>().enabled);
     }
+
+    [Fact]
+    public void TheDrawnLineFollowsTheFingerAndGoesWhenItLifts()
+    {
+        Camera cam = MakeCamera(typeof(LineDraw));
+        LineRenderer line = cam.GetComponent<LineRenderer>();
+        Input.SetMouseButton(0, true);
+        Host.Run(0.45f);
+        Assert.NotEmpty(line.positions);
+        Input.SetMouseButton(0, false);
+        Host.Run(0.5f);
+        Assert.Empty(line.positions);
+        Host.Tap(100, 100);
+        Host.Run(0.5f);
+        Assert.Empty(line.positions);
+    }
 }

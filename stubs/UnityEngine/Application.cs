@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine: time, the application and its scenes, PlayerPrefs kept on disk,
-// the screen and the log. Quit and OpenURL are recorded and printed.
+// the screen and the log. Quit saves PlayerPrefs; Quit and OpenURL are recorded and printed.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -38,8 +38,9 @@ namespace UnityEngine
         public static int loadedLevel { get { return Host.BuildScenes.IndexOf(loadedLevelName); } }
         public static bool isEditor { get { return false; } }
         public static bool isPlaying { get { return true; } }
-        /// <summary>The folder PlayerPrefs and saved files live in; the host may point it elsewhere.</summary>
-        public static string persistentDataPath = Path.Combine(Path.GetTempPath(), "unity-standin");
+        static string dataPath = Path.Combine(Path.GetTempPath(), "unity-standin");
+        /// <summary>The folder PlayerPrefs and saved files live in, made if missing; the host may point it elsewhere.</summary>
+        public static string persistentDataPath { get { Directory.CreateDirectory(dataPath); return dataPath; } set { dataPath = value; } }
         /// <summary>Scenes loaded, in order; the URLs opened; whether Quit was called.</summary>
         public static readonly List<string> LoadedScenes = new List<string>();
         public static readonly List<string> OpenedUrls = new List<string>();
@@ -49,7 +50,7 @@ namespace UnityEngine
 
         public static void LoadLevel(string name) { Host.LoadScene(name); }
         public static void LoadLevel(int index) { LoadLevel(index < Host.BuildScenes.Count ? Host.BuildScenes[index] : index.ToString()); }
-        public static void Quit() { QuitCalled = true; Console.WriteLine("[Application] Quit"); }
+        public static void Quit() { QuitCalled = true; PlayerPrefs.Save(); Console.WriteLine("[Application] Quit"); }
         public static void OpenURL(string url) { OpenedUrls.Add(url); Console.WriteLine("[Application] OpenURL " + url); }
     }
 
@@ -79,7 +80,6 @@ namespace UnityEngine
 
         public static void Save()
         {
-            Directory.CreateDirectory(Application.persistentDataPath);
             File.WriteAllLines(FilePath, prefs.Select(kv => Uri.EscapeDataString(kv.Key) + "\t" + (kv.Value is int ? "i" : kv.Value is float ? "f" : "s") + "\t"
                 + Uri.EscapeDataString(Convert.ToString(kv.Value, System.Globalization.CultureInfo.InvariantCulture))));
         }

@@ -24,7 +24,7 @@ namespace UnityEngine
         static readonly List<KeyValuePair<Object, float>> destroys = new List<KeyValuePair<Object, float>>();
         static readonly HashSet<(Collider2D, Collider2D)> touching = new HashSet<(Collider2D, Collider2D)>();
         static readonly Dictionary<(System.Type, string), MethodInfo> methods = new Dictionary<(System.Type, string), MethodInfo>();
-        static Collider2D pressed;
+        static Component pressed;
         static string pendingScene;
 
         /// <summary>What each OnGUI pass of the last frame drew: labels, buttons, boxes and textures.</summary>
@@ -299,23 +299,32 @@ namespace UnityEngine
             Camera cam = Camera.main;
             if (Input.GetMouseButtonDown(0) && cam != null)
             {
-                pressed = ColliderAt(cam.ScreenToWorldPoint(Input.mousePosition));
+                pressed = PointedAt(cam);
                 if (pressed != null) { Broadcast(pressed.gameObject, "OnMouseDown"); Handlers<EventSystems.IPointerDownHandler>(pressed, h => h.OnPointerDown(PointerData())); }
             }
             else if (Input.GetMouseButton(0) && pressed)
                 Broadcast(pressed.gameObject, "OnMouseDrag");
             if (Input.GetMouseButtonUp(0) && pressed)
             {
-                Collider2D was = pressed;
+                Component was = pressed;
                 pressed = null;
                 Broadcast(was.gameObject, "OnMouseUp");
                 Handlers<EventSystems.IPointerUpHandler>(was, h => h.OnPointerUp(PointerData()));
-                if (cam != null && ColliderAt(cam.ScreenToWorldPoint(Input.mousePosition)) == was)
+                if (cam != null && PointedAt(cam) == was)
                 {
                     Broadcast(was.gameObject, "OnMouseUpAsButton");
                     Handlers<EventSystems.IPointerClickHandler>(was, h => h.OnPointerClick(PointerData()));
                 }
             }
+        }
+
+        /// <summary>The 2D collider under the pointer, else the first 3D one its ray meets.</summary>
+        static Component PointedAt(Camera cam)
+        {
+            Collider2D c = ColliderAt(cam.ScreenToWorldPoint(Input.mousePosition));
+            if (c != null) return c;
+            Physics.Raycast(cam.ScreenPointToRay(Input.mousePosition), out RaycastHit hit, float.PositiveInfinity);
+            return hit.collider;
         }
 
         static EventSystems.PointerEventData PointerData()

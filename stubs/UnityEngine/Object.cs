@@ -132,8 +132,8 @@ namespace UnityEngine
             return r is IEnumerator e ? StartCoroutine(e) : null;
         }
         public void StopAllCoroutines() { Host.StopCoroutines(this); }
-        public void InvokeRepeating(string methodName, float time, float repeatRate) { StartCoroutine(Host.Repeat(this, methodName, time, repeatRate)); }
-        public void Invoke(string methodName, float time) { StartCoroutine(Host.Repeat(this, methodName, time, -1f)); }
+        public void InvokeRepeating(string methodName, float time, float repeatRate) { Host.StartCoroutine(this, Host.Repeat(this, methodName, time, repeatRate), invoke: true); }
+        public void Invoke(string methodName, float time) { Host.StartCoroutine(this, Host.Repeat(this, methodName, time, -1f), invoke: true); }
         public void CancelInvoke() { Host.StopCoroutines(this, invokesOnly: true); }
         public static void print(object message) { Debug.Log(message); }
     }
