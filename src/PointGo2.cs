@@ -21,8 +21,9 @@ public class PointGo2 : MonoBehaviour
     public int cutanim;
     public Transform MainCamera;
 
-    // A tapped object is reached this far in front of it; a second tap this soon after the first runs.
-    const float WalkSpeed = 1f, RunSpeed = 2.5f, Reach = 0.15f, DoubleTap = 0.4f;
+    // A tapped object is reached this far in front of it; a second tap this soon after the first runs;
+    // a step by another script up to Slide a frame (IfTouchCouch's slide) is no move.
+    const float WalkSpeed = 1f, RunSpeed = 2.5f, Reach = 0.15f, DoubleTap = 0.4f, Slide = 0.1f;
     const int Idle = 0, WalkPosition = 1, RunPosition = 8;
     float goX, lookX, lastTap = -1f, placedX;
     bool toObject, running, faced, moved;
@@ -33,7 +34,7 @@ public class PointGo2 : MonoBehaviour
         Animator anim = GetComponent<Animator>();
         // Another script moved the player (a door, a new place): the walk ends, and the tap pressed meanwhile is dropped.
         if (Input.GetMouseButtonDown(0)) moved = false;
-        if (transform.position.x != placedX) moved = true;
+        if (Mathf.Abs(transform.position.x - placedX) > Slide) moved = true;
         if (AnimBool && (DisableWalking || cutanim > 0 || moved)) Halt(anim);
         if (FacingRight != faced) Turn();
         if (cutanim != lastCut)

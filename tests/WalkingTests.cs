@@ -184,6 +184,39 @@ public class WalkingTests : GameTest
     }
 
     [Fact]
+    public void AfterTheCouchSceneItsSlideNeitherEndsAWalkNorDropsATap()
+    {
+        Build(typeof(Inventory), typeof(Type));
+        cam.GetComponent<Inventory>().Showing = true;
+        cam.GetComponent<Inventory>().item.Add(new itemClass { itemName = "GlassJuice", itemIcon = Tex("juice") });
+        GameObject cam2 = Off("Cam2", typeof(Camera), typeof(CameraSimpleScene)), lcd = Make("LCD", g => g.GetComponent<LampKey>().wait = true, typeof(LampKey));
+        cam2.GetComponent<CameraSimpleScene>().Player = player;
+        cam2.GetComponent<CameraSimpleScene>().MainCamera = cam;
+        cam2.GetComponent<CameraSimpleScene>().ObjToActive = cam2.GetComponent<CameraSimpleScene>().ObjToDeactive = new GameObject[0];
+        Make("Couch", g =>
+        {
+            g.transform.position = new Vector3(8, 0, 0);
+            var c = g.GetComponent<IfTouchCouch>(); c.Cam2 = cam2; c.Player = player; c.LCD = lcd; c.MainCamera = cam.gameObject;
+        }, typeof(BoxCollider2D), typeof(IfTouchCouch));
+        player.transform.position = new Vector3(9.5f, 0, 0);
+        Host.Step();
+        Host.Click("juice");
+        Host.TapWorld(new Vector2(8, 0));
+        Host.Run(3f);
+        Assert.True(cam2.activeSelf && walker.cutanim == 2);
+        cam2.SendMessage("EndByEvent");
+        Host.Run(2.5f);
+        Assert.Equal(0, walker.cutanim);
+        Host.TapWorld(new Vector2(6, 0));
+        Host.Run(3f);
+        Assert.InRange(X, 5.9f, 6.1f);
+        Host.TapWorld(new Vector2(10, 0));
+        Host.Run(4f);
+        Assert.InRange(X, 9.9f, 10.1f);
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
     public void AnotherScriptsTurnTurnsThePlayer()
     {
         Build();
