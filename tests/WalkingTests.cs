@@ -190,9 +190,8 @@ public class WalkingTests : GameTest
         cam.GetComponent<Inventory>().Showing = true;
         cam.GetComponent<Inventory>().item.Add(new itemClass { itemName = "GlassJuice", itemIcon = Tex("juice") });
         GameObject cam2 = Off("Cam2", typeof(Camera), typeof(CameraSimpleScene)), lcd = Make("LCD", g => g.GetComponent<LampKey>().wait = true, typeof(LampKey));
-        cam2.GetComponent<CameraSimpleScene>().Player = player;
-        cam2.GetComponent<CameraSimpleScene>().MainCamera = cam;
-        cam2.GetComponent<CameraSimpleScene>().ObjToActive = cam2.GetComponent<CameraSimpleScene>().ObjToDeactive = new GameObject[0];
+        var end = cam2.GetComponent<CameraSimpleScene>();
+        end.Player = player; end.MainCamera = cam; end.ObjToActive = end.ObjToDeactive = new GameObject[0];
         Make("Couch", g =>
         {
             g.transform.position = new Vector3(8, 0, 0);
