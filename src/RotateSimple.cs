@@ -4,9 +4,18 @@ using UnityEngine;
 
 public class RotateSimple : MonoBehaviour {
 	public float RotateSpeed=90;
-	// OnEnable starts the loop, also on the first enable, before Start would.
+	bool started;
+	// Use this for initialization
+	IEnumerator Start () {
+		started = true;
+		while (true) {
+			transform.Rotate (Vector3.back * RotateSpeed);
+			yield return new WaitForSeconds (0.01f);
+		}
+	}
+	// The first enable comes before Start, whose loop turns the object; later enables start Again.
 	void OnEnable(){
-		StartCoroutine (Again ());
+		if (started) StartCoroutine (Again ());
 	}
 
 	public IEnumerator Again () {

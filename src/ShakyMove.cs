@@ -6,8 +6,14 @@ public class ShakyMove : MonoBehaviour
 	public float ShakyAmount = 1;
 	private float FirstPos;
 	public float speed = 0.5f;
-	// OnEnable starts the one run, also on the first enable, before Start would.
+	private bool started;
+	// The first enable comes before Start, which begins the one run; later enables begin it again.
 	void OnEnable() {
+		if (started) StartCoroutine(Shake());
+	}
+	void Start()
+	{
+		started = true;
 		StartCoroutine(Shake());
 	}
 	IEnumerator Shake()

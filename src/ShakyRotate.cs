@@ -10,8 +10,15 @@ public class ShakyRotate : MonoBehaviour
 	
 	private float RotateSpeed;
 	
-	// OnEnable starts the one loop, also on the first enable, before Start would.
+	private bool started;
+	
+	// The first enable comes before Start, which begins the one loop; later enables begin it again.
 	public	virtual  void  OnEnable (){
+		if (started) StartCoroutine(Shake());
+	}
+	
+	public	virtual  void  Start (){
+		started = true;
 		StartCoroutine(Shake());
 	}
 	
