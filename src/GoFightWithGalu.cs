@@ -9,7 +9,7 @@ public class GoFightWithGalu : MonoBehaviour {
         while (once == false)
         {
             if(Player.transform.position.x < transform.position.x)
-                if(Camera.main.GetComponent<Inventory>().item[Camera.main.GetComponent<Inventory>().item.Count-1].itemName == "DSword")
+                if(Camera.main.GetComponent<Inventory>().item.Count > 0 && Camera.main.GetComponent<Inventory>().item[Camera.main.GetComponent<Inventory>().item.Count-1].itemName == "DSword")
                 {
                     Camera.main.GetComponent<Type>().ShowText = false;
                     GetComponent<FadeOutGoLevel>().enabled = true;

@@ -14,7 +14,7 @@ public class GoingOutOfPit : MonoBehaviour {
 	
 	IEnumerator OnMouseDown () {
         if((MainCamera != null) && (MainCamera.GetComponent<Inventory>() != null))
-        while((MainCamera.GetComponent<Inventory>().item[MainCamera.GetComponent<Inventory>().item.Count-1].itemName == "FatherKeyy") && (once == false))
+        while((MainCamera.GetComponent<Inventory>().item.Count > 0 && MainCamera.GetComponent<Inventory>().item[MainCamera.GetComponent<Inventory>().item.Count-1].itemName == "FatherKeyy") && (once == false))
         {
             if(Mathf.Abs(Player.transform.position.x - transform.position.x) < 0.6f)
             {

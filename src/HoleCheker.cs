@@ -11,7 +11,7 @@ public class HoleCheker : MonoBehaviour {
     void OnTriggerEnter2D (Collider2D coll)
     {
         if (coll.gameObject == Player)
-            if ((Player.GetComponent<PlayerFoot>().Run == true) && (Camera.main.GetComponent<Inventory>().item[Camera.main.GetComponent<Inventory>().item.Count-1].itemName == "brush"))
+            if ((Player.GetComponent<PlayerFoot>().Run == true) && (Camera.main.GetComponent<Inventory>().item.Count > 0 && Camera.main.GetComponent<Inventory>().item[Camera.main.GetComponent<Inventory>().item.Count-1].itemName == "brush"))
             {
                 GetComponent<ObjectSimple>().enabled = false;
                 aic.SetActive(true);

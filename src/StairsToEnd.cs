@@ -21,7 +21,7 @@ public class StairsToEnd : MonoBehaviour
 		
 		while (once == z) {
 			if (Player.transform.position.x < this.transform.position.x ) {
-				if (((Inventory)(object)Camera.main.GetComponent(typeof(Inventory))).item[((Inventory)(object)Camera.main.GetComponent(typeof(Inventory))).item.Count - 1].itemName == "FatherKeyy" ) {
+				if (((Inventory)(object)Camera.main.GetComponent(typeof(Inventory))).item.Count > 0 && ((Inventory)(object)Camera.main.GetComponent(typeof(Inventory))).item[((Inventory)(object)Camera.main.GetComponent(typeof(Inventory))).item.Count - 1].itemName == "FatherKeyy" ) {
 					
 					((global::Type)(object)Camera.main.GetComponent(typeof(global::Type))).ShowText = false;
 					CinemaBye.SetActive(true);
@@ -33,7 +33,7 @@ public class StairsToEnd : MonoBehaviour
 		
 		while (once == false) {
 			if (Player.transform.position.x < (this.transform.position.x - 22f) ) {
-				if (((Inventory)(object)Camera.main.GetComponent(typeof(Inventory))).item[((Inventory)(object)Camera.main.GetComponent(typeof(Inventory))).item.Count - 1].itemName == "FatherKeyy" ) {
+				if (((Inventory)(object)Camera.main.GetComponent(typeof(Inventory))).item.Count > 0 && ((Inventory)(object)Camera.main.GetComponent(typeof(Inventory))).item[((Inventory)(object)Camera.main.GetComponent(typeof(Inventory))).item.Count - 1].itemName == "FatherKeyy" ) {
 					
 					((global::Type)(object)Camera.main.GetComponent(typeof(global::Type))).ShowText = false;
 					((FadeOutGoLevel)(object)this.GetComponent(typeof(FadeOutGoLevel))).enabled = true;

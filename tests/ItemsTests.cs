@@ -192,6 +192,26 @@ public class ItemsTests : GameTest
     }
 
     [Fact]
+    public void ChecksOnTheLastItemWaitOutAnEmptyInventory()
+    {
+        Build("eng");
+        GameObject cinema = Off("CinemaBye");
+        Make("Stairs", g => { g.transform.position = new Vector3(5, 0, 0); var s = g.GetComponent<StairsToEnd>(); s.Player = player; s.CinemaBye = cinema; }, typeof(StairsToEnd));
+        GameObject galu = Make("GaluFight", g => { g.transform.position = new Vector3(5, 0, 0); g.GetComponent<GoFightWithGalu>().Player = player; g.GetComponent<FadeOutGoLevel>().enabled = false; },
+            typeof(FadeOutGoLevel), typeof(GoFightWithGalu));
+        GameObject key = Thing("FatherKeyy", -3, o => o.Pickable = true), sword = Thing("DSword", -1, o => o.Pickable = true);
+        Host.Run(0.5f);
+
+        TapAndArrive(key);
+        Assert.True(cinema.activeSelf);
+        Assert.False(galu.GetComponent<FadeOutGoLevel>().enabled);
+        TapAndArrive(sword);
+        Assert.True(galu.GetComponent<FadeOutGoLevel>().enabled);
+        Assert.False(type.ShowText);
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
     public void AnEleventhItemIsRefused()
     {
         Build("eng");
