@@ -77,11 +77,8 @@ public class Elevator : MonoBehaviour {
 					once = true;
 				}
 			}
+			// Without FadeAudio the sound plays on while the screen goes black.
 			if (!FadeAudio) {
-				if (!(AudioListener.volume <= 0)) {
-					var newVolume = AudioListener.volume - ((fadeSpeed * Time.deltaTime) / 8f);
-					AudioListener.volume = newVolume;
-				}
 				if ((!(alpha <= 0.99f)) && (!once)) {
 					StartCoroutine(GoLevel());
 					once = true;

@@ -39,10 +39,6 @@ public class FadeOutGoLevel : MonoBehaviour
 		}
 		if (!FadeAudio)
 		{
-			if (AudioListener.volume > 0)
-			{
-				AudioListener.volume -= fadeSpeed * Time.deltaTime / 8;
-			}
 			if (alpha > 0.99f && !once)
 			{
 				StartCoroutine(GoLevel());

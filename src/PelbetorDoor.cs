@@ -97,8 +97,6 @@ public class PelbetorDoor : MonoBehaviour
 				
 				if(FadeAudio == false)
 				{
-					if(AudioListener.volume > 0)
-					AudioListener.volume -= fadeSpeed * Time.deltaTime/8f;
 					if(alpha > 0.99f)
 					{
 				

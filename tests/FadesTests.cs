@@ -34,6 +34,20 @@ public class FadesTests : GameTest
     }
 
     [Fact]
+    public void ElevatorWithoutFadeAudioLeavesTheSoundOn()
+    {
+        GameObject player = Make("Player", g => g.GetComponent<PointGo2>().enabled = false, typeof(PointGo2));
+        Make("Elevator", g =>
+        {
+            var e = g.GetComponent<Elevator>();
+            e.Player = player; e.apb = Make("Apb", null, typeof(Animation)); e.fadeSpeed = 5; e.LevelToGo = "Floor2"; e.FadeAudio = false;
+        }, typeof(Elevator));
+        Host.Run(5f);
+        Assert.Equal("Floor2", Application.loadedLevelName);
+        Assert.Equal(1f, AudioListener.volume);
+    }
+
+    [Fact]
     public void AfterTheDialogueTheScreenAndSoundFadeBeforeTheLevelLoads()
     {
         GameObject amado = Make("Amado", g =>
