@@ -17,7 +17,8 @@ public class CamFollowControl : MonoBehaviour
 	void Update ()
 	{
 		varr = Mathf.Abs(DestinationObj.transform.position.x - MainCam.transform.position.x)/varr2;
-		MainCam.GetComponent<CameraFollow>().MaxZoom = Mathf.Abs(DestinationObj.transform.position.x - MainCam.transform.position.x)/varr;
+		// Distance / (distance / varr2) is varr2, also where the camera stands on the destination.
+		MainCam.GetComponent<CameraFollow>().MaxZoom = varr2;
 		Debug.Log(Mathf.Abs(DestinationObj.transform.position.x - MainCam.transform.position.x)/varr);
 	}
 }

@@ -165,6 +165,18 @@ public class WalkingTests : GameTest
     }
 
     [Fact]
+    public void CamFollowControlKeepsItsZoomWithTheCameraOnItsDestination()
+    {
+        Build();
+        GameObject goal = Thing("Goal", 0);
+        Make("Control", g => { var c = g.GetComponent<CamFollowControl>(); c.DestinationObj = goal; c.MainCam = cam.gameObject; c.varr2 = 2; }, typeof(CamFollowControl));
+        Host.Run(3f);
+        Assert.Equal(0f, cam.transform.position.x);
+        Assert.Equal(2f, cam.GetComponent<CameraFollow>().MaxZoom);
+        Assert.Equal(2f, cam.orthographicSize);
+    }
+
+    [Fact]
     public void DoorsTappedFromAfarOrBesideLeaveThePlayerAtTheOtherDoor()
     {
         Build();
