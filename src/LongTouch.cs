@@ -35,9 +35,9 @@ public class LongTouch : MonoBehaviour
         {
             if (Input.GetMouseButton(0) && check == z && ((PointGo2)Player.GetComponent(typeof(PointGo2))).MidAnimation == z)
             {
-                StartCoroutine(Scan());
                 if (!once && Second == 0)
                 {
+                    StartCoroutine(Scan());
                     ((Animator)Player.GetComponent(typeof(Animator))).SetInteger("Position", 110);
                     StartCoroutine(Timer());
                     once = true;
@@ -106,6 +106,7 @@ public class LongTouch : MonoBehaviour
     {
         Scanner.SetActive(false);
         yield return new WaitForSeconds(1);
+        if (!check) yield break;
         Scanner.SetActive(true);
         if ((bool)((AudioSource)GetComponent(typeof(AudioSource))))
         {

@@ -67,9 +67,12 @@ public class TapPuzzleTests : GameTest
         Assert.Equal(110, anim.GetInteger("Position"));
         Assert.True(scanner.activeSelf && hand.GetComponent<IfTouchBoolean>().@bool);
         Input.SetMouseButton(0, false);
-        Host.Run(1.2f);
+        for (int i = 0; i < 36; i++)
+        {
+            Host.Step();
+            Assert.False(scanner.activeSelf || door.activeSelf);
+        }
         Assert.Equal(0, anim.GetInteger("Position"));
-        Assert.False(scanner.activeSelf || door.activeSelf);
         Input.SetMouseButton(0, true);
         Host.Run(3.5f);
         Assert.Equal(108, anim.GetInteger("Position"));
