@@ -52,6 +52,7 @@ public class ZoomIfTouchDresser : MonoBehaviour
 			}
 			
 			yield return new WaitForSeconds(0.1f);
+			once = false;
 		}
 	}
 	/// <summary>

@@ -249,7 +249,12 @@ public class StoryTests : GameTest
         }, typeof(ZoomIfTouchDresser), typeof(BoxCollider2D));
         Host.TapWorld(Vector2.zero);
         Host.Run(5f);
-        Assert.InRange(cam.fieldOfView, 39f, 64f);
+        Assert.InRange(cam.fieldOfView, 60f, 64f);
+        for (int i = 0; i < 60; i++)
+        {
+            Host.Step();
+            Assert.InRange(cam.fieldOfView, 60f, 64f);
+        }
     }
 
     [Fact]
