@@ -329,7 +329,7 @@ public class touchMenu : MonoBehaviour
                 // question appears.
                 GUI.Label(new Rect(0, 0, 800, 480), PersianFix.Persian.Fix("آیا میخواهید از بازی خارج شوید؟", 99), exitstyle);
                 // The Persian text is passed through Persian.Fix before drawing.
-                if (GUI.Button(new Rect(yesx, yesy, TulDokme, ErtefaDokme), PersianFix.Persian.Fix("بله", 99), string.Empty))
+                if (GUI.Button(new Rect(yesx, yesy, TulDokme, ErtefaDokme), PersianFix.Persian.Fix("بله", 99), exitstylerate))
                 {
                     if (SoundSource.isPlaying == false)
                     {
@@ -343,7 +343,7 @@ public class touchMenu : MonoBehaviour
                     // Quits only after the click clip has finished, so the sound is heard.
                     Application.Quit();
                 }
-                if (GUI.Button(new Rect(nox, noy, TulDokme, ErtefaDokme), PersianFix.Persian.Fix("خیر", 99), string.Empty))
+                if (GUI.Button(new Rect(nox, noy, TulDokme, ErtefaDokme), PersianFix.Persian.Fix("خیر", 99), exitstylerate))
                 {
                     if (SoundSource.isPlaying == false)
                     {

@@ -79,6 +79,15 @@ public class MainMenuTests : GameTest
     }
 
     [Fact]
+    public void PersianExitDialogDrawsItsAnswersInTheDialogsStyle()
+    {
+        BuildMenu();
+        Host.Press(KeyCode.Escape);
+        foreach (string answer in new[] { "بله", "خیر" })
+            Assert.Equal("rate", Host.Drawn.Single(d => d.Text == PersianFix.Persian.Fix(answer, 99)).Style);
+    }
+
+    [Fact]
     public void AfterAQuitResumeGoesToTheSceneLastSaved()
     {
         Host.OpenScene("Episode02-01");
