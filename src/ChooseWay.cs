@@ -65,7 +65,7 @@ public class ChooseWay : MonoBehaviour
 		Player.GetComponent<Animator>().SetInteger("Position",393);
 		
 		
-		once = true;
+		once2 = true;
 		}
 		
 	}

@@ -26,7 +26,7 @@ public class FadeIn : MonoBehaviour
 			FadeOpacity -= FadeSpeed * Time.deltaTime;
 			yield return null;
 		}
-		while (FadeOpacity <= 0.01f)
+		if (FadeOpacity <= 0.01f)
 		{
 			FadeOpacity = 0;
 			enabled = false;

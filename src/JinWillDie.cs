@@ -3,7 +3,7 @@ using UnityEngine;
 public class JinWillDie : MonoBehaviour {
 	public virtual void Start() {
 		GetComponent<Animation>().PlayQueued("JinRun", QueueMode.PlayNow);
-		GetComponent<Animation>().PlayQueued("JinInTrap", QueueMode.PlayNow);
+		GetComponent<Animation>().PlayQueued("JinInTrap", QueueMode.CompleteOthers);
 	}
 	
 	public virtual void Update() {

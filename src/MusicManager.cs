@@ -24,7 +24,7 @@ public class MusicManager : MonoBehaviour
         bool z = true;
         if (DeleteBul == z)
         {
-            Object.Destroy(objectt);
+            Object.Destroy(objectt.gameObject);
         }
         if (Application.loadedLevelName != DestroyLevel && Application.loadedLevelName != DestroyLevel2)
         {

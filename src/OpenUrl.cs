@@ -14,12 +14,12 @@ public class OpenUrl : MonoBehaviour {
 		
 		
 		if (!once) {
+			once = true;
 			AudioController.Play("uibtn");
 
 			yield return new WaitForSeconds(1f);
 			if(UrlAddress!=string.Empty)
 				Application.OpenURL (UrlAddress);
-			once = true;
 
 		}
 

@@ -35,7 +35,8 @@ public class RotateCameraBySensor : MonoBehaviour {
 
 	void Update () {
 		if (!acc) {
-			SliderObj.SetActive (false);
+			if (SliderObj)
+				SliderObj.SetActive (false);
 			if (gyroBool) {
 				Quaternion camRot = gyro.attitude * rotFix;
 				transform.localRotation = camRot;
@@ -51,7 +52,8 @@ public class RotateCameraBySensor : MonoBehaviour {
 
 		}	
 		if (acc){
-			SliderObj.SetActive (true);
+			if (SliderObj)
+				SliderObj.SetActive (true);
 			Vector3 dir = Vector3.zero;
 			dir.x = Input.acceleration.x;
 			if (dir.sqrMagnitude > 1)
