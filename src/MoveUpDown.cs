@@ -57,6 +57,11 @@ public class MoveUpDown : MonoBehaviour
             yield return new WaitForSeconds(0.01f);
         }
     }
+    // A deactivated object's loop stops with it; the next sight starts it again.
+    public virtual void OnDisable()
+    {
+        Ok = true;
+    }
     public virtual void Main()
     {
     }

@@ -19,6 +19,14 @@ public class EffectsTests : GameTest
         Host.Run(1f);
         Assert.InRange(across.transform.position.x - a.x, -1.1f, -0.9f);
         Assert.InRange(down.transform.position.y - d.y, -0.32f, -0.28f);
+
+        across.SetActive(false);
+        Host.Step();
+        across.SetActive(true);
+        Host.Step();
+        a = across.transform.position;
+        Host.Run(1f);
+        Assert.InRange(across.transform.position.x - a.x, -1.1f, -0.9f);
     }
 
     [Fact]
