@@ -19,6 +19,6 @@ public class CamFollowControl : MonoBehaviour
 		varr = Mathf.Abs(DestinationObj.transform.position.x - MainCam.transform.position.x)/varr2;
 		// Distance / (distance / varr2) is varr2, also where the camera stands on the destination.
 		MainCam.GetComponent<CameraFollow>().MaxZoom = varr2;
-		Debug.Log(Mathf.Abs(DestinationObj.transform.position.x - MainCam.transform.position.x)/varr);
+		Debug.Log(varr2);
 	}
 }
