@@ -16,11 +16,10 @@ public class ActiveCameraNewPlace : MonoBehaviour
 
 	public virtual IEnumerator OnMouseDown ()
 	{
-		bool z = true;
 		
-		while (once == z) {
-			if (((FadeControl)(object)MainCam.GetComponent(typeof(FadeControl))).enabled == z) {
-				if (((FadeControl)(object)MainCam.GetComponent(typeof(FadeControl))).alpha == 1) {
+		while (once) {
+			if (((FadeControl)MainCam.GetComponent(typeof(FadeControl))).enabled) {
+				if (((FadeControl)MainCam.GetComponent(typeof(FadeControl))).alpha == 1) {
 					CamToActive.SetActive(true);
 					once = false;
 				}

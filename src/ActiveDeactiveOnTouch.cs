@@ -18,12 +18,12 @@ public class ActiveDeactiveOnTouch : MonoBehaviour
     {
         if (!once)
         {
-            if ((bool)ObjToActive1) ObjToActive1.SetActive(true);
-            if ((bool)ObjToActive2) ObjToActive2.SetActive(true);
-            if ((bool)ObjToActive3) ObjToActive3.SetActive(true);
-            if ((bool)ObjToDeactive1) ObjToDeactive1.SetActive(false);
-            if ((bool)ObjToDeactive2) ObjToDeactive2.SetActive(false);
-            if ((bool)ObjToDeactive3) ObjToDeactive3.SetActive(false);
+            if (ObjToActive1) ObjToActive1.SetActive(true);
+            if (ObjToActive2) ObjToActive2.SetActive(true);
+            if (ObjToActive3) ObjToActive3.SetActive(true);
+            if (ObjToDeactive1) ObjToDeactive1.SetActive(false);
+            if (ObjToDeactive2) ObjToDeactive2.SetActive(false);
+            if (ObjToDeactive3) ObjToDeactive3.SetActive(false);
             once = true;
         }
     }

@@ -17,12 +17,11 @@ public class ActiveIfPAss : MonoBehaviour
 
 	public virtual IEnumerator Start ()
 	{
-		bool z = true;
 		while (once == false) {
-			if (ComeFromLeft == z) {
+			if (ComeFromLeft) {
 				if (Player.transform.position.x > this.transform.position.x && Player.transform.position.y > this.transform.position.y) {
 					if ((PointGo2)Player.GetComponent(typeof(PointGo2)) != null) {
-						((PointGo2)(object)Player.GetComponent(typeof(PointGo2))).DisableWalking = true;
+						((PointGo2)Player.GetComponent(typeof(PointGo2))).DisableWalking = true;
 					}
 					if (ObjToActive != null) {
 						ObjToActive.SetActive(true);
@@ -36,7 +35,7 @@ public class ActiveIfPAss : MonoBehaviour
 				}
 			} else if (Player.transform.position.x < this.transform.position.x && Player.transform.position.y > this.transform.position.y) {
 				if ((PointGo2)Player.GetComponent(typeof(PointGo2)) != null) {
-					((PointGo2)(object)Player.GetComponent(typeof(PointGo2))).DisableWalking = true;
+					((PointGo2)Player.GetComponent(typeof(PointGo2))).DisableWalking = true;
 				}
 				if (ObjToActive != null) {
 					ObjToActive.SetActive(true);

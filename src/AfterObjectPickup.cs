@@ -23,7 +23,6 @@ public class AfterObjectPickup : MonoBehaviour
 	
 	public virtual IEnumerator Start ()
 	{
-		bool z = true;
 		while (once == false) {
 			if (!ObjWillRemove) {
 				if (AudioName != string.Empty) {
@@ -31,7 +30,7 @@ public class AfterObjectPickup : MonoBehaviour
 				}
 
 				if ((Animation)this.GetComponent(typeof(Animation)) != null) {
-					((Animation)(object)this.GetComponent(typeof(Animation))).Play (AnimName);
+					((Animation)this.GetComponent(typeof(Animation))).Play (AnimName);
 				}
 
 				for (int i =0; i < ObjToActive.Length; i ++ ) {
@@ -43,7 +42,7 @@ public class AfterObjectPickup : MonoBehaviour
 				}
 
 
-				if (DestroyAtEnd == z) {
+				if (DestroyAtEnd) {
 					yield return new WaitForSeconds(0.5f);
 					this.gameObject.SetActive(false);
 				}

@@ -16,7 +16,6 @@ public class AmadoGunStore : MonoBehaviour {
 	private bool once = false;
 
 	public IEnumerator Start () {
-		bool is_once = true;
 		// Phase 1: dialogue starts once the player walks left of this object.
 		Doors.GetComponent<Animation>().Play("AmadoInStore");
 
@@ -32,7 +31,7 @@ public class AmadoGunStore : MonoBehaviour {
 
 		// Phase 2: the player moves 0.5 past the object to the right. The door opens 2 s later,
 		// and Scar is hidden 30 s after that.
-		while(once == is_once){
+		while(once){
 			if ( Player.transform.position.x > this.transform.position.x + 0.5f) {
 				((PointGo2)Player.GetComponent(typeof(PointGo2))).DisableWalking = true;
 				wait.SetActive (true);

@@ -22,11 +22,10 @@ public class AmadoTakeOrder : MonoBehaviour {
 	}
 
 	public void Update () {
-		bool is_once = true;
 
 
 		// Once the dialogue finishes, once starts the gun-down crossfade and Do a single time.
-		if(((Dialogue)DialogObject.GetComponent(typeof(Dialogue))).Finished == is_once){
+		if(((Dialogue)DialogObject.GetComponent(typeof(Dialogue))).Finished){
 			if(once == false){
 				StartCoroutine (Do());
 				this.GetComponent<Animation>().CrossFade("AmadoGunDown",0.5f);

@@ -13,8 +13,7 @@ public class AsmodusFirstScene : MonoBehaviour {
 	private bool once = true;
 
 	public IEnumerator Start () {
-		bool is_once = true;
-		while(once == is_once){
+		while(once){
 			// Triggers once the player passes right of this object. The player is snapped to x
 			// 72.1, walking is locked and Asmodus is shown.
 			if ( Player.transform.position.x  > this.transform.position.x ){
@@ -38,7 +37,7 @@ public class AsmodusFirstScene : MonoBehaviour {
 
 		// Waits for the dialogue to finish, then sets Asmodus's Animator Position to 1.
 		while(once == false){
-			if (((Dialogue)this.GetComponent(typeof(Dialogue))).Finished == is_once){
+			if (((Dialogue)this.GetComponent(typeof(Dialogue))).Finished){
 				((Animator)Asmodus.GetComponent(typeof(Animator))).SetInteger("Position",1);
 				once = true;
 			}

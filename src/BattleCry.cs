@@ -9,7 +9,7 @@ public class KillHurted : UnityEngine.MonoBehaviour
     {
         // The Unity object checks also fail for destroyed objects, so the swap happens only while
         // both figures still exist.
-        if ((bool)(UnityEngine.Object)this.Hurted && (bool)(UnityEngine.Object)this.Killed)
+        if (this.Hurted && this.Killed)
         {
             this.Hurted.SetActive(false);
             this.Killed.SetActive(true);
@@ -54,9 +54,9 @@ public class TouchDeadEnemy : UnityEngine.MonoBehaviour
         // click.
         if (!once)
         {
-            ((TouchPauseMenu)((UnityEngine.Camera)UnityEngine.Camera.main).GetComponent(typeof(TouchPauseMenu))).enabled = false;
-            ((Inventory)((UnityEngine.Camera)UnityEngine.Camera.main).GetComponent(typeof(Inventory))).Showing = false;
-            ((UnityEngine.Camera)((UnityEngine.Camera)UnityEngine.Camera.main).GetComponent(typeof(UnityEngine.Camera))).enabled = false;
+            ((TouchPauseMenu)UnityEngine.Camera.main.GetComponent(typeof(TouchPauseMenu))).enabled = false;
+            ((Inventory)UnityEngine.Camera.main.GetComponent(typeof(Inventory))).Showing = false;
+            ((UnityEngine.Camera)UnityEngine.Camera.main.GetComponent(typeof(UnityEngine.Camera))).enabled = false;
             Cam2.SetActive(true);
             ((JinCheck)JinController.GetComponent(typeof(JinCheck))).BoolOk = true;
             once = true;
@@ -80,11 +80,11 @@ public class ifTouchMeHurted : UnityEngine.MonoBehaviour
         if (!once)
             if (!(this.transform.position.x <= Player.transform.position.x))
             {
-                ((TouchPauseMenu)((UnityEngine.Camera)UnityEngine.Camera.main).GetComponent(typeof(TouchPauseMenu))).enabled = false;
-                ((Inventory)((UnityEngine.Camera)UnityEngine.Camera.main).GetComponent(typeof(Inventory))).Showing = false;
-                ((UnityEngine.Camera)((UnityEngine.Camera)UnityEngine.Camera.main).GetComponent(typeof(UnityEngine.Camera))).enabled = false;
+                ((TouchPauseMenu)UnityEngine.Camera.main.GetComponent(typeof(TouchPauseMenu))).enabled = false;
+                ((Inventory)UnityEngine.Camera.main.GetComponent(typeof(Inventory))).Showing = false;
+                ((UnityEngine.Camera)UnityEngine.Camera.main.GetComponent(typeof(UnityEngine.Camera))).enabled = false;
                 ObjectToActive.SetActive(true);
-                ((UnityEngine.Component)this.Cam2).gameObject.SetActive(true);
+                this.Cam2.gameObject.SetActive(true);
                 once = true;
             }
     }

@@ -19,7 +19,7 @@ public class CameraCupController : UnityEngine.MonoBehaviour
         // WhichOne is overwritten every frame from the player's AnimPos. It must be a valid index
         // into target.
         WhichOne = ((AnimPos)Player.GetComponent(typeof(AnimPos))).Positionn;
-        if (((bool)target[WhichOne]))
+        if (target[WhichOne])
         {
             // delta is how far the target sits from the viewport centre. Adding it to the camera
             // position centres the target.

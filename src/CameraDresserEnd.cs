@@ -28,7 +28,7 @@ public class CameraDresserEnd : UnityEngine.MonoBehaviour
     }
     public virtual void Start()
     {
-        if (((bool)CameraToActive))
+        if (CameraToActive)
         {
             ((TouchPauseMenu)CameraToActive.GetComponent(typeof(TouchPauseMenu))).enabled = false;
             ((UnityEngine.Camera)CameraToActive.GetComponent(typeof(UnityEngine.Camera))).enabled = false;
@@ -42,15 +42,14 @@ public class CameraDresserEnd : UnityEngine.MonoBehaviour
     }
     public virtual void Update()
     {
-        var TempBool = true;
         // Skipping is allowed only when CanPassScene is set and Key is unassigned or destroyed.
-        if ((UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape) && CanPassScene) && !((bool)Key))
+        if ((UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape) && CanPassScene) && !Key)
         {
             StartCoroutine(fadeOut());
         }
         // This starts another fadeOut on every frame that BackBtnBool stays true. The once flag
         // lets only one of them finish.
-        if (((BackBtnBool == TempBool) && CanPassScene) && !((bool)Key))
+        if ((BackBtnBool && CanPassScene) && !Key)
         {
             StartCoroutine(fadeOut());
         }

@@ -30,9 +30,8 @@ StartCoroutine(fadeOut());
 }
 public void Update()
 {
-	bool check = true;
 	// once stops fadeOut being started again on later frames after the dialogue finishes.
-	if (gameObject.GetComponent<Dialogue>() && !once && gameObject.GetComponent<Dialogue>().Finished == check)
+	if (gameObject.GetComponent<Dialogue>() && !once && gameObject.GetComponent<Dialogue>().Finished)
 	{
 		StartCoroutine(fadeOut());
 		once = true;
@@ -70,14 +69,12 @@ public IEnumerator fadeOut ()
 		Player.GetComponent<PointGo2>().cutanim=0;
 		Player.GetComponent<PointGo2>().DisableWalking = false;
 	}
-	int i;
-	for (i=0; i < ObjToActive.Length; i++)
+	for (int i=0; i < ObjToActive.Length; i++)
 		if (ObjToActive!=null)
 			ObjToActive[i].SetActive(true);
-	int z;
-	for (z=0; z < ObjToDeactive.Length; z++)
+	for (int j=0; j < ObjToDeactive.Length; j++)
 		if (ObjToDeactive!=null)
-		 	ObjToDeactive[z].SetActive(false);
+		 	ObjToDeactive[j].SetActive(false);
 	fadeDir = -1;
 	yield return new WaitForSeconds (1.9f);
 	// Deactivating this object also stops OnGUI, which removes the black overlay.

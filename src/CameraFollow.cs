@@ -16,8 +16,7 @@ public float MaxZoom = 1.75f;
 public float ZoomSpeed = 0.2f;
 	public void Update () 
 	{
-		bool check = true;	
-		if (Following == check)
+		if (Following)
 		{
 			// Distance shifts the aim point off centre, e.g. 0.1 keeps the target at 60% of the
 			// screen width.

@@ -26,7 +26,7 @@ public class CameraJin2 : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator Start()
     {
-        if (((bool)UnityEngine.Camera.main))
+        if (UnityEngine.Camera.main)
         {
             ((Inventory)UnityEngine.Camera.main.GetComponent(typeof(Inventory))).Showing = false;
             ((UnityEngine.Camera)UnityEngine.Camera.main.GetComponent(typeof(UnityEngine.Camera))).enabled = false;
@@ -87,7 +87,7 @@ public class CameraJin2 : UnityEngine.MonoBehaviour
         ((UnityEngine.Camera)CameraToActive.GetComponent(typeof(UnityEngine.Camera))).enabled = true;
         // Camera.main only finds an enabled camera tagged MainCamera. The one disabled in Start no
         // longer qualifies, so CameraToActive is enabled first.
-        if (((bool)UnityEngine.Camera.main))
+        if (UnityEngine.Camera.main)
         {
             ((UnityEngine.Camera)UnityEngine.Camera.main.GetComponent(typeof(UnityEngine.Camera))).enabled = true;
             ((TouchPauseMenu)UnityEngine.Camera.main.GetComponent(typeof(TouchPauseMenu))).enabled = true;
@@ -99,9 +99,9 @@ public class CameraJin2 : UnityEngine.MonoBehaviour
         ((PointGo2)Player.GetComponent(typeof(PointGo2))).cutanim = 0;
         ((PointGo2)Player.GetComponent(typeof(PointGo2))).FacingRight = false;
         // Null or destroyed entries are skipped.
-        for (int i = 0; (i < ((System.Array)ObjToDeActive).Length); i++)
+        for (int i = 0; (i < ObjToDeActive.Length); i++)
         {
-            if (((bool)ObjToDeActive[i]))
+            if (ObjToDeActive[i])
             {
                 ObjToDeActive[i].SetActive(false);
             }

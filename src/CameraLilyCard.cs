@@ -22,10 +22,10 @@ public class CameraLilyCard : MonoBehaviour {
 			if (!LiliFlower){
 						if (ObjToDeActive) ObjToDeActive.SetActive(false);
 						if (ObjToActive) ObjToActive.SetActive(true);
-					((TouchPauseMenu)((TouchPauseMenu)MainCamera.GetComponent(typeof(TouchPauseMenu)))).enabled = false;
-					((Type)((Type)MainCamera.GetComponent(typeof(Type)))).ShowText = false;
-					((Inventory)((Inventory)MainCamera.GetComponent(typeof(Inventory)))).Showing = false;
-					((Camera)((Camera)MainCamera.GetComponent(typeof(Camera)))).enabled = false;
+					((TouchPauseMenu)MainCamera.GetComponent(typeof(TouchPauseMenu))).enabled = false;
+					((Type)MainCamera.GetComponent(typeof(Type))).ShowText = false;
+					((Inventory)MainCamera.GetComponent(typeof(Inventory))).Showing = false;
+					((Camera)MainCamera.GetComponent(typeof(Camera))).enabled = false;
 					if (this.FadeIn) fadeDir = -1;
 				yield return  new WaitForSeconds(WaitTime);
 					StartCoroutine(fadeOut	());
@@ -49,13 +49,13 @@ public class CameraLilyCard : MonoBehaviour {
 	IEnumerator  fadeOut (){
 		fadeDir = 1;
 		yield return  new WaitForSeconds(1.9f);
-		((Camera)((Camera)MainCamera.GetComponent(typeof(Camera)))).enabled = true;
-		((TouchPauseMenu)((TouchPauseMenu)MainCamera.GetComponent(typeof(TouchPauseMenu)))).enabled = true;
-		((Type)((Type)MainCamera.GetComponent(typeof(Type)))).enabled = true;
-		((Type)((Type)MainCamera.GetComponent(typeof(Type)))).ShowText = true;
-		((Inventory)((Inventory)MainCamera.GetComponent(typeof(Inventory)))).enabled = true;
-		((Inventory)((Inventory)MainCamera.GetComponent(typeof(Inventory)))).Showing = true;
-		((PointGo2)((PointGo2)Player.GetComponent(typeof(PointGo2)))).cutanim = 0;
+		((Camera)MainCamera.GetComponent(typeof(Camera))).enabled = true;
+		((TouchPauseMenu)MainCamera.GetComponent(typeof(TouchPauseMenu))).enabled = true;
+		((Type)MainCamera.GetComponent(typeof(Type))).enabled = true;
+		((Type)MainCamera.GetComponent(typeof(Type))).ShowText = true;
+		((Inventory)MainCamera.GetComponent(typeof(Inventory))).enabled = true;
+		((Inventory)MainCamera.GetComponent(typeof(Inventory))).Showing = true;
+		((PointGo2)Player.GetComponent(typeof(PointGo2))).cutanim = 0;
 		gameObject.SetActive(false);
 	}
 }

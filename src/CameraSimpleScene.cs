@@ -28,13 +28,12 @@ public class CameraSimpleScene : MonoBehaviour
 	
 	void Update()
 	{
-		bool b = true;
 		
 		if(GetComponent<Dialogue>())
        {
        	if(once == false)
        	{
-       	if(GetComponent<Dialogue>().Finished == b)
+       	if(GetComponent<Dialogue>().Finished)
        	{
        	StartCoroutine(fadeOut());
        	once = true;
@@ -70,7 +69,6 @@ public class CameraSimpleScene : MonoBehaviour
 	
 	public IEnumerator fadeOut()
 	{
-		bool b = true;
 		
 		fadeDir = 1;
 		
@@ -90,7 +88,7 @@ public class CameraSimpleScene : MonoBehaviour
 	   {
 	   
 	   Player.GetComponent<PointGo2>().cutanim = 0;
-	   if(HidePlayer == b)
+	   if(HidePlayer)
 	   Player.transform.position = new Vector3(Player.transform.position.x,Player.transform.position.y+100,Player.transform.position.z);
 	   if(PlayerXEnd != 0)
 	   Player.transform.position = new Vector3(PlayerXEnd,Player.transform.position.y,Player.transform.position.z);

@@ -25,7 +25,7 @@ public class CameraTvEnd : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator Start()
     {
-        if (((bool)UnityEngine.Camera.main))
+        if (UnityEngine.Camera.main)
         {
             ((Inventory)UnityEngine.Camera.main.GetComponent(typeof(Inventory))).Showing = false;
             ((UnityEngine.Camera)UnityEngine.Camera.main.GetComponent(typeof(UnityEngine.Camera))).enabled = false;
@@ -40,7 +40,6 @@ public class CameraTvEnd : UnityEngine.MonoBehaviour
     }
     public virtual void Update()
     {
-        var TempBool = true;
         // Escape can end the scene early only when CanPassScene is set.
         if ((UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape) && CanPassScene))
         {
@@ -48,7 +47,7 @@ public class CameraTvEnd : UnityEngine.MonoBehaviour
         }
         // The back button ignores CanPassScene. It starts another fadeOut on every frame it stays
         // true.
-        if ((BackBtnBool == TempBool))
+        if (BackBtnBool)
         {
             StartCoroutine(fadeOut());
         }
@@ -78,7 +77,7 @@ public class CameraTvEnd : UnityEngine.MonoBehaviour
         ((UnityEngine.Camera)CameraToActive.GetComponent(typeof(UnityEngine.Camera))).enabled = true;
         // Camera.main only returns an enabled MainCamera-tagged camera, and the one disabled in
         // Start does not count.
-        if (((bool)UnityEngine.Camera.main))
+        if (UnityEngine.Camera.main)
         {
             ((UnityEngine.Camera)UnityEngine.Camera.main.GetComponent(typeof(UnityEngine.Camera))).enabled = true;
             ((TouchPauseMenu)UnityEngine.Camera.main.GetComponent(typeof(TouchPauseMenu))).enabled = true;
@@ -89,9 +88,9 @@ public class CameraTvEnd : UnityEngine.MonoBehaviour
         }
         ((PointGo2)Player.GetComponent(typeof(PointGo2))).cutanim = 0;
         // Null or destroyed entries are skipped.
-        for (int i = 0; (i < ((System.Array)ObjToDeActive).Length); i++)
+        for (int i = 0; (i < ObjToDeActive.Length); i++)
         {
-            if (((bool)ObjToDeActive[i]))
+            if (ObjToDeActive[i])
             {
                 ObjToDeActive[i].SetActive(false);
             }

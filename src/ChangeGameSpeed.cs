@@ -8,9 +8,8 @@ public class ChangeGameSpeed : MonoBehaviour
 	public bool ChangeSpeed;
 	 public void Update ()
 	 {
-	 	bool check = true;	
 	 	// Audio pitch follows the time scale so sound matches game speed.
-	 	if (Input.GetKeyDown("space") || ChangeSpeed == check)
+	 	if (Input.GetKeyDown("space") || ChangeSpeed)
 	 	{
 	 		if (GetComponent<AudioSource>())
 	 			GetComponent<AudioSource>().pitch =this.GameSpeed;

@@ -9,8 +9,8 @@ public class ChangeYCamera : MonoBehaviour {
 	
 	IEnumerator Start (){
 		for (;;){
-			if(transform.position.x > PositionX) ((CameraFollow)((CameraFollow)GetComponent(typeof(CameraFollow)))).Height = NewHeight ;
-				else ((CameraFollow)((CameraFollow)GetComponent(typeof(CameraFollow)))).Height = MainHeight;
+			if(transform.position.x > PositionX) ((CameraFollow)GetComponent(typeof(CameraFollow))).Height = NewHeight ;
+				else ((CameraFollow)GetComponent(typeof(CameraFollow))).Height = MainHeight;
 			yield return new WaitForSeconds(0.5f);
 		}
 	}

@@ -30,12 +30,11 @@ public GameObject MusicPlayerObj;
 /// </summary>
 public IEnumerator Start () 
 {
-	bool check = true;
 	// Polled every 0.02 s. With LetsStart it fires at once. Otherwise it fires when Player passes
 	// this object's x, to the right if ComeFromLeft and to the left if not.
-	while(once == check)
+	while(once)
 	{
-		if (LetsStart == check)
+		if (LetsStart)
 		{
 			GuiShow = true;
 			// The screen starts black and clears to reveal the cutscene.
@@ -63,7 +62,7 @@ public IEnumerator Start ()
 			CinemaObjects.SetActive(true);
 			once = false;
 		}
-		if (ComeFromLeft == check)
+		if (ComeFromLeft)
 		{
 		if (Player.transform.position.x > transform.position.x)
 		{
@@ -123,7 +122,7 @@ public IEnumerator Start ()
 	// When the dialogue finishes, the screen fades to black.
 	while (!once)
 	{
-		if (GetComponent<Dialogue>().Finished == check)
+		if (GetComponent<Dialogue>().Finished)
 		{
 			fadeDir = 1;
 			once = true;
@@ -131,7 +130,7 @@ public IEnumerator Start ()
 		yield return new WaitForSeconds (0.01f);
 	}
 	
-	while(once == check)
+	while(once)
 	{
 	// Restoring waits for full black so the swap is hidden. Alpha snaps to 1 once past 0.9.
 	if (alpha >= 1)
@@ -187,7 +186,7 @@ public IEnumerator Start ()
 		yield return new WaitForSeconds (0.01f);
 	}
 	
-	while (once == check)
+	while (once)
 	{
 		// Alpha snaps to 0 below 0.02, so this check is reached. Deactivating removes the overlay.
 		if (alpha <=0)
@@ -202,9 +201,8 @@ public IEnumerator Start ()
 
 public void OnGUI ()
 {
-	bool check = true;
 	// Nothing is drawn until a trigger sets GuiShow.
-	if (GuiShow == check)
+	if (GuiShow)
 	{
 	// At fadeSpeed 2 a full fade takes about half a second.
 	alpha += fadeDir * fadeSpeed* Time.deltaTime;

@@ -41,7 +41,6 @@ public class CinematicControlFull : MonoBehaviour
 	
 	IEnumerator Start ()
 	{
-		bool b = true;
 		if(StartBy == StartWay.OnEnable)
 		{
 		yield return new WaitForSeconds(0.1f);
@@ -50,19 +49,19 @@ public class CinematicControlFull : MonoBehaviour
 		
 		Player.GetComponent<PointGo2>().DisableWalking = true;
 		
-		if(HidePlayer == b)
+		if(HidePlayer)
 		Player.SetActive(false);
-		if(HideInventory == b)
+		if(HideInventory)
 		MainCam.GetComponent<Inventory>().Showing = false;
 		
-		if(FaceChange == b)
+		if(FaceChange)
 		{
 		if(FaceToRight == false)
 		{
 		Player.transform.localScale = new Vector3(-1,1,1);
 		}
 		
-		if(FaceToRight == b)
+		if(FaceToRight)
 		{
 		Player.transform.localScale = new Vector3(1,1,1);
 		}
@@ -141,7 +140,6 @@ public class CinematicControlFull : MonoBehaviour
 	
 	public IEnumerator FadeAudio()
 	{
-		bool b = true;
 		// The screen darkens while the sound fades; the level loads once both are done.
 		fadeDir = 1;
 		
@@ -152,7 +150,7 @@ public class CinematicControlFull : MonoBehaviour
 		if(alpha > 0.99f)
 		{
 		
-		if(once == b)
+		if(once)
 		{
 		if(AudioListener.volume < 0.01f)
 		{

@@ -35,10 +35,9 @@ public class CinematicCtrlSimple : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		var isTrue = true;
 		// once makes the fade start a single time, although Update keeps seeing Finished as true
 		// on every later frame.
-		if (((Dialogue) this.GetComponent(typeof(Dialogue))) && ((!once) && ((Dialogue) this.GetComponent(typeof(Dialogue))).Finished == isTrue)) {
+		if (((Dialogue) this.GetComponent(typeof(Dialogue))) && ((!once) && ((Dialogue) this.GetComponent(typeof(Dialogue))).Finished)) {
 			StartCoroutine(fadeOut());
 			once = true;
 		}
@@ -67,7 +66,6 @@ public class CinematicCtrlSimple : MonoBehaviour {
 	/// UI and player are switched while the screen is black.
 	/// </summary>
 	public virtual IEnumerator fadeOut () {
-		var isTrue = true;
 		fadeDir = 1;
 		yield return new WaitForSeconds(1.9f);
 		((Camera) CinemaCam.gameObject.GetComponent(typeof(Camera))).enabled = false;
@@ -80,10 +78,9 @@ public class CinematicCtrlSimple : MonoBehaviour {
 		if (Player) {
 			((PointGo2) Player.GetComponent(typeof(PointGo2))).cutanim = 0;
 			((PointGo2) Player.GetComponent(typeof(PointGo2))).DisableWalking = false;
-			if (HidePlayer == isTrue) {
-				var newY = Player.transform.position.y + 3f;
+			if (HidePlayer) {
 				var vector = Player.transform.position;
-				vector.y = newY;
+				vector.y = Player.transform.position.y + 3f;
 				Player.transform.position = vector;
 			}
 		}

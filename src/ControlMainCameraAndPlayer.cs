@@ -23,13 +23,11 @@ public class ControlMainCameraAndPlayer : MonoBehaviour
 
     public virtual IEnumerator OnMouseDown()
     {
-        bool @on = default(bool);
-        @on = true;
         bool yeBar = default(bool);
         bool yeBar2 = default(bool);
         while (!yeBar)
         {
-            if ((!(Mathf.Abs(this.Player.transform.position.x - this.transform.position.x) >= 0.5f)) && ((PointGo2)this.Player.GetComponent(typeof(PointGo2))).MidAnimation == @on)
+            if ((!(Mathf.Abs(this.Player.transform.position.x - this.transform.position.x) >= 0.5f)) && ((PointGo2)this.Player.GetComponent(typeof(PointGo2))).MidAnimation)
             {
                 ((PointGo2)this.Player.GetComponent(typeof(PointGo2))).DisableWalking = true;
                 ((Animator)this.Player.GetComponent(typeof(Animator))).speed = 0.001f;
@@ -46,16 +44,9 @@ public class ControlMainCameraAndPlayer : MonoBehaviour
             }
             if (!(this.MainCamera.transform.position.y <= this.transform.position.y))
             {
-                float a = default(float);
-                float x = default(float);
-                a = (x = this.MainCamera.transform.position.y - this.speed);
-                Vector3 y = default(Vector3);
-                Vector3 b = default(Vector3);
-                b = (y = this.MainCamera.transform.position);
-                float z = default(float);
-                b.y = (z = a);
-                Vector3 aa = default(Vector3);
-                this.MainCamera.transform.position = (aa = b);
+                Vector3 position = this.MainCamera.transform.position;
+                position.y = this.MainCamera.transform.position.y - this.speed;
+                this.MainCamera.transform.position = position;
             }
             if ((!yeBar2) && !(((Camera)this.MainCamera.GetComponent(typeof(Camera))).orthographicSize >= 1.2f))
             {
@@ -71,14 +62,12 @@ public class ControlMainCameraAndPlayer : MonoBehaviour
 
     public virtual IEnumerator BackToNormal()
     {
-        bool a = default(bool);
-        a = true;
         if (this.AudioName != String.Empty)
         {
             AudioController.Play(AudioName, 1, 0, 0);
         }
         bool yebar = default(bool);
-        if ((!this.EndByDialog) || ((Dialogue)this.GetComponent(typeof(Dialogue))).Finished == a)
+        if ((!this.EndByDialog) || ((Dialogue)this.GetComponent(typeof(Dialogue))).Finished)
         {
             if (this.ObjToActive)
             {
@@ -90,24 +79,24 @@ public class ControlMainCameraAndPlayer : MonoBehaviour
                 this.ObjToDeactive.SetActive(false);
             }
             
-            yield return new WaitForSeconds((float) 3);
+            yield return new WaitForSeconds(3f);
             ((CameraFollow)this.MainCamera.GetComponent(typeof(CameraFollow))).Following = true;
             ((Animator)this.Player.GetComponent(typeof(Animator))).speed = 0.5f;
-            yield return new WaitForSeconds((float) 2);
+            yield return new WaitForSeconds(2f);
             ((PointGo2)this.Player.GetComponent(typeof(PointGo2))).DisableWalking = false;
-            ((Animator)this.Player.GetComponent(typeof(Animator))).speed = (float) 1;
+            ((Animator)this.Player.GetComponent(typeof(Animator))).speed = 1f;
         }
         else
         {
             while (!yebar)
             {
-                if (((Dialogue)this.GetComponent(typeof(Dialogue))).Finished == a)
+                if (((Dialogue)this.GetComponent(typeof(Dialogue))).Finished)
                 {
                     ((CameraFollow)this.MainCamera.GetComponent(typeof(CameraFollow))).Following = true;
                     ((Animator)this.Player.GetComponent(typeof(Animator))).speed = 0.1f;
-                    yield return new WaitForSeconds((float) 1);
-                    ((Animator)this.Player.GetComponent(typeof(Animator))).speed = (float) 1;
-                    yield return new WaitForSeconds((float) 1);
+                    yield return new WaitForSeconds(1f);
+                    ((Animator)this.Player.GetComponent(typeof(Animator))).speed = 1f;
+                    yield return new WaitForSeconds(1f);
                     ((PointGo2)this.Player.GetComponent(typeof(PointGo2))).DisableWalking = false;
 
                     if (this.ObjToActive)

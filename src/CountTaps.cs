@@ -38,9 +38,8 @@ public class CountTaps : UnityEngine.MonoBehaviour
     }
     public virtual void Update()
     {
-        var TempBool = true;
         // The timer runs only after a tap has been counted.
-        if (((Taps != 0) && (again == TempBool)))
+        if (((Taps != 0) && again))
         {
             timer += 1 * UnityEngine.Time.deltaTime;
         }
@@ -54,15 +53,15 @@ public class CountTaps : UnityEngine.MonoBehaviour
     }
     public virtual System.Collections.IEnumerator DoTheTask()
     {
-        if (((bool)ObjToActive))
+        if (ObjToActive)
         {
             ObjToActive.SetActive(true);
         }
-        if (((bool)ObjToDeactive))
+        if (ObjToDeactive)
         {
             ObjToDeactive.SetActive(false);
         }
-        if (((bool)CamToActive))
+        if (CamToActive)
         {
             CamToActive.SetActive(true);
         }
@@ -70,7 +69,7 @@ public class CountTaps : UnityEngine.MonoBehaviour
         // point; otherwise the player goes back up.
         if ((Player.transform.position.y > -2))
         {
-            if (((bool)MainCamera))
+            if (MainCamera)
             {
                 ((Inventory)MainCamera.GetComponent(typeof(Inventory))).Showing = false;
                 ((TouchPauseMenu)MainCamera.GetComponent(typeof(TouchPauseMenu))).enabled = false;
@@ -93,7 +92,7 @@ public class CountTaps : UnityEngine.MonoBehaviour
         }
         else
         {
-            if (((bool)MainCamera))
+            if (MainCamera)
             {
                 ((UnityEngine.Camera)MainCamera.GetComponent(typeof(UnityEngine.Camera))).enabled = false;
             }

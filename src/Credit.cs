@@ -17,18 +17,10 @@ public class Credit : MonoBehaviour
 
     public virtual void Update()
     {
-        bool @bool = default(bool);
-        @bool = true;
-        float a = default(float);
-        a = this.transform.position.y + Speed * Time.deltaTime;
-        Vector3 b = default(Vector3);
-        Vector3 h = default(Vector3);
-        h = (b = this.transform.position);
-        float i = default(float);
-        h.y = (i = a);
-        Vector3 j = default(Vector3);
-        this.transform.position = (j = h);
-        if (this.GoBack == @bool)
+        Vector3 position = this.transform.position;
+        position.y = this.transform.position.y + Speed * Time.deltaTime;
+        this.transform.position = position;
+        if (this.GoBack)
         {
             if (this.transform.position.y > this.CreditExit || Input.GetKeyDown(KeyCode.Escape))
             {

@@ -83,15 +83,13 @@ public class CutSceneAnim : MonoBehaviour
 
     public virtual void Update()
     {
-        bool bool2 = default(bool);
-        bool2 = true;
         if (this.anim)
         {
             anim.SetBool("Stop", bul);
         }
         this.Timer = (int)((Time.time - this.startTime) * 2);
-        Vector3 a = this.transform.position;
-        Vector3 b = this.transform.localScale;
+        Vector3 position = this.transform.position;
+        Vector3 scale = this.transform.localScale;
         float alpha = default(float);
         if (this.GetComponent<Renderer>())
         {
@@ -107,12 +105,12 @@ public class CutSceneAnim : MonoBehaviour
                 Mspeed = Cinematic[i].MoveSpeed * Time.deltaTime;
                 Sspeed = Cinematic[i].ScaleSpeed * Time.deltaTime;
                 Aspeed = Cinematic[i].AlphaSpeed * Time.deltaTime;
-                if (once == bool2)
+                if (once)
                 {
                     if (anim)
                     {
                         anim.Play(Cinematic[i].AnimName, -1);
-                        anim.CrossFade(Cinematic[i].AnimName, 0.1f, -1, (float)0);
+                        anim.CrossFade(Cinematic[i].AnimName, 0.1f, -1, 0f);
                         anim.speed = Cinematic[i].SpeedAnim;
                     }
                     once = false;
@@ -125,24 +123,20 @@ public class CutSceneAnim : MonoBehaviour
         }
         if (Move)
         {
-            this.transform.position = Vector3.MoveTowards(a, target, Mspeed);
+            this.transform.position = Vector3.MoveTowards(position, target, Mspeed);
         }
         if (Scale)
         {
-            this.transform.localScale = Vector3.MoveTowards(b, targetScale, Sspeed);
+            this.transform.localScale = Vector3.MoveTowards(scale, targetScale, Sspeed);
         }
-        float color = default(float);
-        Color color2 = default(Color);
         if (Colors)
         {
-            color = Mathf.MoveTowards(alpha, targetAlpha, Aspeed);
-            color2 = this.GetComponent<Renderer>().material.color;
-            float a2 = default(float);
-            color2.a = (a2 = color);
-            Color color3 = default(Color);
-            this.GetComponent<Renderer>().material.color = (color3 = color2);
+            float newAlpha = Mathf.MoveTowards(alpha, targetAlpha, Aspeed);
+            Color color = this.GetComponent<Renderer>().material.color;
+            color.a = newAlpha;
+            this.GetComponent<Renderer>().material.color = color;
         }
-        if (!(target.x - a.x >= 0.1f))
+        if (!(target.x - position.x >= 0.1f))
         {
             bul = true;
         }

@@ -49,22 +49,20 @@ public class CutSceneAudio : MonoBehaviour
 
     public virtual void Update()
     {
-        bool on = default(bool);
-        on = true;
         this.Timer = (int)((Time.time - this.startTime) * 2);
         Vector3 a = this.transform.position;
         float sizee = Camera.main.orthographicSize;
         for (i = 0; i < Cinematic.Count; i++)
         {
-            if (Cinematic[i].StartTime == Timer && once == on)
+            if (Cinematic[i].StartTime == Timer && once)
             {
                 once = false;
-                AudioController.Play(Cinematic[i].SoundName, Cinematic[i].SoundVolume, (float)0, (float)0);
+                AudioController.Play(Cinematic[i].SoundName, Cinematic[i].SoundVolume, 0f, 0f);
                 StartCoroutine(Timerstart());
             }
-            if (Cinematic[i].EndTime == Timer && once == on)
+            if (Cinematic[i].EndTime == Timer && once)
             {
-                if (Cinematic[i].Stop == on)
+                if (Cinematic[i].Stop)
                 {
                     once = false;
                     AudioController.Stop(Cinematic[i].SoundName, Cinematic[i].FadeTime);
@@ -76,13 +74,13 @@ public class CutSceneAudio : MonoBehaviour
 
     public virtual IEnumerator Timerstart()
     {
-        yield return new WaitForSeconds((float)1);
+        yield return new WaitForSeconds(1f);
         this.once = true;
     }
 
     public virtual IEnumerator Timerend()
     {
-        yield return new WaitForSeconds((float)1);
+        yield return new WaitForSeconds(1f);
         this.once = true;
     }
 

@@ -64,20 +64,18 @@ public class CutSceneCamera : MonoBehaviour
 
     public virtual void Update()
     {
-        bool bool2 = default(bool);
-        bool2 = true;
-        Camera a = this.GetComponent<Camera>();
+        Camera cam = this.GetComponent<Camera>();
         this.Timer = (int)((Time.time - this.startTime) * 2);
-        Vector3 b = this.transform.position;
-        float sizee = a.orthographicSize;
+        Vector3 position = this.transform.position;
+        float sizee = cam.orthographicSize;
         for (i = 0; i < Cinematic.Count; i++)
         {
             if (Cinematic[i].StartTime <= Timer && Cinematic[i].EndTime > Timer)
             {
                 targetZooming = Cinematic[i].targetZoom;
-                if (Cinematic[i].follow == bool2)
+                if (Cinematic[i].follow)
                 {
-                    ((CameraFollow)a.GetComponent(typeof(CameraFollow))).Height = Cinematic[i].YPosition;
+                    ((CameraFollow)cam.GetComponent(typeof(CameraFollow))).Height = Cinematic[i].YPosition;
                 }
                 else
                 {
@@ -85,22 +83,22 @@ public class CutSceneCamera : MonoBehaviour
                 }
                 ZoomSpeed = Cinematic[i].ZoomSpeed;
                 speed = Cinematic[i].MoveSpeed * Time.deltaTime;
-                if (once == bool2)
+                if (once)
                 {
                     once = false;
-                    if (Cinematic[i].follow == bool2)
+                    if (Cinematic[i].follow)
                     {
-                        if ((CameraFollow)a.GetComponent(typeof(CameraFollow)))
+                        if ((CameraFollow)cam.GetComponent(typeof(CameraFollow)))
                         {
-                            ((MonoBehaviour)(CameraFollow)a.GetComponent(typeof(CameraFollow))).enabled = true;
+                            ((CameraFollow)cam.GetComponent(typeof(CameraFollow))).enabled = true;
                         }
-                        Cinematic[i].XPosition = a.transform.position.x;
+                        Cinematic[i].XPosition = cam.transform.position.x;
                     }
                     else
                     {
-                        if ((CameraFollow)a.GetComponent(typeof(CameraFollow)))
+                        if ((CameraFollow)cam.GetComponent(typeof(CameraFollow)))
                         {
-                            ((MonoBehaviour)(CameraFollow)a.GetComponent(typeof(CameraFollow))).enabled = false;
+                            ((CameraFollow)cam.GetComponent(typeof(CameraFollow))).enabled = false;
                         }
                     }
                 }
@@ -110,9 +108,9 @@ public class CutSceneCamera : MonoBehaviour
                 once = true;
             }
         }
-        this.transform.position = Vector3.MoveTowards(b, target, speed);
-        a.orthographicSize = Mathf.MoveTowards(sizee, targetZooming, ZoomSpeed * Time.deltaTime);
-        if (!(target.x - b.x >= 0.1f))
+        this.transform.position = Vector3.MoveTowards(position, target, speed);
+        cam.orthographicSize = Mathf.MoveTowards(sizee, targetZooming, ZoomSpeed * Time.deltaTime);
+        if (!(target.x - position.x >= 0.1f))
         {
             bul = true;
         }

@@ -58,19 +58,17 @@ public class CutSceneObject : MonoBehaviour
 
     public virtual void Update()
     {
-        bool on = default(bool);
-        on = true;
         this.Timer = (int)((Time.time - this.startTime) * 2);
-        Vector3 a = this.transform.position;
-        Vector3 b = this.transform.localScale;
+        Vector3 position = this.transform.position;
+        Vector3 scale = this.transform.localScale;
         for (i = 0; i < Cinematic.Count; i++)
         {
             if (Cinematic[i].StartTime <= Timer && Cinematic[i].EndTime > Timer)
             {
                 target = new Vector3(Cinematic[i].XPosition, Cinematic[i].YPosition, this.transform.position.z);
-                targetScale = new Vector3(Cinematic[i].XScale, Cinematic[i].YScale, (float)0);
+                targetScale = new Vector3(Cinematic[i].XScale, Cinematic[i].YScale, 0f);
                 speed = Cinematic[i].MoveSpeed * Time.deltaTime;
-                if (once == on)
+                if (once)
                 {
                     once = false;
                 }
@@ -80,9 +78,9 @@ public class CutSceneObject : MonoBehaviour
                 once = true;
             }
         }
-        this.transform.position = Vector3.MoveTowards(a, target, speed);
-        this.transform.localScale = Vector3.MoveTowards(b, targetScale, speed);
-        if (!(target.x - a.x >= 0.1f))
+        this.transform.position = Vector3.MoveTowards(position, target, speed);
+        this.transform.localScale = Vector3.MoveTowards(scale, targetScale, speed);
+        if (!(target.x - position.x >= 0.1f))
         {
             bul = true;
         }

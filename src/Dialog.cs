@@ -81,10 +81,9 @@ public class TextTypeAutoFade : MonoBehaviour {
 		
 		GUI.depth = -990;
 		
-		var textalpha1 =textAlpha;
-		var co = (GUI.color);
-		var alphaChannel = co.a = textalpha1;
-		var c = GUI.color = co;
+		var color = GUI.color;
+		color.a = textAlpha;
+		GUI.color = color;
 		
 		GUIUtility.ScaleAroundPivot(new Vector2(Screen.width / 800f,Screen.height / 480F ), Vector2.zero);
 		if(PlayerPrefs.GetString("lang") == "fa") GUI.Label(new Rect(xx,yy,800,50),PersianFix.Persian.Fix(currentWord,99),TextStyle);
