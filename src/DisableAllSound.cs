@@ -78,7 +78,7 @@ public class DisableAllSound : MonoBehaviour
 	{
 		// Layout is authored for 800x480. At 1600x960 every rect and offset is drawn at double
 		// size.
-		GUIUtility.ScaleAroundPivot(new Vector2((float)Screen.width / 800f, (float)Screen.height / 480f), Vector2.zero);
+		GUIUtility.ScaleAroundPivot(new Vector2(Screen.width / 800f, Screen.height / 480f), Vector2.zero);
 		GUI.skin = DefaultGUISkin;
 		StartCoroutine(theSoundMenu());
 	}

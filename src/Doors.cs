@@ -20,8 +20,7 @@ public class Doors : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator OnMouseDown()
 	{
-		var screwUA = true;
-		while (once == screwUA)
+		while (once)
 		{
 			if (Vector2.Distance(Player.transform.position, this.transform.position) < 0.5f)
 			{

@@ -16,8 +16,6 @@ public class DragFingerQTE : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		var isTrue = true;
-		var mousePosition = Input.mousePosition;
 		if (Input.GetMouseButton(0)) {
 			// Timer counts frames, not seconds, so 150 frames is 2.5 s at 60 fps.
 			Timer += 1;
@@ -33,7 +31,7 @@ public class DragFingerQTE : MonoBehaviour {
 			// Passes when the swipe is longer than a third of the screen height and drifts less
 			// than a quarter of it. For example, at a height of 480 that is over 160 px long with
 			// under 120 px of drift.
-			if (IsVertical == isTrue && ((!(dist <= Screen.height / 3)) && ((Timer < 150) && (!(XxDist >= Screen.height/4))))){
+			if (IsVertical && ((!(dist <= Screen.height / 3)) && ((Timer < 150) && (!(XxDist >= Screen.height/4))))){
 					Debug.Log("YESSSSS" + Timer);
 			}
 			

@@ -23,9 +23,8 @@ public class DrinkCounter : MonoBehaviour {
 	/// AudioName2 after Finished.
 	/// </summary>
 	public virtual IEnumerator Start () {
-		var isTrue = true;
 		while (true) {
-			if (Finished == isTrue) {
+			if (Finished) {
 				AudioController.Play(AudioName2, 1f, 0f, 0f);
 			}
 			if (!Finished) {
@@ -36,9 +35,8 @@ public class DrinkCounter : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		var isTrue = true;
-		if (StartTimer == isTrue) {
-			if (once == isTrue) {
+		if (StartTimer) {
+			if (once) {
 				// endTime is fixed once, nine seconds after StartTimer is first seen.
 				endTime = Time.time + 9f;
 				once = false;
@@ -55,10 +53,10 @@ public class DrinkCounter : MonoBehaviour {
 			}
 			if (!Finished) {
 				TimeShow = remaining.ToString();
-				( ( (Text) this.GetComponent(typeof(Text))) as Text).text = "00:0" + TimeShow;
+				( (Text) this.GetComponent(typeof(Text))).text = "00:0" + TimeShow;
 			}
-			if (Finished == isTrue) {
-				( ( (Text) this.GetComponent(typeof(Text))) as Text).text = "Drink     Red!";
+			if (Finished) {
+				( (Text) this.GetComponent(typeof(Text))).text = "Drink     Red!";
 			}
 		}
 	}

@@ -22,7 +22,6 @@ public class ElectricityControl : MonoBehaviour {
 	/// that fire the laser.
 	/// </summary>
 	public virtual IEnumerator Start () {
-		var isTrue = true;
 		while (!once) {
 			// A destroyed LabFuse tests false, which triggers the power cut.
 			if (!LabFuse) {
@@ -34,7 +33,7 @@ public class ElectricityControl : MonoBehaviour {
 			}
 			yield return new WaitForSeconds(0.25f);
 		}
-		while (once == isTrue) {
+		while (once) {
 			if (FuseFake.activeInHierarchy) {
 				AudioController.Play("tvonoff", 1f, 0f, 0f);
 				((FlashLight) Player.GetComponent(typeof(FlashLight))).IsItDark = false;
@@ -58,7 +57,7 @@ public class ElectricityControl : MonoBehaviour {
 			yield return new WaitForSeconds(0.3f);
 		}
 		// The final stage fires once both capsules are full and the player is right of x 0.5.
-		while (once == isTrue) {
+		while (once) {
 			if ((CapsFull1.activeInHierarchy && CapsFull2.activeInHierarchy) && (!(Player.transform.position.x <= 0.5f))) {
 				ArashBefore.SetActive(false);
 				ArashLaser.SetActive(true);

@@ -31,7 +31,6 @@ public class Elevator : MonoBehaviour {
 	/// stands within 0.2 of this x. ReadyToGo follows 1.2 s later.
 	/// </summary>
 	public virtual IEnumerator Start () {
-		var isTrue = true;
 		// AudioListener.volume is global, so a previous ride's fade-out would otherwise carry
 		// over.
 		AudioListener.volume = 1f;
@@ -42,8 +41,8 @@ public class Elevator : MonoBehaviour {
 			}
 			yield return new WaitForSeconds(0.1f);
 		}
-		while (once2 == isTrue) {
-			if (GoNextLevel == isTrue) {
+		while (once2) {
+			if (GoNextLevel) {
 				if (Mathf.Abs(Player.transform.position.x - this.transform.position.x) < 0.2f) {
 					((PointGo2) Player.GetComponent(typeof(PointGo2))).DisableWalking = true;
 					( (Animation) apb.GetComponent(typeof(Animation))).Play(CloseAnim);
@@ -61,14 +60,12 @@ public class Elevator : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		var isTrue = true;
-		if (GoNextLevel == isTrue && ReadyToGo == isTrue) {
-			if (FadeAudio == isTrue) {
+		if (GoNextLevel && ReadyToGo) {
+			if (FadeAudio) {
 				if (!(AudioListener.volume <= 0)) {
 					// Volume drops by fadeSpeed/8 per second: 8 seconds from 1 to 0 at fadeSpeed
 					// 1.
-					var newVolume = AudioListener.volume - ((fadeSpeed * Time.deltaTime) / 8f);
-					AudioListener.volume = newVolume;
+					AudioListener.volume = AudioListener.volume - ((fadeSpeed * Time.deltaTime) / 8f);
 				}
 				// Waits for both black and silence. At fadeSpeed 1 the overlay takes about 10 s
 				// and the audio 8 s.
@@ -94,8 +91,7 @@ public class Elevator : MonoBehaviour {
 	}
 
 	public virtual void OnGUI () {
-		var isTrue = true;
-		if (ReadyToGo == isTrue) {
+		if (ReadyToGo) {
 			// alpha rises by fadeSpeed/10 per second, about 10 s to black at fadeSpeed 1.
 			alpha += (((fadeSpeed / 10f) * Time.deltaTime));
 			alpha = Mathf.Clamp01(alpha);

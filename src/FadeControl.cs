@@ -31,10 +31,9 @@ public class FadeControl : MonoBehaviour
 	/// </summary>
 	public virtual void OnEnable()
 	{
-		var bobi = true;
-		if (IsItAnimation == bobi)
+		if (IsItAnimation)
 		{
-			if (IsItFadeIn == bobi)
+			if (IsItFadeIn)
 			{
 				fadeDir = -1;
 			}

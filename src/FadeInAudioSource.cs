@@ -15,8 +15,7 @@ public class FadeInAudioSource : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool fadeAndIn = true;
-		if (FadeInn == fadeAndIn)
+		if (FadeInn)
 		{
 			StartCoroutine(FadeIn());
 		}

@@ -22,8 +22,7 @@ public class FadeOut : MonoBehaviour
 
 	public virtual void LateUpdate()
 	{
-		bool go = true;
-		if (((touchMenu)GetComponent(typeof(touchMenu))).goFade == go)
+		if (((touchMenu)GetComponent(typeof(touchMenu))).goFade)
 		{
 			if (((touchMenu)GetComponent(typeof(touchMenu))).dokme != 2)
 			{

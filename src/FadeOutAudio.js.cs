@@ -28,10 +28,9 @@ public class FadeOutAudio : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool Activate = true;
 		Volume = AudioListener.volume;
 		Timer = (int) Time.realtimeSinceStartup;
-		if (AudioListener.volume > 0 && StartFade == Activate)
+		if (AudioListener.volume > 0 && StartFade)
 		{
 			AudioListener.volume -= FadeSpeed / 100 * Time.deltaTime;
 		}

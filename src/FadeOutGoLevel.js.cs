@@ -24,8 +24,7 @@ public class FadeOutGoLevel : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool Value = true;
-		if (FadeAudio == Value)
+		if (FadeAudio)
 		{
 			if (AudioListener.volume > 0)
 			{

@@ -18,24 +18,21 @@ public class FirstCamera : MonoBehaviour {
 	/// Polls every 0.2 s until the cinematic triggers or Obelisk is gone.
 	/// </summary>
 	public virtual IEnumerator Start () {
-		var isTrue = true;
 		while (!once) {
 			if (Obelisk) {
 				// Needs the player within 1 unit of Obelisk in x and AnimBool true. It also needs
 				// CheckVase, or Police1 within 2 units of x -5.266.
-				if ((!(Mathf.Abs(Player.transform.position.x - Obelisk.transform.position.x) >= 1)) && ((CheckVase == isTrue || !(Mathf.Abs(Police1.transform.position.x - (-5.266f)) >= 2)) && (((PointGo2) Player.GetComponent(typeof(PointGo2))).AnimBool == isTrue))) {
+				if ((!(Mathf.Abs(Player.transform.position.x - Obelisk.transform.position.x) >= 1)) && ((CheckVase || !(Mathf.Abs(Police1.transform.position.x - (-5.266f)) >= 2)) && (((PointGo2) Player.GetComponent(typeof(PointGo2))).AnimBool))) {
 					((PointGo2) Player.GetComponent(typeof(PointGo2))).DisableWalking = true;
 					((Animator) Player.GetComponent(typeof(Animator))).SetInteger("Position", 102);
 					// Snaps the player to a fixed x, and the negative x scale mirrors the sprite,
 					// before the cinematic starts.
-					var newX = -4.966f;
-					var vector = Player.transform.position;
-					vector.x = newX;
-					Player.transform.position = vector;
-					var scaleX = -0.09530669f;
-					var vector2 = Player.transform.localScale;
-					vector2.x = scaleX;
-					Player.transform.localScale = vector2;
+					var position = Player.transform.position;
+					position.x = -4.966f;
+					Player.transform.position = position;
+					var scale = Player.transform.localScale;
+					scale.x = -0.09530669f;
+					Player.transform.localScale = scale;
 					Cinema.SetActive(true);
 					once = true;
 				}

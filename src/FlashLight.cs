@@ -20,9 +20,8 @@ public class FlashLight : MonoBehaviour {
 	}
 
 	public virtual void OnGUI () {
-		var isTrue = true;
 		// Drawn only with a main camera that is not paused. Camera.main must carry TouchPauseMenu.
-		if (Camera.main && (!((TouchPauseMenu) ((Component) Camera.main).GetComponent(typeof(TouchPauseMenu))).isPaused && UseTorchAbility == isTrue)) {
+		if (Camera.main && (!((TouchPauseMenu) Camera.main.GetComponent(typeof(TouchPauseMenu))).isPaused && UseTorchAbility)) {
 			GUI.depth = -800;
 			// The GUI is scaled from an 800x480 layout, so the button rect is in those units.
 			GUIUtility.ScaleAroundPivot(new Vector2(Screen.width / 800f, Screen.height / 480f), Vector2.zero);
@@ -32,12 +31,12 @@ public class FlashLight : MonoBehaviour {
 				TorchIsOn = !TorchIsOn;
 			}
 		}
-		if (IsItDark == isTrue) {
-			if (TorchIsOn == isTrue) {
+		if (IsItDark) {
+			if (TorchIsOn) {
 				// once2 records that this script blocked walking, so DisableWalking changes only
 				// on transitions. Darkness with the torch off blocks walking; torch on or light
 				// restores it.
-				if (once2 == isTrue) {
+				if (once2) {
 					((PointGo2) this.GetComponent(typeof(PointGo2))).DisableWalking = false;
 					once2 = false;
 				}
@@ -58,11 +57,11 @@ public class FlashLight : MonoBehaviour {
 			}
 		}
 		if (!IsItDark) {
-			if (once2 == isTrue) {
+			if (once2) {
 				((PointGo2) this.GetComponent(typeof(PointGo2))).DisableWalking = false;
 				once2 = false;
 			}
-			if (TorchIsOn == isTrue) {
+			if (TorchIsOn) {
 				TorchIcon = NoTorchIcon;
 				Darkness.SetActive(false);
 				TorchLight.SetActive(true);

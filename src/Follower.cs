@@ -21,8 +21,7 @@ public class Follower : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool fo = true;
-		if (Following == fo)
+		if (Following)
 		{
 			transform.position = Vector3.Lerp(transform.position, new Vector3(Target.position.x, Target.position.y - Height, 0), Time.deltaTime * dampTime);
 		}

@@ -17,10 +17,9 @@ public class ForgroundMove : MonoBehaviour {
 	/// Copies the player's x every frame; y and z stay as placed.
 	/// </summary>
 	public virtual void Update () {
-		var playerX = Player.transform.position.x;
-		var vector = this.transform.position;
-		vector.x = playerX;
-		this.transform.position = vector;
+		var position = this.transform.position;
+		position.x = Player.transform.position.x;
+		this.transform.position = position;
 	}
 
 	public virtual void Main () {

@@ -13,25 +13,23 @@ public class GetColor : MonoBehaviour
 
 	public virtual void Start()
 	{
-		UnityEngine.SpriteRenderer[] graphics = null;
-		graphics = GetComponentsInChildren<UnityEngine.SpriteRenderer>();
+		UnityEngine.SpriteRenderer[] graphics = GetComponentsInChildren<UnityEngine.SpriteRenderer>();
 		int i = 0;
-		UnityEngine.SpriteRenderer[] tempArray1 = graphics;
-		int j = ((Array) tempArray1).Length;
-		while (i < j)
+		int count = graphics.Length;
+		while (i < count)
 		{
-			if (tempArray1[i].gameObject && tempArray1[i].gameObject.name != Except)
+			if (graphics[i].gameObject && graphics[i].gameObject.name != Except)
 			{
-				tempArray1[i].color = ((SpriteRenderer)GameObject.Find("ColorController").GetComponent(typeof(SpriteRenderer))).color;
+				graphics[i].color = ((SpriteRenderer)GameObject.Find("ColorController").GetComponent(typeof(SpriteRenderer))).color;
 			}
-			if (Layer == Layers.GetIt && tempArray1[i].sortingOrder != -20 && tempArray1[i].sortingOrder != 20)
+			if (Layer == Layers.GetIt && graphics[i].sortingOrder != -20 && graphics[i].sortingOrder != 20)
 			{
-				tempArray1[i].sortingLayerName = ((SpriteRenderer)GameObject.Find("ColorController").GetComponent(typeof(SpriteRenderer))).sortingLayerName;
+				graphics[i].sortingLayerName = ((SpriteRenderer)GameObject.Find("ColorController").GetComponent(typeof(SpriteRenderer))).sortingLayerName;
 			}
 			// Sprites at order -20 or 20 keep their own layer; "GetIt" names no layer.
 			else if (Layer != Layers.GetIt)
 			{
-				tempArray1[i].sortingLayerName = Layer.ToString();
+				graphics[i].sortingLayerName = Layer.ToString();
 			}
 			i++;
 		}

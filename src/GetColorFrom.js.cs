@@ -17,21 +17,18 @@ public class GetColorFrom : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool Valuie = true;
-		UnityEngine.SpriteRenderer[] graphics = null;
-		graphics = GetComponentsInChildren<UnityEngine.SpriteRenderer>();
+		UnityEngine.SpriteRenderer[] graphics = GetComponentsInChildren<UnityEngine.SpriteRenderer>();
 		int i = 0;
-		UnityEngine.SpriteRenderer[] tempArray2 = graphics;
-		int j = ((Array) tempArray2).Length;
-		while (i < j)
+		int count = graphics.Length;
+		while (i < count)
 		{
-			if (tempArray2[i].gameObject.name != Except && tempArray2[i].gameObject.name != Except2 && tempArray2[i].gameObject.name != Except3 && tempArray2[i].gameObject.name != Except4)
+			if (graphics[i].gameObject.name != Except && graphics[i].gameObject.name != Except2 && graphics[i].gameObject.name != Except3 && graphics[i].gameObject.name != Except4)
 			{
-				tempArray2[i].color = ((SpriteRenderer)ObjectToGetColor.GetComponent(typeof(SpriteRenderer))).color;
-				if (GetLayerOrder == Valuie)
+				graphics[i].color = ((SpriteRenderer)ObjectToGetColor.GetComponent(typeof(SpriteRenderer))).color;
+				if (GetLayerOrder)
 				{
-					tempArray2[i].sortingLayerName = ((SpriteRenderer)ObjectToGetColor.GetComponent(typeof(SpriteRenderer))).sortingLayerName;
-					tempArray2[i].sortingOrder = ((SpriteRenderer)ObjectToGetColor.GetComponent(typeof(SpriteRenderer))).sortingOrder;
+					graphics[i].sortingLayerName = ((SpriteRenderer)ObjectToGetColor.GetComponent(typeof(SpriteRenderer))).sortingLayerName;
+					graphics[i].sortingOrder = ((SpriteRenderer)ObjectToGetColor.GetComponent(typeof(SpriteRenderer))).sortingOrder;
 				}
 			}
 			i++;

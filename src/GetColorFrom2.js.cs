@@ -18,24 +18,21 @@ public class GetColorFrom2 : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool Valuie = true;
-		UnityEngine.SpriteRenderer[] graphics = null;
-		graphics = GetComponentsInChildren<UnityEngine.SpriteRenderer>();
+		UnityEngine.SpriteRenderer[] graphics = GetComponentsInChildren<UnityEngine.SpriteRenderer>();
 		int i = 0;
-		UnityEngine.SpriteRenderer[] tempArray3 = graphics;
-		int j = ((Array) tempArray3).Length;
-		while (i < j)
+		int count = graphics.Length;
+		while (i < count)
 		{
-			if (tempArray3[i].gameObject.name != Except && tempArray3[i].gameObject.name != Except2 && tempArray3[i].gameObject.name != Except3 && tempArray3[i].gameObject.name != Except4)
+			if (graphics[i].gameObject.name != Except && graphics[i].gameObject.name != Except2 && graphics[i].gameObject.name != Except3 && graphics[i].gameObject.name != Except4)
 			{
-				tempArray3[i].color = ((SpriteRenderer)ObjectToGetColor.GetComponent(typeof(SpriteRenderer))).color;
-				if (GetSortingLayer == Valuie)
+				graphics[i].color = ((SpriteRenderer)ObjectToGetColor.GetComponent(typeof(SpriteRenderer))).color;
+				if (GetSortingLayer)
 				{
-					tempArray3[i].sortingLayerName = ((SpriteRenderer)ObjectToGetColor.GetComponent(typeof(SpriteRenderer))).sortingLayerName;
+					graphics[i].sortingLayerName = ((SpriteRenderer)ObjectToGetColor.GetComponent(typeof(SpriteRenderer))).sortingLayerName;
 				}
-				if (GetLayerOrder == Valuie)
+				if (GetLayerOrder)
 				{
-					tempArray3[i].sortingOrder = ((SpriteRenderer)ObjectToGetColor.GetComponent(typeof(SpriteRenderer))).sortingOrder;
+					graphics[i].sortingOrder = ((SpriteRenderer)ObjectToGetColor.GetComponent(typeof(SpriteRenderer))).sortingOrder;
 				}
 			}
 			i++;

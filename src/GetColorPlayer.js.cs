@@ -17,14 +17,12 @@ public class GetColorPlayer : MonoBehaviour
 
 	public virtual void room()
 	{
-		UnityEngine.SpriteRenderer[] graphics = null;
-		graphics = GetComponentsInChildren<UnityEngine.SpriteRenderer>();
+		UnityEngine.SpriteRenderer[] graphics = GetComponentsInChildren<UnityEngine.SpriteRenderer>();
 		int i = 0;
-		UnityEngine.SpriteRenderer[] tempArray4 = graphics;
-		int j = ((Array) tempArray4).Length;
-		while (i < j)
+		int count = graphics.Length;
+		while (i < count)
 		{
-			UnityEngine.SpriteRenderer spriteRenderer = tempArray4[i];
+			UnityEngine.SpriteRenderer spriteRenderer = graphics[i];
 			if (GameObject.FindWithTag("floor") && GameObject.FindWithTag("floor").GetComponent<Renderer>().isVisible)
 			{
 				spriteRenderer.color = ((SpriteRenderer)GameObject.FindWithTag("floor").GetComponent(typeof(SpriteRenderer))).color;

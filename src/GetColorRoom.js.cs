@@ -5,10 +5,10 @@ using UnityEngine;
 public class GetColorRoom : MonoBehaviour
 {
 	private bool once;
-	private float rr;
-	private float gg;
-	private float bb;
-	private float aa;
+	private float red;
+	private float green;
+	private float blue;
+	private float alpha;
 
 	public GetColorRoom()
 	{
@@ -23,28 +23,26 @@ public class GetColorRoom : MonoBehaviour
 	{
 		if (GetClosestObject("floor"))
 		{
-			rr = ((SpriteRenderer)GetClosestObject("floor").GetComponent(typeof(SpriteRenderer))).color.r;
-			gg = ((SpriteRenderer)GetClosestObject("floor").GetComponent(typeof(SpriteRenderer))).color.g;
-			bb = ((SpriteRenderer)GetClosestObject("floor").GetComponent(typeof(SpriteRenderer))).color.b;
+			red = ((SpriteRenderer)GetClosestObject("floor").GetComponent(typeof(SpriteRenderer))).color.r;
+			green = ((SpriteRenderer)GetClosestObject("floor").GetComponent(typeof(SpriteRenderer))).color.g;
+			blue = ((SpriteRenderer)GetClosestObject("floor").GetComponent(typeof(SpriteRenderer))).color.b;
 		}
-		UnityEngine.SpriteRenderer[] graphics = null;
-		graphics = GetComponentsInChildren<UnityEngine.SpriteRenderer>();
+		UnityEngine.SpriteRenderer[] graphics = GetComponentsInChildren<UnityEngine.SpriteRenderer>();
 		int i = 0;
-		UnityEngine.SpriteRenderer[] tempArray5 = graphics;
-		int j = ((Array) tempArray5).Length;
-		while (i < j)
+		int count = graphics.Length;
+		while (i < count)
 		{
-			UnityEngine.SpriteRenderer spriteRenderer = tempArray5[i];
+			UnityEngine.SpriteRenderer spriteRenderer = graphics[i];
 			if (spriteRenderer.gameObject.name != "Eye" && spriteRenderer.gameObject.name != "Eyes" && spriteRenderer.gameObject.name != "ex")
 			{
 				Color color = spriteRenderer.color;
-				color.r = rr;
+				color.r = red;
 				spriteRenderer.color = color;
 				color = spriteRenderer.color;
-				color.g = gg;
+				color.g = green;
 				spriteRenderer.color = color;
 				color = spriteRenderer.color;
-				color.b = bb;
+				color.b = blue;
 				spriteRenderer.color = color;
 			}
 			i++;
@@ -60,17 +58,16 @@ public class GetColorRoom : MonoBehaviour
 		}
 		UnityEngine.GameObject closest = null;
 		int i = 0;
-		UnityEngine.GameObject[] tempArray6 = gos;
-		int j = ((Array) tempArray6).Length;
-		while (i < j)
+		int count = gos.Length;
+		while (i < count)
 		{
 			if (!closest)
 			{
-				closest = tempArray6[i];
+				closest = gos[i];
 			}
-			if (Vector2.Distance(transform.position, tempArray6[i].transform.position) <= Vector2.Distance(transform.position, closest.transform.position))
+			if (Vector2.Distance(transform.position, gos[i].transform.position) <= Vector2.Distance(transform.position, closest.transform.position))
 			{
-				closest = tempArray6[i];
+				closest = gos[i];
 			}
 			i++;
 		}

@@ -5,10 +5,10 @@ using UnityEngine.UI;
 public class GetColorSecondPerson : MonoBehaviour {
 
 	private bool once ;
-	 private float rr;
-	 private float gg;
-	 private float bb;
-	 private float aa;
+	 private float red;
+	 private float green;
+	 private float blue;
+	 private float alpha;
 	public GetColorSecondPerson() {
 	}
 
@@ -20,30 +20,25 @@ public class GetColorSecondPerson : MonoBehaviour {
 	}
 
 	public virtual void room () {
-		// Without a floor2 object, rr, gg and bb stay 0, so sprites get black RGB.
+		// Without a floor2 object, red, green and blue stay 0, so sprites get black RGB.
 		if (GetClosestObject("floor2")) {
-			rr = ( (SpriteRenderer) GetClosestObject("floor2").GetComponent(typeof(SpriteRenderer))).color.r;
-			gg = ( (SpriteRenderer) GetClosestObject("floor2").GetComponent(typeof(SpriteRenderer))).color.g;
-			bb = ( (SpriteRenderer) GetClosestObject("floor2").GetComponent(typeof(SpriteRenderer))).color.b;
+			red = ( (SpriteRenderer) GetClosestObject("floor2").GetComponent(typeof(SpriteRenderer))).color.r;
+			green = ( (SpriteRenderer) GetClosestObject("floor2").GetComponent(typeof(SpriteRenderer))).color.g;
+			blue = ( (SpriteRenderer) GetClosestObject("floor2").GetComponent(typeof(SpriteRenderer))).color.b;
 		}
-		SpriteRenderer[] renderers = null;
-		renderers = this.GetComponentsInChildren<SpriteRenderer>();
-				var list = renderers;
+		SpriteRenderer[] renderers = this.GetComponentsInChildren<SpriteRenderer>();
 				var index = 0;
-		while (index < list.Length) {
-			var renderer = list[index];
+		while (index < renderers.Length) {
+			var renderer = renderers[index];
 			// Children named omit1–omit3 keep their colour. Only RGB is copied; each sprite keeps
 			// its own alpha.
 			if (renderer.gameObject.name != "omit1" && (renderer.gameObject.name != "omit2" && renderer.gameObject.name != "omit3")) {
-				var red = rr;
 				var color = renderer.color;
 				color.r = red;
 				renderer.color = color;
-				var green = gg;
 				var color2 = renderer.color;
 				color2.g = green;
 				renderer.color = color2;
-				var blue = bb;
 				var color3 = renderer.color;
 				color3.b = blue;
 				renderer.color = color3;
@@ -61,10 +56,9 @@ public class GetColorSecondPerson : MonoBehaviour {
 			found = GameObject.FindGameObjectsWithTag("floor2");
 		}
 		GameObject closest = null;
-				var list = found;
 				var i = 0;
-		while (i < list.Length) {
-			var candidate = list[i];
+		while (i < found.Length) {
+			var candidate = found[i];
 			if (!closest) {
 				closest = candidate;
 			}

@@ -13,9 +13,8 @@ public class GoLeveLAfterDialogue : MonoBehaviour {
 	/// Polls every 0.2 s and loads LevelToGo once Dialogue on this object reports Finished.
 	/// </summary>
 	public virtual IEnumerator Start () {
-		var isTrue = true;
 		while (true) {
-			if (((Dialogue) this.GetComponent(typeof(Dialogue))).Finished == isTrue) {
+			if (((Dialogue) this.GetComponent(typeof(Dialogue))).Finished) {
 				Application.LoadLevel(LevelToGo);
 			}
 			yield return new WaitForSeconds(0.2f);

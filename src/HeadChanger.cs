@@ -10,32 +10,27 @@ public class HeadChanger : UnityEngine.MonoBehaviour
     /// </summary>
     public void OnEnable()
     {
-        float a = 256;
         //ChangeAlpha
-        UnityEngine.Color t = SinaHead.GetComponent<UnityEngine.SpriteRenderer>().color;
-        t.a = a;
-        SinaHead.GetComponent<UnityEngine.SpriteRenderer>().color = t;
+        UnityEngine.Color sinaColor = SinaHead.GetComponent<UnityEngine.SpriteRenderer>().color;
+        sinaColor.a = 256;
+        SinaHead.GetComponent<UnityEngine.SpriteRenderer>().color = sinaColor;
 
-        float b = 0;
-        UnityEngine.Color t2 = AmadoHead.GetComponent<UnityEngine.SpriteRenderer>().color;
-        t2.a = b;
-        AmadoHead.GetComponent<UnityEngine.SpriteRenderer>().color = t2;
+        UnityEngine.Color amadoColor = AmadoHead.GetComponent<UnityEngine.SpriteRenderer>().color;
+        amadoColor.a = 0;
+        AmadoHead.GetComponent<UnityEngine.SpriteRenderer>().color = amadoColor;
         AmadoEye.SetActive(false);
         AmadoMouth.SetActive(false);
     }
     public void OnDisable()
     {
-        float a = 0;
         //ChangeAlpha
-        UnityEngine.Color t = SinaHead.GetComponent<UnityEngine.SpriteRenderer>().color;
-        t.a = a;
-        SinaHead.GetComponent<UnityEngine.SpriteRenderer>().color = t;
+        UnityEngine.Color sinaColor = SinaHead.GetComponent<UnityEngine.SpriteRenderer>().color;
+        sinaColor.a = 0;
+        SinaHead.GetComponent<UnityEngine.SpriteRenderer>().color = sinaColor;
 
-        float b = 256;
-
-        UnityEngine.Color t2 = AmadoHead.GetComponent<UnityEngine.SpriteRenderer>().color;
-        t2.a = b;
-        AmadoHead.GetComponent<UnityEngine.SpriteRenderer>().color = t2;
+        UnityEngine.Color amadoColor = AmadoHead.GetComponent<UnityEngine.SpriteRenderer>().color;
+        amadoColor.a = 256;
+        AmadoHead.GetComponent<UnityEngine.SpriteRenderer>().color = amadoColor;
         AmadoEye.SetActive(true);
         AmadoMouth.SetActive(true);
     }

@@ -10,23 +10,22 @@ public class IfTouchCouch : MonoBehaviour {
 	
 	
 	public virtual IEnumerator OnMouseDown() {
-		var acc = true;
 		while (!once) {
 			if (System.Math.Abs(Player.transform.position.x - transform.position.x) >= 0.5f) {
 			} else if (Player.transform.localScale.x >= 0) {
 			} else if (((Inventory)MainCamera.GetComponent(typeof(Inventory))).NeedName != "GlassJuice") {
-			} else if (((Inventory)MainCamera.GetComponent(typeof(Inventory))).selected != acc) {
-			} else if (((LampKey)LCD.GetComponent(typeof(LampKey))).wait != acc) {
-			} else if (!((bool)PointGo2.hit)) {
+			} else if (!((Inventory)MainCamera.GetComponent(typeof(Inventory))).selected) {
+			} else if (!((LampKey)LCD.GetComponent(typeof(LampKey))).wait) {
+			} else if (!PointGo2.hit) {
 			}
 			else {
-				((Inventory)MainCamera.GetComponent(typeof(Inventory))).removing = acc;
+				((Inventory)MainCamera.GetComponent(typeof(Inventory))).removing = true;
 				((TouchPauseMenu)MainCamera.GetComponent(typeof(TouchPauseMenu))).enabled = false;
 				((Type)MainCamera.GetComponent(typeof(Type))).ShowText = false;
 				((Camera)MainCamera.GetComponent(typeof(Camera))).enabled = false;
-				Cam2.SetActive(acc);
-				Player.transform.position = ((Vector3)new Vector3(Player.transform.position.x, -1.073268f, Player.transform.position.z));
-				Player.transform.localScale = ((Vector3)new Vector3(0.09530669f, Player.transform.localScale.y, Player.transform.localScale.z));
+				Cam2.SetActive(true);
+				Player.transform.position = new Vector3(Player.transform.position.x, -1.073268f, Player.transform.position.z);
+				Player.transform.localScale = new Vector3(0.09530669f, Player.transform.localScale.y, Player.transform.localScale.z);
 				((PointGo2)Player.GetComponent(typeof(PointGo2))).cutanim = 2;
 				StartCoroutine(Timing());
 			}
@@ -39,7 +38,7 @@ public class IfTouchCouch : MonoBehaviour {
 		while (once) {
 			if (Player.transform.localScale.x <= 0) {
 			} else if (!(Player.transform.position.x >= 8.662622f)) {
-				Player.transform.position = ((Vector3)new Vector3(Player.transform.position.x + 0.01f, Player.transform.position.y, Player.transform.position.z));
+				Player.transform.position = new Vector3(Player.transform.position.x + 0.01f, Player.transform.position.y, Player.transform.position.z);
 			}
 			yield return new WaitForSeconds(0.01f);
 		}

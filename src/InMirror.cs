@@ -15,7 +15,7 @@ public class InMirror : MonoBehaviour {
 	
 	public virtual IEnumerator doit() {
 		while (visible) {
-			transform.position = ((Vector3)new Vector3(Player.transform.position.x - 0.2f, transform.position.y, transform.position.z));
+			transform.position = new Vector3(Player.transform.position.x - 0.2f, transform.position.y, transform.position.z);
 			yield return new WaitForSeconds(0.02f);
 		}
 	}
