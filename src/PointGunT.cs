@@ -39,7 +39,7 @@ public class PointGunT : MonoBehaviour
 				{
 					Ray ray = Camera.main.ScreenPointToRay(UnityEngine.Input.touches[index].position);
 					Debug.Log(Camera.main.ScreenPointToRay(UnityEngine.Input.touches[index].position));
-					RaycastHit hit = default(RaycastHit);
+					RaycastHit hit;
 					if (Physics.Raycast(ray, out hit, 100f))
 					{
 						this.Click(hit.collider.gameObject.name);
@@ -68,7 +68,7 @@ public class PointGunT : MonoBehaviour
 		Target.SetActive(true);
 		Vector3 armScreenPos = Camera.main.WorldToScreenPoint(Arm.transform.position);
 		Vector3 direction = UnityEngine.Input.mousePosition - armScreenPos;
-		float angle = (float) (Mathf.Atan2(direction.y, direction.x) * 57.29578f);
+		float angle = Mathf.Atan2(direction.y, direction.x) * Mathf.Rad2Deg;
 		if (UnityEngine.Input.GetMouseButtonDown(0) || UnityEngine.Input.GetMouseButtonDown(1))
 		{
 			if (!this.once)
