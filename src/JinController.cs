@@ -12,25 +12,24 @@ public class JinController : MonoBehaviour {
 	
 	
 	public virtual IEnumerator Start() {
-		var acc = true;
 		for (;;) {
 			if (!once) {
 				if (Player.transform.position.x >= transform.position.x) {
 				}
-				else if (FoundKey != acc) {
+				else if (!FoundKey) {
 				}
-				else if (CupUsed != acc) {
+				else if (!CupUsed) {
 				}
 				else {
 					((PointGo2)Player.GetComponent(typeof(PointGo2))).cutanim = 5;
-					((Type)((Camera)MainCamera).GetComponent(typeof(Type))).ShowText = false;
-					((TouchPauseMenu)((Camera)MainCamera).GetComponent(typeof(TouchPauseMenu))).enabled = false;
-					((Inventory)((Camera)MainCamera).GetComponent(typeof(Inventory))).Showing = false;
+					((Type)MainCamera.GetComponent(typeof(Type))).ShowText = false;
+					((TouchPauseMenu)MainCamera.GetComponent(typeof(TouchPauseMenu))).enabled = false;
+					((Inventory)MainCamera.GetComponent(typeof(Inventory))).Showing = false;
 					MainCamera.orthographicSize = 1;
 					((Camera)MainCamera.GetComponent(typeof(Camera))).enabled = false;
 					((MusicRandom)MusicLevel.GetComponent(typeof(MusicRandom))).AudioName = "suslast";
-					Cam2.SetActive(acc);
-					once = acc;
+					Cam2.SetActive(true);
+					once = true;
 					Destroy(gameObject);
 				}
 			}

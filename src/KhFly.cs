@@ -31,21 +31,17 @@ public class KhFly : MonoBehaviour {
 
         if (Following == true)
         {
-            float scaleX;
-            Vector3 scale;
             if (Player.GetComponent<PointGo2>().FacingRight == true)
             {
-                scaleX = -0.14f;
-                scale = transform.localScale;
-                scale.x = scaleX;
+                Vector3 scale = transform.localScale;
+                scale.x = -0.14f;
                 transform.localScale = scale;
                 transform.position = Vector3.Lerp(transform.position, new Vector3(Player.position.x + 0.5f, Player.position.y - Height, 0), Time.deltaTime * dampTime);
             }
             if (Player.GetComponent<PointGo2>().FacingRight == false)
             {
-                scaleX = 0.14f;
-                scale = transform.localScale;
-                scale.x = scaleX;
+                Vector3 scale = transform.localScale;
+                scale.x = 0.14f;
                 transform.localScale = scale;
                 transform.position = Vector3.Lerp(transform.position, new Vector3(Player.position.x - 0.5f, Player.position.y - Height, 0), Time.deltaTime * dampTime);
             }

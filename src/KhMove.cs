@@ -30,8 +30,6 @@ FirstDamp = dampTime;
 }
 
 public virtual void  Update (){
-bool bool1 = true;
-
 Distance = Mathf.Abs(transform.position.x - Player.transform.position.x);
 
 if (MainPlayerIsKh == false){
@@ -48,9 +46,8 @@ if (Following == true){
 if(Distance < 1){
 if (Player.GetComponent<PointGo2>().FacingRight == true)
 {
-	float var = -0.14f;
 	Vector3 scale = transform.localScale;
-	scale.x = var;
+	scale.x = -0.14f;
 	transform.localScale = scale;
 	transform.position = Vector3.Lerp(transform.position, new Vector3(
  			Player.position.x + 0.5f,
@@ -59,9 +56,8 @@ if (Player.GetComponent<PointGo2>().FacingRight == true)
 }
 if (Player.GetComponent<PointGo2>().FacingRight == false)
 {
-	float var = 0.14f;
 	Vector3 scale = transform.localScale;
-	scale.x = var;
+	scale.x = 0.14f;
 	transform.localScale = scale;
 	transform.position = Vector3.Lerp(transform.position, new Vector3(
  			Player.position.x - 0.5f,
@@ -72,9 +68,8 @@ if (Player.GetComponent<PointGo2>().FacingRight == false)
 if(Distance > 1){
 if (transform.position.x < Player.transform.position.x)
 {
-	float var = 0.14f;
 	Vector3 scale = transform.localScale;
-	scale.x = var;
+	scale.x = 0.14f;
 	transform.localScale = scale;
 	transform.position = Vector3.Lerp(transform.position, new Vector3(
  			Player.position.x - 0.5f,
@@ -83,9 +78,8 @@ if (transform.position.x < Player.transform.position.x)
 }
 if (transform.position.x > Player.transform.position.x)
 {
-	float var = -0.14f;
 	Vector3 scale = transform.localScale;
-	scale.x = var;
+	scale.x = -0.14f;
 	transform.localScale = scale;
 	transform.position = Vector3.Lerp(transform.position, new Vector3(
  			Player.position.x + 0.5f,
@@ -97,7 +91,7 @@ if (transform.position.x > Player.transform.position.x)
 
 } 
 if (MainPlayerIsKh == true && ChangeAbility == true){
-if (SystemInfo.deviceType != DeviceType.Desktop || testOnMob == bool1){
+if (SystemInfo.deviceType != DeviceType.Desktop || testOnMob){
 if (transform.position.x < 56){
 Vector3 pos = transform.position;
 pos.x = 56;
@@ -120,15 +114,13 @@ transform.position = pos;
 }
 
 if (Input.acceleration.x > 0.1f){
-	float var = 0.14f;
 	Vector3 scale = transform.localScale;
-	scale.x = var;
+	scale.x = 0.14f;
 	transform.localScale = scale;
 }
 if (Input.acceleration.x < -0.1f){
-	float var = -0.14f;
 	Vector3 scale = transform.localScale;
-	scale.x = var;
+	scale.x = -0.14f;
 	transform.localScale = scale;
 }
 
@@ -149,17 +141,15 @@ transform.Translate(new Vector3(0, -1, 0) * Time.deltaTime * speed);
 if (Input.GetKey("left"))
 {
 transform.Translate(new Vector3(-1, 0, 0) * Time.deltaTime * speed);
-	float var = -0.14f;
 	Vector3 scale = transform.localScale;
-	scale.x = var;
+	scale.x = -0.14f;
 	transform.localScale = scale;
 }
 if (Input.GetKey("right"))
 {
 transform.Translate(new Vector3(1, 0, 0) * Time.deltaTime * speed);
-	float var = 0.14f;
 	Vector3 scale = transform.localScale;
-	scale.x = var;
+	scale.x = 0.14f;
 	transform.localScale = scale;
 }
 }
@@ -167,10 +157,8 @@ transform.Translate(new Vector3(1, 0, 0) * Time.deltaTime * speed);
 }
 
 public virtual void  OnGUI (){
-bool bool1 = true;
-
 if(Camera.main && Camera.main.GetComponent<TouchPauseMenu>().isPaused == false &&
-ChangeAbility == bool1 &&
+ChangeAbility &&
 Distance < 2){
 GUI.depth = -800;
 GUIUtility.ScaleAroundPivot (new Vector2 (Screen.width/800.0f, Screen.height/480.0f), Vector2.zero);

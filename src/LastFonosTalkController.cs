@@ -18,11 +18,9 @@ private bool once1 = true;
 private bool once2 = false;
 
 public virtual IEnumerator  Start (){
-bool bool1 = true;
-
 Player.GetComponent<PointGo2>().DisableWalking = true;
 
-while(once1 == bool1){
+while(once1){
 if (Fonos.GetComponent<Dialogue>().DialogueNumber == 19){
 Card.SetActive(true);
 once1 = false;
@@ -31,7 +29,7 @@ once2 = true;
 yield return new WaitForSeconds (0.01f);
 }
 
-while(once2 == bool1){
+while(once2){
 if (Card == null)
 {
 CameraCard.SetActive(true);
@@ -43,7 +41,7 @@ yield return new WaitForSeconds (0.01f);
 while(once2 == false){
 if (BombDialogue.GetComponent<Dialogue>().DialogueNumber  == 15)
 Tablet.SetActive(true);
-if (BombDialogue.GetComponent<Dialogue>().Finished  == bool1)
+if (BombDialogue.GetComponent<Dialogue>().Finished)
 {
 CameraNews.SetActive(true);
 once2 = true;
@@ -51,8 +49,8 @@ once2 = true;
 yield return new WaitForSeconds (0.01f);
 }
 
-while(once2 == bool1){
-if (CameraNews.GetComponent<Dialogue>().Finished  == bool1 && once1 == false)
+while(once2){
+if (CameraNews.GetComponent<Dialogue>().Finished && once1 == false)
 {
 Player.GetComponent<PointGo2>().FacingRight = true;
 once1 = true;

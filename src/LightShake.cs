@@ -19,8 +19,7 @@ public class LightShake : MonoBehaviour {
 	}
 
 	public IEnumerator Shake (){
-		SpriteRenderer[] children  = null;
-  		children = GetComponentsInChildren<SpriteRenderer>();
+		SpriteRenderer[] children = GetComponentsInChildren<SpriteRenderer>();
 		while(1==1){
 		// The range dips below zero, so some flickers leave the sprites fully dark.
 		float  randomi = Random.Range (-0.3f , MaxAlpha );

@@ -10,7 +10,7 @@ public class Logo : MonoBehaviour
     public virtual void OnGUI()
     {
         GUI.depth = 1000;
-        GUI.DrawTexture(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), yourtexture);
+        GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), yourtexture);
     }
     public virtual void Main()
     {

@@ -22,18 +22,17 @@ public class LongTouch : MonoBehaviour
     }
     public virtual void Update()
     {
-        bool z = true;
         if (Second == 0)
         {
             Scanner.SetActive(false);
-            if ((bool)((AudioSource)GetComponent(typeof(AudioSource))))
+            if ((AudioSource)GetComponent(typeof(AudioSource)))
             {
                 ((AudioSource)GetComponent(typeof(AudioSource))).enabled = false;
             }
         }
         if (Mathf.Abs(MainCam.ScreenToWorldPoint(Input.mousePosition).x - transform.position.x) < 0.4f)
         {
-            if (Input.GetMouseButton(0) && check == z && ((PointGo2)Player.GetComponent(typeof(PointGo2))).MidAnimation == z)
+            if (Input.GetMouseButton(0) && check && ((PointGo2)Player.GetComponent(typeof(PointGo2))).MidAnimation)
             {
                 if (!once && Second == 0)
                 {
@@ -49,23 +48,21 @@ public class LongTouch : MonoBehaviour
             Second = 0;
             check = false;
             Scanner.SetActive(false);
-            if ((bool)((AudioSource)GetComponent(typeof(AudioSource))))
+            if ((AudioSource)GetComponent(typeof(AudioSource)))
             {
                 ((AudioSource)GetComponent(typeof(AudioSource))).enabled = false;
             }
         }
-        int i;
-        int k;
         if (Second > MaxSecond && !once2)
         {
             Succeful = true;
             ((Animator)Player.GetComponent(typeof(Animator))).SetInteger("Position", 108);
             ObjeToActive.SetActive(true);
-            for (i = 0; i < ComponentToActive.Length; i++)
+            for (int i = 0; i < ComponentToActive.Length; i++)
             {
                 (GetComponent(ComponentToActive[i]) as Behaviour).enabled = true;
             }
-            for (k = 0; k < ComponentToDeactive.Length; k++)
+            for (int k = 0; k < ComponentToDeactive.Length; k++)
             {
                 (GetComponent(ComponentToDeactive[k]) as Behaviour).enabled = false;
             }
@@ -85,7 +82,7 @@ public class LongTouch : MonoBehaviour
         check = false;
         Second = 0;
         Scanner.SetActive(false);
-        if ((bool)((AudioSource)GetComponent(typeof(AudioSource))))
+        if ((AudioSource)GetComponent(typeof(AudioSource)))
         {
             ((AudioSource)GetComponent(typeof(AudioSource))).enabled = false;
         }
@@ -94,9 +91,8 @@ public class LongTouch : MonoBehaviour
     }
     public virtual IEnumerator Timer()
     {
-        bool z = true;
         Second = 0;
-        while (check == z)
+        while (check)
         {
             Second = Second + 1;
             yield return new WaitForSeconds(1);
@@ -108,7 +104,7 @@ public class LongTouch : MonoBehaviour
         yield return new WaitForSeconds(1);
         if (!check) yield break;
         Scanner.SetActive(true);
-        if ((bool)((AudioSource)GetComponent(typeof(AudioSource))))
+        if ((AudioSource)GetComponent(typeof(AudioSource)))
         {
             ((AudioSource)GetComponent(typeof(AudioSource))).enabled = true;
         }

@@ -28,11 +28,9 @@ yield return new WaitForSeconds(0.2f);
 }
 
 public virtual IEnumerator  OnMouseDown (){
-bool bool1 = true;
-
 while(once == false){
 
-if (Player.GetComponent<PointGo2>().FacingRight == bool1)
+if (Player.GetComponent<PointGo2>().FacingRight)
 if (Mathf.Abs(Player.transform.position.x-transform.position.x) < 1.5f)
 if (Player.transform.position.x > transform.position.x){	
 CinemaObject.SetActive(true);

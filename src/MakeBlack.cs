@@ -8,17 +8,14 @@ public class MakeBlack : MonoBehaviour
     }
     public virtual void Start()
     {
-        float OutPutblue = 0.01f;
-        float OutPutred = 0.1f;
-        int OutPutgreen = 0;
         Color color = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-        color.r = OutPutred;
+        color.r = 0.1f;
         ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = color;
         color = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-        color.g = OutPutgreen;
+        color.g = 0f;
         ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = color;
         color = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-        color.b = OutPutblue;
+        color.b = 0.01f;
         ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = color;
     }
     public virtual void Main()

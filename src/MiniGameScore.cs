@@ -10,10 +10,10 @@ public class MiniGameScore : MonoBehaviour {
 		Score = ((HealthController)HealthObj.GetComponent(typeof(HealthController))).JinKilled;
 		Ghost = ((HealthController)HealthObj.GetComponent(typeof(HealthController))).GhostKilled;
 		if (Score > 1) {
-			((TextMesh)GetComponent(typeof(TextMesh))).text = ((string)(("You killed " + Score) + " Devils"));
+			((TextMesh)GetComponent(typeof(TextMesh))).text = "You killed " + Score + " Devils";
 		}
 		else {
-			((TextMesh)GetComponent(typeof(TextMesh))).text = ((string)(("You killed " + Score) + " Devil"));
+			((TextMesh)GetComponent(typeof(TextMesh))).text = "You killed " + Score + " Devil";
 		}
 	}
     public virtual void Main() {

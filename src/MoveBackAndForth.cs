@@ -17,19 +17,17 @@ public class MoveBackAndForth : MonoBehaviour
     }
     public virtual IEnumerator OnBecameVisible()
     {
-        bool z = true;
         // Only the first sight starts the endless loop; later ones would add another.
         if (!Ok) yield break;
         Ok = false;
         while (true)
         {
-            if (GoRight == z)
+            if (GoRight)
             {
                 if (!(transform.position.x >= RightLimit))
                 {
-                    float a = transform.position.x + Speed * Time.deltaTime;
                     Vector3 position = transform.position;
-                    position.x = a;
+                    position.x += Speed * Time.deltaTime;
                     transform.position = position;
                 }
                 else
@@ -38,13 +36,12 @@ public class MoveBackAndForth : MonoBehaviour
                     GoLeft = true;
                 }
             }
-            if (GoLeft == z)
+            if (GoLeft)
             {
                 if (!(transform.position.x <= LeftLimit))
                 {
-                    float a = transform.position.x - Speed * Time.deltaTime;
                     Vector3 position = transform.position;
-                    position.x = a;
+                    position.x -= Speed * Time.deltaTime;
                     transform.position = position;
                 }
                 else

@@ -18,19 +18,17 @@ public class MoveUpDown : MonoBehaviour
     }
     public virtual IEnumerator OnBecameVisible()
     {
-        bool z = true;
         // Only the first sight starts the endless loop; later ones would add another.
         if (!Ok) yield break;
         Ok = false;
         while (true)
         {
-            if (GoUp == z)
+            if (GoUp)
             {
                 if (!(transform.position.y >= UpLimit))
                 {
-                    float a = transform.position.y + (UpSpeed / 100);
                     Vector3 position = transform.position;
-                    position.y = a;
+                    position.y += UpSpeed / 100;
                     transform.position = position;
                 }
                 else
@@ -39,13 +37,12 @@ public class MoveUpDown : MonoBehaviour
                     GoDown = true;
                 }
             }
-            if (GoDown == z)
+            if (GoDown)
             {
                 if (!(transform.position.y <= DownLimit))
                 {
-                    float a = transform.position.y - (DownSpeed / 100);
                     Vector3 position = transform.position;
-                    position.y = a;
+                    position.y -= DownSpeed / 100;
                     transform.position = position;
                 }
                 else

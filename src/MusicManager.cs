@@ -21,8 +21,7 @@ public class MusicManager : MonoBehaviour
     }
     public virtual void Awake()
     {
-        bool z = true;
-        if (DeleteBul == z)
+        if (DeleteBul)
         {
             Object.Destroy(objectt.gameObject);
         }
@@ -32,13 +31,13 @@ public class MusicManager : MonoBehaviour
         }
         SoundSource = (AudioSource)gameObject.AddComponent(typeof(AudioSource));
         SoundSource.volume = MizaneSeda;
-        if (loopp == z)
+        if (loopp)
         {
             SoundSource.loop = true;
         }
         SoundSource2 = (AudioSource)gameObject.AddComponent(typeof(AudioSource));
         SoundSource2.volume = MizaneSeda;
-        if (loopp == z)
+        if (loopp)
         {
             SoundSource2.loop = true;
         }
@@ -56,13 +55,12 @@ public class MusicManager : MonoBehaviour
         {
             SoundSource2.pitch = UnityEngine.Random.Range(0.4f, 0.9f);
             SoundSource2.Play();
-            yield return new WaitForSeconds(UnityEngine.Random.Range(8.5f, (float)13));
+            yield return new WaitForSeconds(UnityEngine.Random.Range(8.5f, 13f));
         }
     }
     public virtual void Update()
     {
-        bool z = true;
-        if (DeleteBul == z || Application.loadedLevelName == DestroyLevel || Application.loadedLevelName == DestroyLevel2)
+        if (DeleteBul || Application.loadedLevelName == DestroyLevel || Application.loadedLevelName == DestroyLevel2)
         {
             Object.Destroy(gameObject);
         }

@@ -22,11 +22,10 @@ public class MusicRandom : MonoBehaviour
     }
     public virtual IEnumerator Player()
     {
-        bool z = true;
         playmusic = true;
-        while (playmusic == z)
+        while (playmusic)
         {
-            AudioController.Play(AudioName, (float)1, (float)0, (float)0);
+            AudioController.Play(AudioName, 1f, 0f, 0f);
             yield return new WaitForSeconds(UnityEngine.Random.Range(MinSec, MaxSec));
         }
     }

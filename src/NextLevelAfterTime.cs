@@ -14,13 +14,12 @@ public class NextLevelAfterTime : MonoBehaviour
     }
     public virtual IEnumerator Start()
     {
-        bool z = true;
         if (!Demo)
         {
             yield return new WaitForSeconds(TimeToGoNextLevel);
             Application.LoadLevel(LevelToGo);
         }
-        if (Demo == z)
+        if (Demo)
         {
             yield return new WaitForSeconds(TimeToGoNextLevel);
             Application.LoadLevel(DemoScene);

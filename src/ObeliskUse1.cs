@@ -15,13 +15,11 @@ private bool once3 = false;
 public bool PickFinished = false;
 
 public virtual void  Update (){
-var bool1 = true;
-
-if (Cameraa.GetComponent<Dialogue>().Finished == bool1 && once == false){
+if (Cameraa.GetComponent<Dialogue>().Finished && once == false){
 StartCoroutine(PlayerPickUp());
 once = true;
 }
-if (PickFinished == bool1 && once == bool1 && once2 == false)
+if (PickFinished && once && once2 == false)
 if (Player.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsTag("pickup")){
 if (Player.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).normalizedTime > 1)
 {
@@ -31,7 +29,7 @@ once2 = true;
 }
 
 
-if (Fonos.GetComponent<Dialogue>().Finished == bool1 && once3 == false){
+if (Fonos.GetComponent<Dialogue>().Finished && once3 == false){
 GetComponent<Animation>().Play("GameOverByTest");
 once3 = true;
 }

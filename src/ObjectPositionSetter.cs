@@ -14,8 +14,7 @@ public class ObjectPositionSetter : MonoBehaviour
     }
     public virtual void Start()
     {
-        bool add = true;
-        if (ChangeAnimPos == add)
+        if (ChangeAnimPos)
         {
             ((Animator)Obj.GetComponent(typeof(Animator))).SetInteger("Position", PositionNumber);
         }
@@ -34,8 +33,7 @@ public class ObjectPositionSetter : MonoBehaviour
     }
     public virtual void OnEnable()
     {
-        bool add = true;
-        if (ChangeAnimPos == add)
+        if (ChangeAnimPos)
         {
             ((Animator)Obj.GetComponent(typeof(Animator))).SetInteger("Position", PositionNumber);
         }

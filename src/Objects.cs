@@ -59,12 +59,10 @@ public class Objects : MonoBehaviour {
 
                         if (Camera.main&&Camera.main.GetComponent<Inventory>()&&Camera.main.GetComponent<Inventory>().item.Count!=10&&Negah==0&& Player.GetComponent<PointGo2>().MidAnimation==true) {
                             TheScript.MidAnim=true;
-                            SpriteRenderer[]hit;
-                            hit = null;
 
 
-                            hit=GameObjectHit.GetComponentsInChildren<SpriteRenderer>();
-                            foreach (SpriteRenderer item in hit) {
+                            SpriteRenderer[] renderers=GameObjectHit.GetComponentsInChildren<SpriteRenderer>();
+                            foreach (SpriteRenderer item in renderers) {
                             item.color=new Color(item.color.r,item.color.g,item.color.b,item.color.a-5*Time.deltaTime);
 
                             }
@@ -107,11 +105,9 @@ public class Objects : MonoBehaviour {
 
 
                         if (TheScript.ChangeAnother==false ) {
-                        SpriteRenderer[]hit;
-                        hit = null;
 
-                        hit=GameObjectHit.GetComponentsInChildren<SpriteRenderer>();
-                            foreach (SpriteRenderer item in hit) {
+                        SpriteRenderer[] renderers=GameObjectHit.GetComponentsInChildren<SpriteRenderer>();
+                            foreach (SpriteRenderer item in renderers) {
                             item.color=new Color(item.color.r,item.color.g,item.color.b,0);
                             }
                             if (TheScript.ChangeObj) {

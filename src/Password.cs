@@ -41,7 +41,7 @@ public class Password : MonoBehaviour
 			{
 				((Password) this.PassChecker.GetComponent(typeof(Password))).PassHolder = Boo.Lang.Runtime.RuntimeServices.op_Addition(((Password) this.PassChecker.GetComponent(typeof(Password))).PassHolder, this.ButtonIs) as string;
 				this.GetComponent<AudioSource>().pitch = 0.8f;
-				this.GetComponent<AudioSource>().volume = ((float) 1);
+				this.GetComponent<AudioSource>().volume = 1f;
 			}
 		}
 		Password full = this.PassChecker.GetComponent(typeof(Password)) as Password;
@@ -62,7 +62,7 @@ public class Password : MonoBehaviour
 			{
 				((Password) this.PassChecker.GetComponent(typeof(Password))).PassIsOk = true;
 				((Password) this.PassChecker.GetComponent(typeof(Password))).PassHolder = "CORRECT";
-				AudioController.Play("passok", ((float) 1), ((float) 0), ((float) 0));
+				AudioController.Play("passok", 1f, 0f, 0f);
 			}
 		}
 		Password entered = this.PassChecker.GetComponent(typeof(Password)) as Password;
@@ -72,7 +72,7 @@ public class Password : MonoBehaviour
 			if (state.PassHolder != "CORRECT")
 			{
 				((Password) this.PassChecker.GetComponent(typeof(Password))).PassHolder = "INCORRECT";
-				AudioController.Play("error", ((float) 1), ((float) 0), ((float) 0));
+				AudioController.Play("error", 1f, 0f, 0f);
 			}
 		}
 	}

@@ -41,16 +41,15 @@ public class PasswordPAnelEnabler : MonoBehaviour
 
 	public virtual IEnumerator OnMouseDown()
 	{
-		var isTrue = true;
-		if (this.PanelEnabled == isTrue)
+		if (this.PanelEnabled)
 		{
 			this.once = false;
 			while (!this.once)
 			{
-				if (!(Mathf.Abs(this.Player.transform.position.x - this.transform.position.x) >= ((float) 0.5)))
+				if (!(Mathf.Abs(this.Player.transform.position.x - this.transform.position.x) >= 0.5f))
 				{
 					PointGo2 walker = this.Player.GetComponent(typeof(PointGo2)) as PointGo2;
-					if (walker.MidAnimation == isTrue)
+					if (walker.MidAnimation)
 					{
 						PointGo2 mover = this.Player.GetComponent(typeof(PointGo2)) as PointGo2;
 						mover.DisableWalking = true;

@@ -27,10 +27,8 @@ public class PelbetorCounter : MonoBehaviour
 
 	public virtual IEnumerator Start ()
 	{
-		bool z = true;	
-		
 		while (true) {
-			if (StartTimer == z) {
+			if (StartTimer) {
 				if (TimeFinished == false) {
 					AudioController.Play (AudioName, 1, 0, 0);
 				}
@@ -41,10 +39,8 @@ public class PelbetorCounter : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		bool z = true;
-		
-		if (StartTimer == z) {
-			if (once == z) {
+		if (StartTimer) {
+			if (once) {
 				endTime = Time.time + TimeLeft;
 				once = false;
 			}
@@ -62,14 +58,14 @@ public class PelbetorCounter : MonoBehaviour
 				sec = 0;
 			}
 
-			if (TimeFinished == z && Guard.activeInHierarchy == false) {
-				if (((PointGo2)(object)Player.GetComponent(typeof(PointGo2))).DisableWalking == false) {
+			if (TimeFinished && Guard.activeInHierarchy == false) {
+				if (((PointGo2)Player.GetComponent(typeof(PointGo2))).DisableWalking == false) {
 					Cinema2.SetActive(true);
 				}
 			}
 			
 			TimeShow = sec.ToString ();
-			((Text)(object)this.GetComponent(typeof(Text))).text = TimeShow;
+			((Text)this.GetComponent(typeof(Text))).text = TimeShow;
 		}
 
 	}

@@ -24,7 +24,6 @@ public class PelbetorDoor : MonoBehaviour
 	
 	IEnumerator Start()
 	{
-		bool b = true;
 		AudioListener.volume = 1;
 		
 		while(once2 == false)
@@ -41,9 +40,9 @@ public class PelbetorDoor : MonoBehaviour
 		
 		
 		
-		while(once2 == b)
+		while(once2)
 		{
-			if(GoNextLevel == b)
+			if(GoNextLevel)
 			{
 			if(Mathf.Abs(Player.transform.position.x - transform.position.x) < 0.2f)
 			{
@@ -69,12 +68,11 @@ public class PelbetorDoor : MonoBehaviour
 	
 	void Update()
 	{
-		bool b = true;
-		if(GoNextLevel == b)
+		if(GoNextLevel)
 		{
-			if(ReadyToGo == b)
+			if(ReadyToGo)
 			{
-				if(FadeAudio == b)
+				if(FadeAudio)
 				{
 					
 					if(AudioListener.volume > 0)
@@ -122,9 +120,7 @@ public class PelbetorDoor : MonoBehaviour
 	
 	void OnGUI()
 	{
-		bool b = true;
-		
-		if(ReadyToGo == b)
+		if(ReadyToGo)
 		{
 		alpha += fadeSpeed/10 * Time.deltaTime;
 		alpha = Mathf.Clamp01(alpha);

@@ -17,11 +17,9 @@ private int i = 0;
 private int j = 0;
 
 public virtual IEnumerator  OnMouseDown (){
-var bool1 =	true;
-
 if (MainCamera){
 while(MainCamera.GetComponent<Inventory>().NeedName == ObjNeedName && once == false && 
-MainCamera.GetComponent<Inventory>().selected == bool1){
+MainCamera.GetComponent<Inventory>().selected){
 	if (Mathf.Abs(Player.transform.position.x - transform.position.x) < 0.9f){		
 	MainCamera.GetComponent<Inventory>().removing = true;
 	MainCamera.GetComponent<TouchPauseMenu>().enabled = false;

@@ -44,10 +44,10 @@ public class PickObjTouch: MonoBehaviour {
 			
 			// Alpha drops by 3 per second, so an opaque sprite fades out in about a third of a
 			// second.
-			var a = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color.a-3*Time.deltaTime;
-			var b = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-			b.a=a;
-			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color=b;
+			var alpha = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color.a-3*Time.deltaTime;
+			var color = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
+			color.a=alpha;
+			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color=color;
 		
 		    if (((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color.a<0)
 			Destroy(gameObject);

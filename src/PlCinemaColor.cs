@@ -3,26 +3,24 @@ using UnityEngine;
 public class PlCinemaColor : MonoBehaviour {
 
 private bool once;
-	private float rr;
-	private float gg;
-	private float bb;
-	private float aa;
+	private float red;
+	private float green;
+	private float blue;
+	private float alpha;
 
 	public void Start () {
         room();
 	}
 
     public void room() {
- rr = GetComponent<SpriteRenderer>().color.r;
-      gg = GetComponent<SpriteRenderer>().color.g;
-     bb = GetComponent<SpriteRenderer>().color.b;
+ red = GetComponent<SpriteRenderer>().color.r;
+      green = GetComponent<SpriteRenderer>().color.g;
+     blue = GetComponent<SpriteRenderer>().color.b;
 
-     SpriteRenderer[] hit ;	
-    hit = null;
-       hit=GetComponentsInChildren<SpriteRenderer>();
-            foreach (SpriteRenderer item in hit) {
+       SpriteRenderer[] renderers=GetComponentsInChildren<SpriteRenderer>();
+            foreach (SpriteRenderer item in renderers) {
             if (item.gameObject.name!="Eye") {
-       item.color=new Color(rr,gg,bb,item.color.a);
+       item.color=new Color(red,green,blue,item.color.a);
 
             }
             

@@ -15,21 +15,20 @@ public class PlayAudioOnAnimEvent : MonoBehaviour
 
 	public virtual void PlayAudio(string AudioName)
 	{
-		var isTrue = true;
-		if (!((bool) (UnityEngine.Object) this.ListenerObject))
+		if (!this.ListenerObject)
 		{
-			if (this.TransformMode == isTrue)
+			if (this.TransformMode)
 			{
-				AudioController.Play(AudioName, this.transform, ((float) 1), ((float) 0), ((float) 0));
+				AudioController.Play(AudioName, this.transform, 1f, 0f, 0f);
 			}
 			if (!this.TransformMode)
 			{
-				AudioController.Play(AudioName, ((float) 1), ((float) 0), ((float) 0));
+				AudioController.Play(AudioName, 1f, 0f, 0f);
 			}
 		}
-		if ((bool) (UnityEngine.Object) this.ListenerObject)
+		if (this.ListenerObject)
 		{
-			AudioController.Play(AudioName, this.ListenerObject, ((float) 1), ((float) 0), ((float) 0));
+			AudioController.Play(AudioName, this.ListenerObject, 1f, 0f, 0f);
 		}
 	}
 

@@ -20,19 +20,16 @@ public class PlayerFaceSetter : MonoBehaviour
 
 	public virtual void Start()
 	{
-		var isTrue = true;
-		if (this.ChangePos == isTrue)
+		if (this.ChangePos)
 		{
-			float newX = this.xx;
 			Vector3 position = this.Player.transform.position;
-			position.x = newX;
+			position.x = this.xx;
 			this.Player.transform.position = position;
-			float newY = this.yy;
 			Vector3 position2 = this.Player.transform.position;
-			position2.y = newY;
+			position2.y = this.yy;
 			this.Player.transform.position = position2;
 		}
-		if (this.FaceToRight == isTrue)
+		if (this.FaceToRight)
 		{
 			PointGo2 walker = this.Player.GetComponent(typeof(PointGo2)) as PointGo2;
 			walker.FacingRight = false;
@@ -52,19 +49,16 @@ public class PlayerFaceSetter : MonoBehaviour
 
 	public virtual void OnEnable()
 	{
-		var isTrue = true;
-		if (this.ChangePos == isTrue)
+		if (this.ChangePos)
 		{
-			float newX = this.xx;
 			Vector3 position = this.Player.transform.position;
-			position.x = newX;
+			position.x = this.xx;
 			this.Player.transform.position = position;
-			float newY = this.yy;
 			Vector3 position2 = this.Player.transform.position;
-			position2.y = newY;
+			position2.y = this.yy;
 			this.Player.transform.position = position2;
 		}
-		if (this.FaceToRight == isTrue)
+		if (this.FaceToRight)
 		{
 			PointGo2 walker = this.Player.GetComponent(typeof(PointGo2)) as PointGo2;
 			walker.FacingRight = false;

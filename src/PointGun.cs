@@ -29,8 +29,7 @@ public class PointGun : MonoBehaviour
 
 	public virtual void Start()
 	{
-		var isTrue = true;
-		if (this.TutorialDisable == isTrue)
+		if (this.TutorialDisable)
 		{
 			((Animator) this.GetComponent(typeof(Animator))).SetInteger("Touchpad", 98);
 		}
@@ -59,28 +58,28 @@ public class PointGun : MonoBehaviour
 	public virtual IEnumerator ResetScene2()
 	{
 		AudioController.Play("uibtn");
-		yield return new WaitForSeconds(((float) 1));
+		yield return new WaitForSeconds(1f);
 		Application.LoadLevel(Application.loadedLevelName);
 	}
 
 	public virtual IEnumerator Exit2()
 	{
 		AudioController.Play("uibtn");
-		yield return new WaitForSeconds(((float) 1));
+		yield return new WaitForSeconds(1f);
 		Application.LoadLevel("02.MenuSound");
 	}
 
 	public virtual IEnumerator Church2()
 	{
 		AudioController.Play("uibtn");
-		yield return new WaitForSeconds(((float) 1));
+		yield return new WaitForSeconds(1f);
 		Application.LoadLevel("Episode04-08");
 	}
 
 	public virtual IEnumerator Skip2()
 	{
 		AudioController.Play("uibtn");
-		yield return new WaitForSeconds(((float) 1));
+		yield return new WaitForSeconds(1f);
 		((Animator) this.GetComponent(typeof(Animator))).SetInteger("Touchpad", 1);
 	}
 }

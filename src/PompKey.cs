@@ -36,14 +36,13 @@ public class PompKey : MonoBehaviour
 
 	public virtual IEnumerator Start()
 	{
-		var isTrue = true;
-		while (this.once == isTrue)
+		while (this.once)
 		{
-			if (this.PompHasPower == isTrue)
+			if (this.PompHasPower)
 			{
-				if (this.once2 == isTrue)
+				if (this.once2)
 				{
-					AudioController.Play("LampBeep", ((float) 1), ((float) 0), ((float) 0));
+					AudioController.Play("LampBeep", 1f, 0f, 0f);
 					this.LampOff.SetActive(false);
 					this.LampOn.SetActive(true);
 					this.once2 = false;
@@ -53,34 +52,33 @@ public class PompKey : MonoBehaviour
 			{
 				if (!this.once2)
 				{
-					AudioController.Play("LampBeep", ((float) 1), ((float) 0), ((float) 0));
+					AudioController.Play("LampBeep", 1f, 0f, 0f);
 					this.LampOff.SetActive(true);
 					this.LampOn.SetActive(false);
 					this.once2 = true;
 				}
 			}
-			yield return new WaitForSeconds(((float) 1.5f));
+			yield return new WaitForSeconds(1.5f);
 		}
 	}
 
 	public virtual IEnumerator OnMouseDown()
 	{
-		var isTrue = true;
 		// Each tap allows one press; kelid clears it, and a press before the pump is ready must not
 		// leave the key dead.
 		this.PushKeyAbility = true;
-		while (this.once == isTrue)
+		while (this.once)
 		{
 			float Distance = Mathf.Abs(this.Player.transform.position.x - this.transform.position.x);
 			PointGo2 walker = this.Player.GetComponent(typeof(PointGo2)) as PointGo2;
-			if (walker.MidAnimation == isTrue)
+			if (walker.MidAnimation)
 			{
 				if (!(Distance >= 0.5f))
 				{
 					walker = this.Player.GetComponent(typeof(PointGo2)) as PointGo2;
 					if (!walker.FacingRight)
 					{
-						if (this.PushKeyAbility == isTrue)
+						if (this.PushKeyAbility)
 						{
 							if (!(this.Player.transform.position.x >= this.transform.position.x))
 							{
@@ -89,9 +87,9 @@ public class PompKey : MonoBehaviour
 							}
 						}
 					}
-					if (walker.FacingRight == isTrue)
+					if (walker.FacingRight)
 					{
-						if (this.PushKeyAbility == isTrue)
+						if (this.PushKeyAbility)
 						{
 							if (!(this.Player.transform.position.x <= this.transform.position.x))
 							{
@@ -102,18 +100,17 @@ public class PompKey : MonoBehaviour
 					}
 				}
 			}
-			yield return new WaitForSeconds(((float) 0.1f));
+			yield return new WaitForSeconds(0.1f);
 		}
 	}
 
 	public virtual void kelid()
 	{
-		var isTrue = true;
 		if (!this.PompHasPower || !this.EmptyCaps1.activeInHierarchy || !this.EmptyCaps2.activeInHierarchy)
 		{
 			((Animation) this.GetComponent(typeof(Animation))).Play(this.AnimName);
 		}
-		if (this.PompHasPower == isTrue)
+		if (this.PompHasPower)
 		{
 			if (this.EmptyCaps1.activeInHierarchy)
 			{

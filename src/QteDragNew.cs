@@ -53,17 +53,16 @@ public class QteDragNew : MonoBehaviour
 
 	public virtual void QteStart(int SceneNumber)
 	{
-		var isTrue = true;
 		if (!this.ShowButton)
 		{
-			if (this.Vertical == isTrue)
+			if (this.Vertical)
 			{
-				if (this.UpToDown == isTrue)
+				if (this.UpToDown)
 				{
 					((Animator) this.GetComponent(typeof(Animator))).SetInteger("Motion", 101);
 				}
 			}
-			if (this.Vertical == isTrue)
+			if (this.Vertical)
 			{
 				if (!this.UpToDown)
 				{
@@ -72,7 +71,7 @@ public class QteDragNew : MonoBehaviour
 			}
 			if (!this.Vertical)
 			{
-				if (this.RightToLeft == isTrue)
+				if (this.RightToLeft)
 				{
 					((Animator) this.GetComponent(typeof(Animator))).SetInteger("Motion", 103);
 				}
@@ -85,7 +84,7 @@ public class QteDragNew : MonoBehaviour
 				}
 			}
 		}
-		if (this.ShowButton == isTrue)
+		if (this.ShowButton)
 		{
 			((Animator) this.GetComponent(typeof(Animator))).SetInteger("Motion", 105);
 		}
@@ -101,8 +100,8 @@ public class QteDragNew : MonoBehaviour
 		this.TimeToPushBtn = false;
 		if (!this.Done)
 		{
-			Time.timeScale = ((float) 1);
-			this.GetComponent<AudioSource>().volume = ((float) 0);
+			Time.timeScale = 1f;
+			this.GetComponent<AudioSource>().volume = 0f;
 			((Animator) this.GetComponent(typeof(Animator))).SetInteger("Position", SceneNumber);
 		}
 	}
@@ -118,10 +117,9 @@ public class QteDragNew : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var isTrue = true;
-		if (this.Pushed == isTrue)
+		if (this.Pushed)
 		{
-			if (this.TimeToPushBtn == isTrue)
+			if (this.TimeToPushBtn)
 			{
 				((Animator) this.GetComponent(typeof(Animator))).SetInteger("Motion", 0);
 				Time.timeScale = 1;
@@ -144,11 +142,11 @@ public class QteDragNew : MonoBehaviour
 			this.dist = Vector3.Distance(this.MouseDownPos, this.MouseUpPos);
 			this.XxDist = Mathf.Abs(this.MouseDownPos.x - this.MouseUpPos.x);
 			this.YyDist = Mathf.Abs(this.MouseDownPos.y - this.MouseUpPos.y);
-			if (this.Vertical == isTrue)
+			if (this.Vertical)
 			{
-				if (this.TimeToPushBtn == isTrue)
+				if (this.TimeToPushBtn)
 				{
-					if (this.UpToDown == isTrue)
+					if (this.UpToDown)
 					{
 						if (!(this.MouseDownPos.y <= this.MouseUpPos.y))
 						{
@@ -184,9 +182,9 @@ public class QteDragNew : MonoBehaviour
 			}
 			if (!this.Vertical)
 			{
-				if (this.TimeToPushBtn == isTrue)
+				if (this.TimeToPushBtn)
 				{
-					if (this.RightToLeft == isTrue)
+					if (this.RightToLeft)
 					{
 						if (!(this.MouseDownPos.x <= this.MouseUpPos.x))
 						{
@@ -232,8 +230,8 @@ public class QteDragNew : MonoBehaviour
 
 	public virtual void SlowMotionEND()
 	{
-		Time.timeScale = ((float) 1);
-		this.GetComponent<AudioSource>().pitch = ((float) 1);
+		Time.timeScale = 1f;
+		this.GetComponent<AudioSource>().pitch = 1f;
 	}
 
 	public virtual void Reset()

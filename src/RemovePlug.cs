@@ -16,15 +16,13 @@ public string AudioName;
 private Vector3 currentPosition;
 
 public virtual IEnumerator  OnMouseDown (){
-var bool1 =	true;
-
 if (MainCamera.GetComponent<Inventory>().selected == false)
 {
 var yeBar = false;
 var yeBar2 = false;
 
 while(yeBar == false){
-if (Mathf.Abs(Player.transform.position.x - transform.position.x) < 0.5f && Player.GetComponent<PointGo2>().MidAnimation == bool1){
+if (Mathf.Abs(Player.transform.position.x - transform.position.x) < 0.5f && Player.GetComponent<PointGo2>().MidAnimation){
 Player.GetComponent<PointGo2>().DisableWalking = true;
 Player.GetComponent<Animator>().speed = 0.7f;
 MainCamera.GetComponent<CameraFollow>().enabled = false;
@@ -65,9 +63,8 @@ if(HotLamp)
 HotLamp.SetActive(false);
 if(AbajurOff)
 AbajurOff.SetActive(true);
-var alpha = 0;
 Color color = GetComponent<SpriteRenderer>().color;
-color.a = alpha;
+color.a = 0f;
 GetComponent<SpriteRenderer>().color = color;
 AudioController.Play(AudioName, transform, 1, 0, 0);
 yield return new WaitForSeconds(1);

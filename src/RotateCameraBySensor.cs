@@ -61,14 +61,13 @@ public class RotateCameraBySensor : MonoBehaviour {
 			dir *= Time.deltaTime;
 			transform.Rotate (0, dir.x * AccSpeed, 0);
 
-			transform.eulerAngles = transform.eulerAngles = new Vector3 
+			transform.eulerAngles = new Vector3 
 				(YyDif, transform.eulerAngles.y, transform.eulerAngles.z);
 			if(SliderObj)
-				transform.eulerAngles = transform.eulerAngles = new Vector3 (((UnityEngine.UI.Slider)SliderObj.GetComponent (typeof(UnityEngine.UI.Slider))).value, transform.eulerAngles.y, transform.eulerAngles.z);
+				transform.eulerAngles = new Vector3 (((UnityEngine.UI.Slider)SliderObj.GetComponent (typeof(UnityEngine.UI.Slider))).value, transform.eulerAngles.y, transform.eulerAngles.z);
 
-			int nn = 0;
-			transform.eulerAngles = transform.eulerAngles = new Vector3 
-				(transform.eulerAngles.x, transform.eulerAngles.y, nn);
+			transform.eulerAngles = new Vector3 
+				(transform.eulerAngles.x, transform.eulerAngles.y, 0);
 
 			if (Input.GetMouseButton (0))
 				GetComponent<Camera> ().fieldOfView = 70;

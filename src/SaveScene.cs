@@ -21,12 +21,11 @@ public class SaveScene : MonoBehaviour
 	}
 	
 	public virtual IEnumerator  Start (){
-		const bool temp = true;
 		guiAlpha = 0;
 		yield return new WaitForSeconds(WaitToShow);
 		// Alpha climbs 0.01 per step and each step waits at least 0.01 seconds, so the fade-in
 		// takes at least 100 steps.
-		while (once == !temp) {
+		while (!once) {
 			if (guiAlpha < 1)guiAlpha += 0.01f;
 			else {
 				guiAlpha = 1;
@@ -35,7 +34,7 @@ public class SaveScene : MonoBehaviour
 			yield return new WaitForSeconds(0.01f);
 		}
 		yield return new WaitForSeconds(TimeToShow);
-		while (once == temp) {
+		while (once) {
 			if (guiAlpha > 0)guiAlpha -= 0.01f;
 			else {
 				guiAlpha = 0;

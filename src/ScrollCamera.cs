@@ -12,9 +12,9 @@ public class ScrollCamera : MonoBehaviour {
 
 		}
 		else {
-			transform.position = ((Vector3)new Vector3(transform.position.x + MoveSpeed * Time.deltaTime, transform.position.y, transform.position.z));
+			transform.position = new Vector3(transform.position.x + MoveSpeed * Time.deltaTime, transform.position.y, transform.position.z);
 			MoveSpeed += IncreaseSpeed / 8 * Time.deltaTime;
-			transform.Rotate(((Vector3)Vector3.back) * RotSpeed * Time.deltaTime);
+			transform.Rotate(Vector3.back * RotSpeed * Time.deltaTime);
 			RotSpeed += IncreaseSpeed * Time.deltaTime;
 		}
 	}
