@@ -9,11 +9,10 @@ public bool Eatable;
 private bool once = false;
 
 public virtual IEnumerator  Start (){
-var bool1 =	true;
 
 while(once == false){
 
-if (Eatable == bool1){
+if (Eatable){
 if (GetComponent<Animation>() != null)
 GetComponent<Animation>().Play("SeedEatable");
 once = true;

@@ -21,7 +21,6 @@ public class SensorMove : MonoBehaviour
 	}
 	
 	public	virtual  void  Update (){
-		Vector3 dir;
 		// Keeps x in 56..177.7 and y in -3.72..-2. The clamp runs before this frame's move, so the
 		// drawn position can sit one step outside.
 		if (transform.position.x < 56) {
@@ -55,7 +54,7 @@ public class SensorMove : MonoBehaviour
 			scale.x = -0.14f;
 			transform.localScale = scale;
 		}
-		dir = Vector3.zero;
+		Vector3 dir = Vector3.zero;
 		dir.x = Input.acceleration.x;
 		dir.y = Input.acceleration.y;
 		// Caps tilt at length 1. For example (0.8, 0.9) has length about 1.2 and is scaled down,

@@ -13,6 +13,6 @@ public class SetMaterialColor : MonoBehaviour
 	/// Copies the sprite colour every frame; .material gives this renderer its own material copy.
 	/// </summary>
 	public	virtual  void  Update (){
-		((Renderer)GetComponent<Renderer>()).material.color = ((SpriteRenderer)ColorObject.GetComponent(typeof(SpriteRenderer))).color;
+		GetComponent<Renderer>().material.color = ((SpriteRenderer)ColorObject.GetComponent(typeof(SpriteRenderer))).color;
 	}
 }

@@ -109,8 +109,8 @@ public class Shooting : MonoBehaviour {
 			
 			// The sign of the camera offset follows the facing.
 			if((GetComponent(typeof(PointGo2)) as PointGo2).FacingRight == false)
-			 (((GetComponent(typeof(PointGo2)) as PointGo2).MainCamera as Component).GetComponent(typeof(CameraFollow)) as CameraFollow).Distance = -0.35f;
-			else (((GetComponent(typeof(PointGo2)) as PointGo2).MainCamera as Component).GetComponent(typeof(CameraFollow)) as CameraFollow).Distance = 0.35f;
+			 ((GetComponent(typeof(PointGo2)) as PointGo2).MainCamera.GetComponent(typeof(CameraFollow)) as CameraFollow).Distance = -0.35f;
+			else ((GetComponent(typeof(PointGo2)) as PointGo2).MainCamera.GetComponent(typeof(CameraFollow)) as CameraFollow).Distance = 0.35f;
 		} 
 		else if(ChangeAbility == true){
 			// Outside gun mode, with switching allowed, this runs every frame: walking is
@@ -120,7 +120,7 @@ public class Shooting : MonoBehaviour {
 			once = false;
 			(GetComponent(typeof(Animator)) as Animator).SetInteger("Position", 299);
 			(GetComponent(typeof(PointGo2)) as PointGo2).DisableWalking = false;
-			(((GetComponent(typeof(PointGo2)) as PointGo2).MainCamera as Component).GetComponent(typeof(CameraFollow)) as CameraFollow).Distance = 0;
+			((GetComponent(typeof(PointGo2)) as PointGo2).MainCamera.GetComponent(typeof(CameraFollow)) as CameraFollow).Distance = 0;
 		}	
 	}
 }

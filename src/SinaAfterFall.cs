@@ -13,12 +13,11 @@ public GameObject Tutorial;
 private bool once = false;
 
 public virtual IEnumerator  Start (){
-var bool1 = true;
 
 Player.GetComponent<PointGo2>().DisableRun = true;
 
 while(once == false){
-if (LastDialog.GetComponent<Dialogue>().Finished == bool1){
+if (LastDialog.GetComponent<Dialogue>().Finished){
 Kh.GetComponent<KhMove>().ChangeAbility = true;
 SeedDialog.SetActive(true);
 Tutorial.SetActive(true);
@@ -29,7 +28,7 @@ once = true;
 yield return new WaitForSeconds (0.5f);
 }
 
-while(once == bool1){
+while(once){
 if (Player.transform.position.x < 155)
 Player.GetComponent<PointGo2>().DisableRun = false;
 yield return new WaitForSeconds (2);

@@ -18,9 +18,7 @@ public class SinaPowerON : MonoBehaviour
 
 	public virtual IEnumerator Start ()
 	{
-		bool z = true;
-		
-		while (once == z) {
+		while (once) {
 			if (Player.transform.position.x > this.transform.position.x) {
 				once = false;
 			}
@@ -34,27 +32,27 @@ public class SinaPowerON : MonoBehaviour
 
 			yield return new WaitForSeconds(0.01f);
 		}
-		while (once == z) {
+		while (once) {
 			if (Player.transform.position.x > this.transform.position.x) {
-				((Inventory)(object)Camera.main.GetComponent(typeof(Inventory))).Showing = false;
-				((TouchPauseMenu)(object)Camera.main.GetComponent(typeof(TouchPauseMenu))).enabled = false;
-				((PointGo2)(object)Player.GetComponent(typeof(PointGo2))).DisableWalking = true;
-				((Animator)(object)Player.GetComponent(typeof(Animator))).SetInteger("Position", 21);
-				((CameraFollow)(object)Camera.main.GetComponent(typeof(CameraFollow))).Height = 0.45f;
-				((CameraFollow)(object)Camera.main.GetComponent(typeof(CameraFollow))).MaxZoom = 0.45f;
-				((CameraFollow)(object)Camera.main.GetComponent(typeof(CameraFollow))).dampTime = 9f;
-				((AudioSource)(object)this.GetComponent(typeof(AudioSource))).enabled = true;
+				((Inventory)Camera.main.GetComponent(typeof(Inventory))).Showing = false;
+				((TouchPauseMenu)Camera.main.GetComponent(typeof(TouchPauseMenu))).enabled = false;
+				((PointGo2)Player.GetComponent(typeof(PointGo2))).DisableWalking = true;
+				((Animator)Player.GetComponent(typeof(Animator))).SetInteger("Position", 21);
+				((CameraFollow)Camera.main.GetComponent(typeof(CameraFollow))).Height = 0.45f;
+				((CameraFollow)Camera.main.GetComponent(typeof(CameraFollow))).MaxZoom = 0.45f;
+				((CameraFollow)Camera.main.GetComponent(typeof(CameraFollow))).dampTime = 9f;
+				((AudioSource)this.GetComponent(typeof(AudioSource))).enabled = true;
 
 				yield return new WaitForSeconds(10);
 
-				((CameraFollow)(object)Camera.main.GetComponent(typeof(CameraFollow))).MaxZoom = 2.5f;
+				((CameraFollow)Camera.main.GetComponent(typeof(CameraFollow))).MaxZoom = 2.5f;
 				MagikKey.SetActive(true);
 
 				yield return new WaitForSeconds(2);
 
-				((CameraFollow)(object)Camera.main.GetComponent(typeof(CameraFollow))).dampTime = 3f;
-				((PointGo2)(object)Player.GetComponent(typeof(PointGo2))).DisableWalking = false;
-				((Animator)(object)Player.GetComponent(typeof(Animator))).SetInteger("Position", 0);
+				((CameraFollow)Camera.main.GetComponent(typeof(CameraFollow))).dampTime = 3f;
+				((PointGo2)Player.GetComponent(typeof(PointGo2))).DisableWalking = false;
+				((Animator)Player.GetComponent(typeof(Animator))).SetInteger("Position", 0);
 				once = false;
 			}
 
@@ -65,15 +63,15 @@ public class SinaPowerON : MonoBehaviour
 		while (once == false) {
 			step1 = true;
 			
-			if (((CameraFollow)(object)Camera.main.GetComponent(typeof(CameraFollow))).Height < 0.90f) {
-				((CameraFollow)(object)Camera.main.GetComponent(typeof(CameraFollow))).Height = ((CameraFollow)(object)Camera.main.GetComponent(typeof(CameraFollow))).Height + 0.001f;
+			if (((CameraFollow)Camera.main.GetComponent(typeof(CameraFollow))).Height < 0.90f) {
+				((CameraFollow)Camera.main.GetComponent(typeof(CameraFollow))).Height = ((CameraFollow)Camera.main.GetComponent(typeof(CameraFollow))).Height + 0.001f;
 			} else {
 				step2 = true;
 			}
 
-			if (step1 == z && step2 == z) {
-				((Inventory)(object)Camera.main.GetComponent(typeof(Inventory))).Showing = true;
-				((TouchPauseMenu)(object)Camera.main.GetComponent(typeof(TouchPauseMenu))).enabled = true;
+			if (step1 && step2) {
+				((Inventory)Camera.main.GetComponent(typeof(Inventory))).Showing = true;
+				((TouchPauseMenu)Camera.main.GetComponent(typeof(TouchPauseMenu))).enabled = true;
 				once = true;
 			}
 

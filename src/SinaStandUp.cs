@@ -16,17 +16,15 @@ public class SinaStandUp : MonoBehaviour
 
 	public virtual IEnumerator Start ()
 	{
-		bool z = true;
-		
-		while (once == z) {
-			if (((Dialogue)(object)CinemaObj.GetComponent(typeof(Dialogue))).Finished == z) {
-				((PointGo2)(object)Player.GetComponent(typeof(PointGo2))).DisableWalking = true;
-				((Animator)(object)Player.GetComponent(typeof(Animator))).SetInteger("Position", 7);
+		while (once) {
+			if (((Dialogue)CinemaObj.GetComponent(typeof(Dialogue))).Finished) {
+				((PointGo2)Player.GetComponent(typeof(PointGo2))).DisableWalking = true;
+				((Animator)Player.GetComponent(typeof(Animator))).SetInteger("Position", 7);
 
 				yield return new WaitForSeconds(5);
 
-				((Animator)(object)Player.GetComponent(typeof(Animator))).SetInteger("Position", 0);
-				((PointGo2)(object)Player.GetComponent(typeof(PointGo2))).DisableWalking = false;
+				((Animator)Player.GetComponent(typeof(Animator))).SetInteger("Position", 0);
+				((PointGo2)Player.GetComponent(typeof(PointGo2))).DisableWalking = false;
 				once = false;
 			}
 			yield return new WaitForSeconds(0.01f);

@@ -9,11 +9,11 @@ public class SlowMotionAnimEvent : MonoBehaviour
 	/// </summary>
 	public	virtual  void  SlowMotion (float TimeScale){
 		Time.timeScale = TimeScale;
-		if ((bool) GetComponent<AudioSource>()) ((AudioSource)GetComponent<AudioSource>()).pitch = TimeScale;
+		if (GetComponent<AudioSource>()) GetComponent<AudioSource>().pitch = TimeScale;
 	}
 	
 	public	virtual  void  SlowMotionEND (){
 		Time.timeScale = 1;
-		if ((bool) GetComponent<AudioSource>()) ((AudioSource)GetComponent<AudioSource>()).pitch = 1;
+		if (GetComponent<AudioSource>()) GetComponent<AudioSource>().pitch = 1;
 	}
 }

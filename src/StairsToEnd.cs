@@ -17,13 +17,11 @@ public class StairsToEnd : MonoBehaviour
 	public virtual IEnumerator Start ()
 	{
 
-		bool z = true;
-		
-		while (once == z) {
+		while (once) {
 			if (Player.transform.position.x < this.transform.position.x ) {
-				if (((Inventory)(object)Camera.main.GetComponent(typeof(Inventory))).item.Count > 0 && ((Inventory)(object)Camera.main.GetComponent(typeof(Inventory))).item[((Inventory)(object)Camera.main.GetComponent(typeof(Inventory))).item.Count - 1].itemName == "FatherKeyy" ) {
+				if (((Inventory)Camera.main.GetComponent(typeof(Inventory))).item.Count > 0 && ((Inventory)Camera.main.GetComponent(typeof(Inventory))).item[((Inventory)Camera.main.GetComponent(typeof(Inventory))).item.Count - 1].itemName == "FatherKeyy" ) {
 					
-					((global::Type)(object)Camera.main.GetComponent(typeof(global::Type))).ShowText = false;
+					((global::Type)Camera.main.GetComponent(typeof(global::Type))).ShowText = false;
 					CinemaBye.SetActive(true);
 					once = false;
 				}	
@@ -33,10 +31,10 @@ public class StairsToEnd : MonoBehaviour
 		
 		while (once == false) {
 			if (Player.transform.position.x < (this.transform.position.x - 22f) ) {
-				if (((Inventory)(object)Camera.main.GetComponent(typeof(Inventory))).item.Count > 0 && ((Inventory)(object)Camera.main.GetComponent(typeof(Inventory))).item[((Inventory)(object)Camera.main.GetComponent(typeof(Inventory))).item.Count - 1].itemName == "FatherKeyy" ) {
+				if (((Inventory)Camera.main.GetComponent(typeof(Inventory))).item.Count > 0 && ((Inventory)Camera.main.GetComponent(typeof(Inventory))).item[((Inventory)Camera.main.GetComponent(typeof(Inventory))).item.Count - 1].itemName == "FatherKeyy" ) {
 					
-					((global::Type)(object)Camera.main.GetComponent(typeof(global::Type))).ShowText = false;
-					((FadeOutGoLevel)(object)this.GetComponent(typeof(FadeOutGoLevel))).enabled = true;
+					((global::Type)Camera.main.GetComponent(typeof(global::Type))).ShowText = false;
+					((FadeOutGoLevel)this.GetComponent(typeof(FadeOutGoLevel))).enabled = true;
 					once = true;
 				}	
 			}

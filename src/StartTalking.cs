@@ -26,10 +26,9 @@ public class StartTalking : MonoBehaviour
 	/// side and with the set facing.
 	/// </summary>
 	public	virtual  IEnumerator  OnMouseDown (){
-		const bool temp = true;
 		while (once == false) {
 			// PlayerOnLeft needs the player left of this object with FacingRight false.
-			if (PlayerOnLeft == temp && ((PointGo2)Player.GetComponent(typeof(PointGo2))).FacingRight == false) {
+			if (PlayerOnLeft && ((PointGo2)Player.GetComponent(typeof(PointGo2))).FacingRight == false) {
 				if (Mathf.Abs(Player.transform.position.x - transform.position.x) < 1.5f) {
 					if (Player.transform.position.x < transform.position.x) {
 						((Animator)GetComponent(typeof(Animator))).SetInteger("Position", PosNumberStart);
@@ -41,7 +40,7 @@ public class StartTalking : MonoBehaviour
 				}
 			}
 			// Otherwise the player must be to the right with FacingRight true.
-			if (PlayerOnLeft == false && ((PointGo2)Player.GetComponent(typeof(PointGo2))).FacingRight == temp) {
+			if (PlayerOnLeft == false && ((PointGo2)Player.GetComponent(typeof(PointGo2))).FacingRight) {
 				if (Mathf.Abs(Player.transform.position.x - transform.position.x) < 1.5f) {
 					if (Player.transform.position.x > transform.position.x) {
 						((Animator)GetComponent(typeof(Animator))).SetInteger("Position", PosNumberStart);
@@ -54,8 +53,8 @@ public class StartTalking : MonoBehaviour
 			yield return new WaitForSeconds(0.01f);
 		}
 		// Runs until Finished, then swaps to the end pose and unlocks walking.
-		while (once == temp) {
-			if (((Dialogue)GetComponent(typeof(Dialogue))).Finished == temp) {
+		while (once) {
+			if (((Dialogue)GetComponent(typeof(Dialogue))).Finished) {
 				((ObjectSimple)GetComponent(typeof(ObjectSimple))).ObjectDistance = objDistance.Far;
 				objectDescriptClass NewDescription = new objectDescriptClass();
 				((ObjectSimple)GetComponent(typeof(ObjectSimple))).objectDescription.Add(NewDescription);

@@ -26,16 +26,12 @@ public class StoneDoor : MonoBehaviour
 
 	public virtual IEnumerator Start ()
 	{
-		bool z = true;		
-		float up_down;
-		up_down = 0;
-		Vector3 OldPlayerPos;
-		OldPlayerPos = this.transform.position;
-		Vector3 OldShadowPos;
-		OldShadowPos = Shadow.transform.position;
+		float up_down = 0;
+		Vector3 OldPlayerPos = this.transform.position;
+		Vector3 OldShadowPos = Shadow.transform.position;
 			
 		
-		while (once == z) {
+		while (once) {
 			if (up_down < 0.03f) {
 				Shadow.transform.position = new Vector3 (Shadow.transform.position.x , Shadow.transform.position.y + up_down, Shadow.transform.position.z);
 				this.transform.position = new Vector3 (this.transform.position.x , this.transform.position.y + up_down, this.transform.position.z);
@@ -51,7 +47,7 @@ public class StoneDoor : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		if (alpha > 0.99f && once2 == false && ((FadeOutAudio)(object)this.GetComponent(typeof(FadeOutAudio))).Volume < 0.01f) {
+		if (alpha > 0.99f && once2 == false && ((FadeOutAudio)this.GetComponent(typeof(FadeOutAudio))).Volume < 0.01f) {
 			StartCoroutine (GoLevel ());
 			once2 = true;
 		}
@@ -65,7 +61,7 @@ public class StoneDoor : MonoBehaviour
 		yield return new WaitForSeconds(1);
 
 
-		((FadeOutAudio)(object)this.GetComponent(typeof(FadeOutAudio))).enabled = true;
+		((FadeOutAudio)this.GetComponent(typeof(FadeOutAudio))).enabled = true;
 		Dust.GetComponent<ParticleEmitter>().emit = false;
 	}
 		

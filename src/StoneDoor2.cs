@@ -19,13 +19,9 @@ public class StoneDoor2 : MonoBehaviour
 
 	public virtual IEnumerator Start ()
 	{
-		bool z = true;		
-		Vector3 OldPlayerPos;
-		OldPlayerPos = this.transform.position;
-		
 		Dust.GetComponent<ParticleEmitter>().emit = false;
 		
-		while (once == z) {
+		while (once) {
 			yield return new WaitForSeconds(0.01f);
 		}
 	}

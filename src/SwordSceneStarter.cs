@@ -19,9 +19,8 @@ public class SwordSceneStarter : MonoBehaviour
 
 	public virtual IEnumerator Start ()
 	{
-		bool z = true;
 		while (once == false) {
-			if (((Dialogue)(object)GaluDialog.GetComponent(typeof(Dialogue))).Finished == z) {
+			if (((Dialogue)GaluDialog.GetComponent(typeof(Dialogue))).Finished) {
 				StartOk = true;
 				once = true;
 			}
@@ -31,11 +30,10 @@ public class SwordSceneStarter : MonoBehaviour
 	
 	public virtual void OnTriggerEnter2D (Collider2D coll)
 	{
-		bool z = true;
-		if (coll.gameObject == Player && StartOk == z) {
-			((ObjectSimple)(object)this.GetComponent(typeof(ObjectSimple))).objectDescription[0].itemDesc = string.Empty;
-			((Dialogue)(object)this.GetComponent(typeof(Dialogue))).enabled = true;
-			((ActiveDialogIfPass)(object)DialogAfter.GetComponent(typeof(ActiveDialogIfPass))).enabled = true;
+		if (coll.gameObject == Player && StartOk) {
+			((ObjectSimple)this.GetComponent(typeof(ObjectSimple))).objectDescription[0].itemDesc = string.Empty;
+			((Dialogue)this.GetComponent(typeof(Dialogue))).enabled = true;
+			((ActiveDialogIfPass)DialogAfter.GetComponent(typeof(ActiveDialogIfPass))).enabled = true;
 		}
 
 	}

@@ -21,9 +21,8 @@ public class TargetMaker : MonoBehaviour {
 				// shrinking once it reaches 0.5 s or less.
 				if(MaxTime - increaseValue > 0.5f) 
 			    increaseValue += IncreaseSpeed;
-				Transform clone  = null;
 				Vector3 pos = new Vector3(transform.position.x , transform.position.y + Random.Range(MinY, MaxY) , transform.position.z);
-				clone = (Instantiate (Prefab,pos, Quaternion.AngleAxis(Anglee, Vector3.forward)) as Transform);
+				Instantiate (Prefab,pos, Quaternion.AngleAxis(Anglee, Vector3.forward));
 				
 			}
 			// The loop keeps waiting after TheEnd, so spawning resumes if TheEnd is cleared.

@@ -16,11 +16,10 @@ public class TextPrompt : MonoBehaviour
 	private bool once;
 	
 	public	virtual  IEnumerator  Start (){
-		const bool temp = true;
 		guiAlpha = 0;
 		yield return new WaitForSeconds(WaitToShow);
 		// once false marks the fade-in phase and true marks the fade-out phase.
-		while (once == !temp) {
+		while (!once) {
 			// At least 100 steps of 0.01 seconds or more to reach full alpha.
 			if (guiAlpha < 1)guiAlpha += 0.01f;
 			else {
@@ -30,7 +29,7 @@ public class TextPrompt : MonoBehaviour
 			yield return new WaitForSeconds(0.01f);
 		}
 		yield return new WaitForSeconds(TimeToShow);
-		while (once == temp) {
+		while (once) {
 			if (guiAlpha > 0)guiAlpha -= 0.01f;
 			else {
 				guiAlpha = 0;

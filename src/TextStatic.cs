@@ -33,15 +33,14 @@ public class TextStatic : MonoBehaviour
 	public	GUIStyle EngStyle;
 	
 	public	virtual  void  OnGUI (){
-		const bool temp = true;
 		GUIUtility.ScaleAroundPivot(new Vector2(Screen.width / 800f, Screen.height / 480f), Vector2.zero);
 		for (int i = 0; i < Textt.Count; i++) {
 			// Needs "lang" to be exactly "fa" or "eng"; other values or no key draw nothing.
 			if (PlayerPrefs.GetString("lang") == "fa") {
 				// Only Persian entries go through PersianFix, wrapped at their own LineLength.
-				if (Textt[i].IsPersian == temp && Textt[i].IsLink == false) GUI.Label(new Rect(Textt[i].xx, Textt[i].yy, 800, 480), PersianFix.Persian.Fix(Textt[i].Text,Textt[i].LineLength), TextStyle);
+				if (Textt[i].IsPersian && Textt[i].IsLink == false) GUI.Label(new Rect(Textt[i].xx, Textt[i].yy, 800, 480), PersianFix.Persian.Fix(Textt[i].Text,Textt[i].LineLength), TextStyle);
 				if (Textt[i].IsPersian == false && Textt[i].IsLink == false) GUI.Label(new Rect(Textt[i].xx, Textt[i].yy, 800, 480), Textt[i].Text, TextStyle);
-				if (Textt[i].IsLink == temp) {
+				if (Textt[i].IsLink) {
 					// Link buttons are 60 tall and open Link when clicked.
 					if (GUI.Button(new Rect(Textt[i].xx, Textt[i].yy, 800, 60), Textt[i].Text, TextStyle)) {
 						Application.OpenURL(Textt[i].Link);
@@ -53,9 +52,9 @@ public class TextStatic : MonoBehaviour
 				// pass.
 				Textt[i].TextEng = Textt[i].TextEng.Replace("//", "\n");
 				// In English mode IsPersian changes nothing; both branches use EngStyle.
-				if (Textt[i].IsPersian == temp && Textt[i].IsLink == false) GUI.Label(new Rect(Textt[i].xx, Textt[i].yy, 800, 480), Textt[i].TextEng, EngStyle);
+				if (Textt[i].IsPersian && Textt[i].IsLink == false) GUI.Label(new Rect(Textt[i].xx, Textt[i].yy, 800, 480), Textt[i].TextEng, EngStyle);
 				if (Textt[i].IsPersian == false && Textt[i].IsLink == false) GUI.Label(new Rect(Textt[i].xx, Textt[i].yy, 800, 480), Textt[i].TextEng, EngStyle);
-				if (Textt[i].IsLink == temp) {
+				if (Textt[i].IsLink) {
 					if (GUI.Button(new Rect(Textt[i].xx, Textt[i].yy, 800, 60), Textt[i].TextEng, EngStyle)) {
 						Application.OpenURL(Textt[i].Link);
 					}

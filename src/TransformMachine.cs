@@ -41,9 +41,9 @@ public class TransformMachine : MonoBehaviour {
 		// height is x / meghdar1, so meghdar1 must be nonzero.
 		if(-accelerometer.x > 0)if(-accelerometer.x < 1){
 		float mghdare1 = accelerometer.x / meghdar1;
-		Vector3 temp = Line.transform.localPosition;
-		temp.y = mghdare1;
-		Line.transform.localPosition= temp;
+		Vector3 position = Line.transform.localPosition;
+		position.y = mghdare1;
+		Line.transform.localPosition= position;
 	   }
 		 
 		 // Limits the tilt to unit length before it is scaled by frame time.

@@ -21,30 +21,27 @@ public class TvLightShake : MonoBehaviour {
 
     public IEnumerator Shake()
     {
-        SpriteRenderer[] children = null;
         // Children are collected once, so renderers added later do not flicker.
-        children = GetComponentsInChildren<SpriteRenderer>();
+        SpriteRenderer[] children = GetComponentsInChildren<SpriteRenderer>();
         while (true)
         {
             // The alpha can be negative, down to -0.3, which makes dark frames more frequent.
-            float numba = UnityEngine.Random.Range((float)-0.3, MaxAlpha);
-            int num = 0;
-            SpriteRenderer[] array = children;
-            int arrayLength = ((System.Array)array).Length;
-            while (num < arrayLength)
+            float alpha = UnityEngine.Random.Range(-0.3f, MaxAlpha);
+            int i = 0;
+            while (i < children.Length)
             {
-                Color temp = array[num].color;
-                float a = temp.a = numba;
-                Color b = array[num].color = temp;
-                num++;
+                Color color = children[i].color;
+                color.a = alpha;
+                children[i].color = color;
+                i++;
             }
             // Sound plays only on bright frames, e.g. 0.5 passes 0.9 as the third argument. If
             // MaxAlpha is 0.3 or less it never plays.
-            if (numba > 0.3f && me)
+            if (alpha > 0.3f && me)
             {
-                AudioController.Play(AudioName, me, numba + 0.4f, 0f, 0f);
+                AudioController.Play(AudioName, me, alpha + 0.4f, 0f, 0f);
             }
-            yield return new WaitForSeconds((float)UnityEngine.Random.Range((float)0.01, (float)0.2));
+            yield return new WaitForSeconds(UnityEngine.Random.Range(0.01f, 0.2f));
         }
     }
 

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class TypeDisable : MonoBehaviour {
 	public virtual void Start() {
-		if ((bool)Camera.main) {
+		if (Camera.main) {
 			((Type)Camera.main.GetComponent(typeof(Type))).ShowText = false;
 		}
 	}

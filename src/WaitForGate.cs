@@ -23,18 +23,16 @@ public class WaitForGate : MonoBehaviour
 
 	public virtual IEnumerator Start ()
 	{
-		bool z = true;
-		
-		while (once == z || once2 == z) {
+		while (once || once2) {
 			if (Fonos.transform.position.x > this.transform.position.x - 2) {
-				((Animator)(object)Fonos.GetComponent(typeof(Animator))).SetInteger("Position", 0);
-				((CutSceneObject)(object)Fonos.GetComponent(typeof(CutSceneObject))).enabled = false;
+				((Animator)Fonos.GetComponent(typeof(Animator))).SetInteger("Position", 0);
+				((CutSceneObject)Fonos.GetComponent(typeof(CutSceneObject))).enabled = false;
 				this.once2 = false;
 			}
 			
 			if (Player.transform.position.x > this.transform.position.x ) {
-				((PointGo2)(object)Player.GetComponent(typeof(PointGo2))).DisableWalking = true;
-				((PointGo2)(object)Player.GetComponent(typeof(PointGo2))).cutanim = -1;
+				((PointGo2)Player.GetComponent(typeof(PointGo2))).DisableWalking = true;
+				((PointGo2)Player.GetComponent(typeof(PointGo2))).cutanim = -1;
 				if (once2 == false) {
 					Animer.GetComponent<Animation>().CrossFade("OpeningGate", 2);
 				}
@@ -50,16 +48,16 @@ public class WaitForGate : MonoBehaviour
 		
 		while (once == false) {
 			if (Animer.GetComponent<Animation>().isPlaying == false) {
-				((Animator)(object)Fonos.GetComponent(typeof(Animator))).enabled = false;
-				((Dialogue)(object)Fonos.GetComponent(typeof(Dialogue))).enabled = true;
+				((Animator)Fonos.GetComponent(typeof(Animator))).enabled = false;
+				((Dialogue)Fonos.GetComponent(typeof(Dialogue))).enabled = true;
 				once = true;
 			}
 			yield return new WaitForSeconds(0.1f);
 		}
 		
-		while (once == z) {
-			if (((Dialogue)(object)Fonos.GetComponent(typeof(Dialogue))).Finished == z) {
-				((PointGo2)(object)Player.GetComponent(typeof(PointGo2))).DisableWalking = false;
+		while (once) {
+			if (((Dialogue)Fonos.GetComponent(typeof(Dialogue))).Finished) {
+				((PointGo2)Player.GetComponent(typeof(PointGo2))).DisableWalking = false;
 				once = false;
 			}
 			yield return new WaitForSeconds(0.1f);

@@ -24,10 +24,9 @@ public class ifTouchCup : MonoBehaviour
 					((TouchPauseMenu)Camera.main.GetComponent(typeof(TouchPauseMenu))).enabled=false;
 					((Type)Camera.main.GetComponent(typeof(Type))).ShowText=false;
 					((PointGo2)Player.GetComponent(typeof(PointGo2))).cutanim=3;
-					var a = 0.09530669f;
-					var b = Player.transform.localScale;
-					b.x=a;
-					Player.transform.localScale=b;
+					var scale = Player.transform.localScale;
+					scale.x=0.09530669f;
+					Player.transform.localScale=scale;
 					once = true;
 				}
 			}

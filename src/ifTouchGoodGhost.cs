@@ -15,7 +15,7 @@ public class @ifTouchGoodGhost : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = GhostSprite[UnityEngine.Random.Range(0, ((Array)GhostSprite).Length)];
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = GhostSprite[UnityEngine.Random.Range(0, GhostSprite.Length)];
 	}
 
 	public virtual void Start()
@@ -35,8 +35,7 @@ public class @ifTouchGoodGhost : MonoBehaviour
 
 	public virtual void Update()
 	{
-		Boolean b = true;
-		if ((GetDestroyed==b))
+		if (GetDestroyed)
 		{
 			Destroy(gameObject);
 		}

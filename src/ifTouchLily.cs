@@ -23,17 +23,15 @@ public class ifTouchLily : MonoBehaviour
 
 	public virtual IEnumerator OnMouseDown ()
 	{
-		bool z = true;
-		
-		while (once == z) {
+		while (once) {
 			if (Mathf.Abs(Player.transform.position.x - this.transform.position.x) < 0.5f) {
-				((global::Type)(object)MainCam.GetComponent(typeof(global::Type))).ShowText = false;
-				if (((PointGo2)(object)Player.GetComponent(typeof(PointGo2))).MidAnimation == z) {
+				((global::Type)MainCam.GetComponent(typeof(global::Type))).ShowText = false;
+				if (((PointGo2)Player.GetComponent(typeof(PointGo2))).MidAnimation) {
 					AudioController.Play("pickup" , 1 , 0 , 0);
-					((SpriteRenderer)(object)this.GetComponent(typeof(SpriteRenderer))).enabled = false;
+					((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).enabled = false;
 					if (once2 == false) {
 						itemClass itemToAdd = new itemClass ();
-						((Inventory)(object)MainCam.GetComponent(typeof(Inventory))).item.Add(itemToAdd);
+						((Inventory)MainCam.GetComponent(typeof(Inventory))).item.Add(itemToAdd);
 						itemToAdd.itemName = ObjectName;
 						if (PlayerPrefs.HasKey("lang")) {
 							if (PlayerPrefs.GetString("lang") == "eng") {
@@ -43,7 +41,7 @@ public class ifTouchLily : MonoBehaviour
 							}
 						}
 						itemToAdd.itemIcon = icon;
-						((Inventory)(object)MainCam.GetComponent(typeof(Inventory))).adding = false;
+						((Inventory)MainCam.GetComponent(typeof(Inventory))).adding = false;
 						once2 = true;
 					}
 

@@ -26,12 +26,11 @@ public class @ifTouchObject : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator OnMouseDown()
 	{
-		Boolean need = true;
 		if (Camera.main!=null&&(NeedAnything))
 		{
 			while ((((Inventory)Camera.main.GetComponent(typeof(Inventory))).NeedName==ObjNeedName&&(!once)))
 			{
-				if ((!(Mathf.Abs(Player.transform.position.x - transform.position.x)>=0.5f)&&(((Inventory)Camera.main.GetComponent(typeof(Inventory))).selected==need)))
+				if ((!(Mathf.Abs(Player.transform.position.x - transform.position.x)>=0.5f)&&(((Inventory)Camera.main.GetComponent(typeof(Inventory))).selected)))
 				{
 					((Inventory)Camera.main.GetComponent(typeof(Inventory))).removing = true;
 					((TouchPauseMenu)Camera.main.GetComponent(typeof(TouchPauseMenu))).enabled = false;
@@ -57,7 +56,7 @@ public class @ifTouchObject : MonoBehaviour
 		while ((once))
 		{
 			i = 0;
-			while(i<((Array)ObjToActive).Length)
+			while(i<ObjToActive.Length)
 			{
 				if(ObjToActive[i]!=null)
 				{
@@ -66,7 +65,7 @@ public class @ifTouchObject : MonoBehaviour
 				i++;
 			}
 			j = 0;
-			while(j<((Array)ObjToDeactive).Length)
+			while(j<ObjToDeactive.Length)
 			{
 				if(ObjToDeactive[j]!=null)
 				{
@@ -78,7 +77,7 @@ public class @ifTouchObject : MonoBehaviour
 			{
 				CamToActive.enabled = true;
 			}
-			if ((i==((Array)ObjToActive).Length&&j==((Array)ObjToDeactive).Length&&SelfDestroy))
+			if ((i==ObjToActive.Length&&j==ObjToDeactive.Length&&SelfDestroy))
 			{
 				Destroy(gameObject);
 			}

@@ -25,33 +25,31 @@ public class ifTouchPlayAnim : MonoBehaviour
 
 	public virtual IEnumerator OnMouseDown ()
 	{
-		bool z = true;
-		
 		if (this.gameObject.name == "Target0") {
 
 			if (SecondTime == false && once3 == false) {
-				((Animation)(object)btn.GetComponent(typeof(Animation))).Play("Selectedd");
-				((Animator)(object)ObjectAnim.GetComponent(typeof(Animator))).SetInteger("Position", 4);
+				((Animation)btn.GetComponent(typeof(Animation))).Play("Selectedd");
+				((Animator)ObjectAnim.GetComponent(typeof(Animator))).SetInteger("Position", 4);
 				yield return new WaitForSeconds(0.4f);
-				((ObeliskUse1)(object)MainAnimer.GetComponent(typeof(ObeliskUse1))).PickFinished = true;
+				((ObeliskUse1)MainAnimer.GetComponent(typeof(ObeliskUse1))).PickFinished = true;
 				this.GetComponent<Animation>()["Target01"].normalizedTime = 1.0F;
 				this.GetComponent<Animation>()["Target01"].speed = -1.5f;
 				this.GetComponent<Animation>().Play("Target01");
 				once3 = true;
 			}
 
-			if (SecondTime == z && once2 == false) {
-				((Animation)(object)btn.GetComponent(typeof(Animation))).Play("Selectedd");
-				((Animator)(object)ObjectAnim.GetComponent(typeof(Animator))).SetInteger("Position", 444);
+			if (SecondTime && once2 == false) {
+				((Animation)btn.GetComponent(typeof(Animation))).Play("Selectedd");
+				((Animator)ObjectAnim.GetComponent(typeof(Animator))).SetInteger("Position", 444);
 				MainAnimer.GetComponent<Animation>().Play("VanishTargets");
 				Finsih = true;
 				once2 = true;
 			}
 		} else {
-			((Animation)(object)btn.GetComponent(typeof(Animation))).Play("Selectedd");
-			((Animator)(object)ObjectAnim.GetComponent(typeof(Animator))).SetInteger("Position", 6);
+			((Animation)btn.GetComponent(typeof(Animation))).Play("Selectedd");
+			((Animator)ObjectAnim.GetComponent(typeof(Animator))).SetInteger("Position", 6);
 
-			((Animator)(object)Fonos.GetComponent(typeof(Animator))).SetInteger("Position", 6);
+			((Animator)Fonos.GetComponent(typeof(Animator))).SetInteger("Position", 6);
 
 			MainAnimer.GetComponent<Animation>().Play("NofosShootCamera");
 		}
@@ -60,15 +58,13 @@ public class ifTouchPlayAnim : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool z = true;
-		
-		if (Finsih == z) {
-			if (((Animator)(object)ObjectAnim.GetComponent(typeof(Animator))).GetCurrentAnimatorStateInfo(0).normalizedTime > 1f) {
-				if (((Animator)(object)ObjectAnim.GetComponent(typeof(Animator))).GetCurrentAnimatorStateInfo(0).IsTag("putdown") && once == false)
+		if (Finsih) {
+			if (((Animator)ObjectAnim.GetComponent(typeof(Animator))).GetCurrentAnimatorStateInfo(0).normalizedTime > 1f) {
+				if (((Animator)ObjectAnim.GetComponent(typeof(Animator))).GetCurrentAnimatorStateInfo(0).IsTag("putdown") && once == false)
 					{
-					((Animator)(object)Fonos.GetComponent(typeof(Animator))).speed = 1;
-					((Animator)(object)Fonos.GetComponent(typeof(Animator))).SetInteger("Position", 5);
-					((Dialogue)(object)MainAnimer.GetComponent(typeof(Dialogue))).enabled = true;
+					((Animator)Fonos.GetComponent(typeof(Animator))).speed = 1;
+					((Animator)Fonos.GetComponent(typeof(Animator))).SetInteger("Position", 5);
+					((Dialogue)MainAnimer.GetComponent(typeof(Dialogue))).enabled = true;
 					once = true;
 				}
 			}

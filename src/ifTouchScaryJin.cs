@@ -13,7 +13,7 @@ public class @ifTouchScaryJin : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = JinSprite[UnityEngine.Random.Range(0, ((Array)JinSprite).Length)];
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = JinSprite[UnityEngine.Random.Range(0, JinSprite.Length)];
 	}
 
 	public virtual void Start()
@@ -32,8 +32,7 @@ public class @ifTouchScaryJin : MonoBehaviour
 
 	public virtual void Update()
 	{
-		Boolean b = true;
-		if ((GetDestroyed==b))
+		if (GetDestroyed)
 		{
 			Destroy(gameObject);
 		}

@@ -28,14 +28,13 @@ public class @ifTouchSetPref : MonoBehaviour
 
 	public @ifTouchSetPref()
 	{
-		TimeToShow = ((float)3);
-		xx = ((float)48);
-		yy = ((float)384);
+		TimeToShow = 3f;
+		xx = 48f;
+		yy = 384f;
 	}
 
 	public virtual System.Collections.IEnumerator Show()
 	{
-		Boolean a = true;
 		guiAlpha = 0;
 		while((!once))
 		{
@@ -51,7 +50,7 @@ public class @ifTouchSetPref : MonoBehaviour
 			yield return new WaitForSeconds(0.01f);
 		}
 		yield return new WaitForSeconds(TimeToShow);
-		while((once == a))
+		while((once))
 		{
 			if(!(guiAlpha<=0))
 			{
@@ -69,12 +68,11 @@ public class @ifTouchSetPref : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.depth = -1100;
-		float a = guiAlpha;
-		Color b = GUI.color;
-		b.a = a;
-		GUI.color = b;
-		GUIUtility.ScaleAroundPivot(new Vector2(((float)Screen.width/800.0f), ((float)Screen.height/480.0f)), Vector2.zero);
-		GUI.Button(new Rect(xx, yy, ((float)0), ((float)0)), Text + ItemNumber, TextStyle);
+		Color color = GUI.color;
+		color.a = guiAlpha;
+		GUI.color = color;
+		GUIUtility.ScaleAroundPivot(new Vector2((Screen.width/800.0f), (Screen.height/480.0f)), Vector2.zero);
+		GUI.Button(new Rect(xx, yy, 0f, 0f), Text + ItemNumber, TextStyle);
 	}
 
 	public virtual System.Collections.IEnumerator OnMouseDown()
@@ -88,13 +86,13 @@ public class @ifTouchSetPref : MonoBehaviour
 			StartCoroutine(Show());
 			yield return new WaitForSeconds(1.5f);
 			GetComponent<AudioSource>().Play();
-			yield return new WaitForSeconds(((float)1));
+			yield return new WaitForSeconds(1f);
 			if (flare!=null)
 			{
 				flare.SetActive(false);
 			}
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).enabled = false;
-			yield return new WaitForSeconds(((float)2));
+			yield return new WaitForSeconds(2f);
 			Destroy(gameObject);
 		}
 	}

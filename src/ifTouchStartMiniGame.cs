@@ -20,19 +20,11 @@ public class @ifTouchStartMiniGame : MonoBehaviour
 	{
 		Time.timeScale = 1.0f;
 		GetComponent<AudioSource>().Play();
-		float a = transform.localScale.x - 0.01f;
-		Vector3 va = new Vector3(a, transform.localScale.y, transform.localScale.z);
-		transform.localScale = va;
-		float b = transform.localScale.y - 0.005f;
-		Vector3 vb = new Vector3(transform.localScale.x, b, transform.localScale.z);
-		transform.localScale = vb;
+		transform.localScale = new Vector3(transform.localScale.x - 0.01f, transform.localScale.y, transform.localScale.z);
+		transform.localScale = new Vector3(transform.localScale.x, transform.localScale.y - 0.005f, transform.localScale.z);
 		yield return new WaitForSeconds(0.2f);
-		float c = transform.localScale.x + 0.01f;
-		Vector3 vc = new Vector3(c, transform.localScale.y, transform.localScale.z);
-		transform.localScale = vc;
-		float d = transform.localScale.y + 0.005f;
-		Vector3 vd = new Vector3(transform.localScale.x, d, transform.localScale.z);
-		transform.localScale = vd;
+		transform.localScale = new Vector3(transform.localScale.x + 0.01f, transform.localScale.y, transform.localScale.z);
+		transform.localScale = new Vector3(transform.localScale.x, transform.localScale.y + 0.005f, transform.localScale.z);
 		yield return new WaitForSeconds(GetComponent<AudioSource>().clip.length);
 		Time.timeScale = 1.0f;
 		ObjToDeactive.SetActive(false);

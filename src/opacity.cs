@@ -6,7 +6,7 @@ public class @opacity : MonoBehaviour
 {
 	public @opacity()
 	{
-		OpacityLimit = ((float)1);
+		OpacityLimit = 1f;
 		once = true;
 	}
 
@@ -17,17 +17,17 @@ public class @opacity : MonoBehaviour
 		{
 			if(!(((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color.a>=OpacityLimit)&&(increase))
 			{
-				float a = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color.a + (speed*Time.deltaTime);
-				Color b = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-				b.a = a;
-				((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = b;
+				float alpha = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color.a + (speed*Time.deltaTime);
+				Color color = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
+				color.a = alpha;
+				((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = color;
 			}
 			if((!increase))
 			{
-				float c = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color.a - (speed*Time.deltaTime);
-				Color d = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-				d.a = c;
-				((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = d;
+				float alpha = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color.a - (speed*Time.deltaTime);
+				Color color = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
+				color.a = alpha;
+				((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = color;
 			}
 			yield return new WaitForSeconds(0.01f);
 		}

@@ -122,14 +122,13 @@ public class touchMenu : MonoBehaviour
     /// </summary>
     public IEnumerator theFirstMenu()
     {
-        bool xmltrue = true;
         if (PlayerPrefs.GetString("lang") == "fa")
         {
-            if (CanResume == xmltrue)
+            if (CanResume)
             {
                 // The once check comes after GUI.Button, so the button is still drawn when clicks
                 // are being ignored.
-                if (GUI.Button(new Rect(FaseleLeft, FaseleDokme1 + FaseleUp, TulDokme, ErtefaDokme), BtnTex1, GUIStyle.none) && once == xmltrue)
+                if (GUI.Button(new Rect(FaseleLeft, FaseleDokme1 + FaseleUp, TulDokme, ErtefaDokme), BtnTex1, GUIStyle.none) && once)
                 {
                     if (SoundSource.isPlaying == false)
                     {
@@ -142,7 +141,7 @@ public class touchMenu : MonoBehaviour
                     // Press effect: the button drops 3 units for 0.1 s, then the click clip plays
                     // out. With a 0.4 s clip the action comes about 0.5 s after the click.
                     FaseleDokme1 = FaseleDokme1 + 3;
-                    yield return new WaitForSeconds((float)0.1);
+                    yield return new WaitForSeconds(0.1f);
                     FaseleDokme1 = FaseleDokme1 - 3;
                     yield return new WaitForSeconds(SoundSource.clip.length);
                     // Re-checked after the delay. If the key is gone by then, this follows the
@@ -161,7 +160,7 @@ public class touchMenu : MonoBehaviour
                         }
                         once = false;
                         FaseleDokme2 = FaseleDokme2 + 3;
-                        yield return new WaitForSeconds((float)0.1);
+                        yield return new WaitForSeconds(0.1f);
                         FaseleDokme2 = FaseleDokme2 - 3;
                         yield return new WaitForSeconds(SoundSource.clip.length);
                         goFade = true;
@@ -170,7 +169,7 @@ public class touchMenu : MonoBehaviour
                 }
             }
             else GUI.Button(new Rect(FaseleLeft, FaseleDokme1 + FaseleUp, TulDokme, ErtefaDokme), BtnTex1disbl, GUIStyle.none);
-            if (GUI.Button(new Rect(FaseleLeft, FaseleDokme2 + FaseleUp, TulDokme, ErtefaDokme), BtnTex2, GUIStyle.none) && once == xmltrue)
+            if (GUI.Button(new Rect(FaseleLeft, FaseleDokme2 + FaseleUp, TulDokme, ErtefaDokme), BtnTex2, GUIStyle.none) && once)
             {
                 if (SoundSource.isPlaying == false)
                 {
@@ -183,7 +182,7 @@ public class touchMenu : MonoBehaviour
                 }
                 once = false;
                 FaseleDokme2 = FaseleDokme2 + 3;
-                yield return new WaitForSeconds((float)0.1);
+                yield return new WaitForSeconds(0.1f);
                 FaseleDokme2 = FaseleDokme2 - 3;
                 // A fixed 1 s wait, because this clip plays on SoundSourceStart and SoundSource's
                 // clip length does not apply.
@@ -193,7 +192,7 @@ public class touchMenu : MonoBehaviour
                 // choice was made.
                 dokme = 2;
             }
-            if (GUI.Button(new Rect(FaseleLeft, FaseleDokme3 + FaseleUp, TulDokme, ErtefaDokme), BtnTex3, GUIStyle.none) && once == xmltrue)
+            if (GUI.Button(new Rect(FaseleLeft, FaseleDokme3 + FaseleUp, TulDokme, ErtefaDokme), BtnTex3, GUIStyle.none) && once)
             {
                 if (SoundSource.isPlaying == false)
                 {
@@ -204,7 +203,7 @@ public class touchMenu : MonoBehaviour
                 }
                 once = false;
                 FaseleDokme3 = FaseleDokme3 + 3;
-                yield return new WaitForSeconds((float)0.1);
+                yield return new WaitForSeconds(0.1f);
                 FaseleDokme3 = FaseleDokme3 - 3;
                 yield return new WaitForSeconds(SoundSource.clip.length);
                 goFade = true;
@@ -214,9 +213,9 @@ public class touchMenu : MonoBehaviour
         // A "lang" value other than "fa" or "eng" draws no menu at all.
         if (PlayerPrefs.GetString("lang") == "eng")
         {
-            if (CanResume == xmltrue)
+            if (CanResume)
             {
-                if (GUI.Button(new Rect(FaseleLeftEng, FaseleDokme1 + FaseleUp, TulDokme, ErtefaDokme), BtnTex1eng, GUIStyle.none) && once == xmltrue)
+                if (GUI.Button(new Rect(FaseleLeftEng, FaseleDokme1 + FaseleUp, TulDokme, ErtefaDokme), BtnTex1eng, GUIStyle.none) && once)
                 {
                     if (SoundSource.isPlaying == false)
                     {
@@ -226,7 +225,7 @@ public class touchMenu : MonoBehaviour
                     }
                     once = false;
                     FaseleDokme1 = FaseleDokme1 + 3;
-                    yield return new WaitForSeconds((float)0.1);
+                    yield return new WaitForSeconds(0.1f);
                     FaseleDokme1 = FaseleDokme1 - 3;
                     yield return new WaitForSeconds(SoundSource.clip.length);
                     if (PlayerPrefs.HasKey("GameLevel"))
@@ -243,7 +242,7 @@ public class touchMenu : MonoBehaviour
                         }
                         once = false;
                         FaseleDokme2 = FaseleDokme2 + 3;
-                        yield return new WaitForSeconds((float)0.1);
+                        yield return new WaitForSeconds(0.1f);
                         FaseleDokme2 = FaseleDokme2 - 3;
                         yield return new WaitForSeconds(SoundSource.clip.length);
                         goFade = true;
@@ -252,7 +251,7 @@ public class touchMenu : MonoBehaviour
                 }
             }
             else GUI.Button(new Rect(FaseleLeftEng, FaseleDokme1 + FaseleUp, TulDokme, ErtefaDokme), BtnTex1disbleng, GUIStyle.none);
-            if (GUI.Button(new Rect(FaseleLeftEng, FaseleDokme2 + FaseleUp, TulDokme, ErtefaDokme), BtnTex2eng, GUIStyle.none) && once == xmltrue)
+            if (GUI.Button(new Rect(FaseleLeftEng, FaseleDokme2 + FaseleUp, TulDokme, ErtefaDokme), BtnTex2eng, GUIStyle.none) && once)
             {
                 if (SoundSource.isPlaying == false)
                 {
@@ -264,13 +263,13 @@ public class touchMenu : MonoBehaviour
                 }
                 once = false;
                 FaseleDokme2 = FaseleDokme2 + 3;
-                yield return new WaitForSeconds((float)0.1);
+                yield return new WaitForSeconds(0.1f);
                 FaseleDokme2 = FaseleDokme2 - 3;
                 yield return new WaitForSeconds(1);
                 goFade = true;
                 dokme = 2;
             }
-            if (GUI.Button(new Rect(FaseleLeftEng, FaseleDokme3 + FaseleUp, TulDokme, ErtefaDokme), BtnTex3eng, GUIStyle.none) && once == xmltrue)
+            if (GUI.Button(new Rect(FaseleLeftEng, FaseleDokme3 + FaseleUp, TulDokme, ErtefaDokme), BtnTex3eng, GUIStyle.none) && once)
             {
                 if (SoundSource.isPlaying == false)
                 {
@@ -282,7 +281,7 @@ public class touchMenu : MonoBehaviour
                 }
                 once = false;
                 FaseleDokme3 = FaseleDokme3 + 3;
-                yield return new WaitForSeconds((float)0.1);
+                yield return new WaitForSeconds(0.1f);
                 FaseleDokme3 = FaseleDokme3 - 3;
                 yield return new WaitForSeconds(SoundSource.clip.length);
                 goFade = true;
@@ -309,7 +308,7 @@ public class touchMenu : MonoBehaviour
         GUI.skin = newSkin;
         // All rects are in 800x480 units. On a 1600x960 screen the scale is 2, so x=100 lands at
         // pixel 200.
-        GUIUtility.ScaleAroundPivot(new Vector2(Screen.width / (float)800, Screen.height / (float)480), Vector2.zero);
+        GUIUtility.ScaleAroundPivot(new Vector2(Screen.width / 800f, Screen.height / 480f), Vector2.zero);
         // A new coroutine starts on every GUI event. Only its part before the first yield draws
         // anything.
         StartCoroutine(exitGui());
@@ -337,7 +336,7 @@ public class touchMenu : MonoBehaviour
                         SoundSource.Play();
                     }
                     yesy = yesy + 3;
-                    yield return new WaitForSeconds((float)0.1);
+                    yield return new WaitForSeconds(0.1f);
                     yesy = yesy - 3;
                     yield return new WaitForSeconds(SoundSource.clip.length);
                     // Quits only after the click clip has finished, so the sound is heard.
@@ -351,7 +350,7 @@ public class touchMenu : MonoBehaviour
                         SoundSource.Play();
                     }
                     noy = noy + 3;
-                    yield return new WaitForSeconds((float)0.1);
+                    yield return new WaitForSeconds(0.1f);
                     noy = noy - 3;
                     yield return new WaitForSeconds(SoundSource.clip.length);
                     // Hiding the dialog brings the menu back on the next GUI event.
@@ -366,7 +365,7 @@ public class touchMenu : MonoBehaviour
 						SoundSource.Play();
 					}
 					RateHeight = RateHeight + 3;
-					yield return new WaitForSeconds((float)0.1);
+					yield return new WaitForSeconds(0.1f);
 					RateHeight = RateHeight - 3;
 					yield return new WaitForSeconds(SoundSource.clip.length);
 					Application.OpenURL("http://studiogames.example");
@@ -379,7 +378,7 @@ public class touchMenu : MonoBehaviour
 						SoundSource.Play();
 					}
 					SocialHeight = SocialHeight + 3;
-					yield return new WaitForSeconds((float)0.1);
+					yield return new WaitForSeconds(0.1f);
 					SocialHeight = SocialHeight - 3;
 					yield return new WaitForSeconds(SoundSource.clip.length);
 					Application.OpenURL("http://Telegram.me/ExampleStudioGames");
@@ -402,7 +401,7 @@ public class touchMenu : MonoBehaviour
                         SoundSource.Play();
                     }
                     yesy = yesy + 3;
-                    yield return new WaitForSeconds((float)0.1);
+                    yield return new WaitForSeconds(0.1f);
                     yesy = yesy - 3;
                     yield return new WaitForSeconds(SoundSource.clip.length);
                     Application.Quit();
@@ -415,7 +414,7 @@ public class touchMenu : MonoBehaviour
                         SoundSource.Play();
                     }
                     noy = noy + 3;
-                    yield return new WaitForSeconds((float)0.1);
+                    yield return new WaitForSeconds(0.1f);
                     noy = noy - 3;
                     yield return new WaitForSeconds(SoundSource.clip.length);
                     showexit = false;
@@ -429,7 +428,7 @@ public class touchMenu : MonoBehaviour
 						SoundSource.Play();
 					}
 					RateHeight = RateHeight + 3;
-					yield return new WaitForSeconds((float)0.1);
+					yield return new WaitForSeconds(0.1f);
 					RateHeight = RateHeight - 3;
 					yield return new WaitForSeconds(SoundSource.clip.length);
 					Application.OpenURL("http://studiogames.example");
@@ -442,7 +441,7 @@ public class touchMenu : MonoBehaviour
 						SoundSource.Play();
 					}
 					SocialHeight = SocialHeight + 3;
-					yield return new WaitForSeconds((float)0.1);
+					yield return new WaitForSeconds(0.1f);
 					SocialHeight = SocialHeight - 3;
 					yield return new WaitForSeconds(SoundSource.clip.length);
 					Application.OpenURL("https://twitter.com/ExampleStudioGames");
