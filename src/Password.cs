@@ -39,7 +39,7 @@ public class Password : MonoBehaviour
 			Password entry = this.PassChecker.GetComponent(typeof(Password)) as Password;
 			if (entry.PassHolder.Length < 9)
 			{
-				((Password) this.PassChecker.GetComponent(typeof(Password))).PassHolder = Boo.Lang.Runtime.RuntimeServices.op_Addition(((Password) this.PassChecker.GetComponent(typeof(Password))).PassHolder, this.ButtonIs) as string;
+				((Password) this.PassChecker.GetComponent(typeof(Password))).PassHolder = ((Password) this.PassChecker.GetComponent(typeof(Password))).PassHolder + this.ButtonIs;
 				this.GetComponent<AudioSource>().pitch = 0.8f;
 				this.GetComponent<AudioSource>().volume = 1f;
 			}

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using Boo.Lang.Runtime;
 
 [System.Serializable]
 public class ShowTime : MonoBehaviour
@@ -22,7 +21,6 @@ public class ShowTime : MonoBehaviour
 	public	virtual  void  OnGUI (){
 		GUI.depth = -1000;
 		GUIUtility.ScaleAroundPivot(new Vector2(Screen.width / 800f, Screen.height / 480f), Vector2.zero);
-		// Builds the label from "Time" and the counter with Boo's runtime addition.
-		GUI.Label(new Rect(0, 0, 800, 480), RuntimeServices.op_Addition("Time", Second), TextStyle);
+		GUI.Label(new Rect(0, 0, 800, 480), "Time" + Second, TextStyle);
 	}
 }
